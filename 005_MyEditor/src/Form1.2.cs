@@ -1,0 +1,891 @@
+namespace MyEditor
+{
+    using System;
+    using System.IO;
+    using System.IO.Pipes;
+    using System.Linq;
+    using System.Text;
+    using System.Text.RegularExpressions;
+    using System.Threading.Tasks;
+    using System.Windows.Forms;
+    using Dictation_core;
+
+    using static BracketCheckCs;
+    using static CSharpFoldingPrint;
+    using static FishPrint;
+
+    using Color = System.Drawing.Color;
+    using Encoding = System.Text.Encoding;
+    using System.Windows.Forms.VisualStyles;
+    using System.Drawing;
+    using System.Drawing.Drawing2D;
+    using System.Drawing.Printing;
+    using System.Drawing.Text;
+    using System.Security.Cryptography;
+    using Microsoft.Win32;
+    using System.Text.Json;
+
+
+    public partial class Form1 : Form
+    {
+
+        /// <summary>
+        /// The item's BackColor holds the toggle state: LightGreen means on, anything else means
+        /// off. A click flips the colour, then adds or removes the style on the selection.
+        /// </summary>
+        private void boldToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (boldToolStripMenuItem.BackColor == System.Drawing.Color.LightGreen)
+            {
+                boldToolStripMenuItem.BackColor = System.Drawing.Color.LightPink; // adjust as needed
+                setToggleControlsPink(boldToolStripMenuItem);
+                New_style(2, false);
+                return;
+            }
+            boldToolStripMenuItem.BackColor = System.Drawing.Color.LightGreen; // adjust as needed
+            setToggleControls(boldToolStripMenuItem);
+            New_style(2, true);
+        } // End of Method bold toggle 
+
+        /// <summary>
+        /// s selects the style: 1 regular, 2 bold, 3 italic, 4 underline, 5 strikeout. b adds the
+        /// flag when true and removes it when false. Any other s changes nothing.
+        /// </summary>
+        public void New_style(int s, bool b)
+        {
+            if (_Current == null) return;
+            FontStyle NewStyle;
+            System.Drawing.Font old_font = _Current.SelectionFont!;
+
+            if (b == true)
+            {   // Apply to selection
+                switch (s)
+                {
+                    case 1:
+                        // FontStyle.Regular is zero, so this case rebuilds the font with its
+                        // current style.
+                        NewStyle = _Current.SelectionFont.Style | FontStyle.Regular;
+                        _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
+                        break;
+                    case 2:
+                        NewStyle = _Current.SelectionFont.Style | FontStyle.Bold;
+                        _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
+                        break;
+                    case 3:
+                        NewStyle = _Current.SelectionFont.Style | FontStyle.Italic;
+                        _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
+                        break;
+                    case 4:
+                        NewStyle = _Current.SelectionFont.Style | FontStyle.Underline;
+                        _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
+                        break;
+                    case 5:
+                        NewStyle = _Current.SelectionFont.Style | FontStyle.Strikeout;
+                        _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
+                        break;
+                } // end switch
+            }
+            else
+            {
+                switch (s)
+                {
+                    case 1:
+                        NewStyle = _Current.SelectionFont.Style | FontStyle.Regular;
+                        _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
+                        break;
+                    case 2:
+                        NewStyle = _Current.SelectionFont.Style & ~FontStyle.Bold;
+                        _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
+                        break;
+                    case 3:
+                        NewStyle = _Current.SelectionFont.Style & ~FontStyle.Italic;
+                        _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
+                        break;
+                    case 4:
+                        NewStyle = _Current.SelectionFont.Style & ~FontStyle.Underline;
+                        _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
+                        break;
+                    case 5:
+                        NewStyle = _Current.SelectionFont.Style & ~FontStyle.Strikeout;
+                        _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
+                        break;
+                } // end switch
+            } // end else
+
+            if (_Current.Text.Trim().Length == 0 || _Current.SelectionLength == 0)
+                old_font = _Current.SelectionFont;
+            // Collapses the selection to a caret just after the text that was formatted.
+            _Current.SelectionStart += _Current.SelectionLength;
+            _Current.SelectionLength = 0;
+        } // End of Method
+
+        /// <summary>
+        /// With fileStatic set, it writes plain text to the textBox3 path and closes the form.
+        /// Otherwise it saves only when file_changed() reports edits.
+        /// </summary>
+        private async void saveToolStripMenuItem_Click(object? sender, EventArgs? e)
+        {
+            try
+            {
+                if (fileStatic == true)
+                {
+                    File.WriteAllText(textBox3.Text, _Current!.Text);
+                    Close();
+                    return;
+                }
+
+                if (file_changed())
+                {
+                    // if the user set the filename and directory, use it
+                    if (textBox3 != null && textBox3.Text != "" && textBox7 != null && textBox7.Text != "")
+                    {
+                        // The directory and the name are joined with a backslash, and both boxes
+                        // must be non-empty.
+                        pfn = textBox7.Text + "\\" + textBox3.Text;
+                    }
+
+                    if (_Current == _Current)
+                    {
+                        // Uses pfn path
+                        if (File_suffix != ".rtf")
+                        {
+                            await DoSomeSaving(_Current!.Text, pfn);
+                            return;
+                        }
+                        await DoSomeSaving(_Current!.Rtf, pfn);
+                        return;
+                    }
+                    else
+                    {
+                        // Uses sfn path
+                        if (File_suffix != ".rtf")
+                        {
+                            await DoSomeSaving(_Current!.Text, sfn);
+                            return;
+                        }
+                        await DoSomeSaving(_Current!.Rtf, sfn);
+                        return;
+                    }
+                } // end if chages        
+            }
+            catch (Exception ex)
+            {
+                MM("Error", ex.Message.ToString(), 1);
+            }
+        } // end of method
+
+
+        private void richTextBox1_TextChanged(object? sender, EventArgs? e)
+        {
+            // Ignore is set by code that edits the text itself. While it is set, dirty marking,
+            // auto-save and automatic markers are all skipped.
+            if (Ignore) return;
+            if (sender is not RichTextBox activeRtb)
+                return;
+
+            // existing code: mark file dirty
+            something_written1 = true;
+
+            // autosave (existing behavior)
+            if (!autoSave)
+            {
+                // Without auto-save, a pink Save item shows that there are unsaved changes.
+                saveToolStripMenuItem.Visible = true;
+                saveToolStripMenuItem.BackColor = System.Drawing.Color.LightPink;
+                setToggleControlsPink(saveToolStripMenuItem);
+            }
+            // Auto-save runs before the markers below are appended. The append raises TextChanged
+            // again, and that nested call saves again.
+            if (autoSave)
+                DoAutoSave(activeRtb);
+
+
+            // 1) Automatic bullets
+            if (!indentationSet && autoBulleting)
+            {
+                // only when Enter was just pressed
+                if (activeRtb.Text.EndsWith("\n") || activeRtb.Text.EndsWith("\r\n"))
+                {
+                    // split into lines
+                    var lines = activeRtb.Text.Split(new[] { "\r\n", "\r", "\n" },
+                                                     StringSplitOptions.None);
+                    // Because the text ends with a newline, the last element is empty and the line
+                    // just left is lines[^2]. At least two elements guarantee it exists.
+                    if (lines.Length >= 2)
+                    {
+                        // This only fires when Enter is pressed at the very end of the text.
+                        // Example: "  - a\n" appends "  - ", keeping two spaces of indent.
+                        var prev = lines[^2];  // the line you just left
+                                               // if it began with “- ”:
+                        if (Regex.Match(prev.TrimStart(), @"^- ").Success)
+                        {
+                            // one space for each leading whitespace character of the previous line
+                            var prefix = new string(' ', prev.Length - prev.TrimStart().Length);
+                            // insert it + “- ” on the brand‑new line
+                            activeRtb.AppendText(prefix + "- ");
+                            // The appended marker does not end with a newline, so the nested
+                            // TextChanged it raises adds no further marker.
+                            activeRtb.SelectionStart = activeRtb.Text.Length;
+                        }
+                    }
+                }
+            } // end if autoBulleting
+
+            if (autoNumbering && !indentationSet)
+            {
+                // only when Enter was just pressed
+                if (activeRtb.Text.EndsWith("\n") || activeRtb.Text.EndsWith("\r\n"))
+                {
+                    var lines = activeRtb.Text.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
+                    if (lines.Length >= 2)
+                    {
+                        var prev = lines[^2];
+                        // Only "N. " with a dot qualifies. "3. milk\n" appends "4. " with the same
+                        // indent.
+                        var m = Regex.Match(prev.TrimStart(), @"^(\d+)\.\s");
+                        if (m.Success)
+                        {
+                            // parse current number and increment
+                            int curr = int.Parse(m.Groups[1].Value);
+                            // one space for each leading whitespace character of the previous line
+                            var prefix = new string(' ', prev.Length - prev.TrimStart().Length);
+                            activeRtb.AppendText($"{prefix}{curr + 1}. ");
+                            activeRtb.SelectionStart = activeRtb.Text.Length;
+                        }
+                    }
+                }
+            } // end if autoNumbering
+
+        } // end of method
+
+        /// <summary>
+        /// Saves only when this box's tab has a rooted file path. Otherwise a box with text prompts
+        /// for a name, once. _awaitingFilename blocks repeat prompts until a save succeeds.
+        /// </summary>
+        private void DoAutoSave(RichTextBox activeRtb)
+        {
+            // Find the filePath for this RichTextBox (tab) via TabManager
+            TabInfo? tab = _tabManager.GetAllTabs().FirstOrDefault(t => t.RichTextBox == activeRtb);
+            string? filePath = tab?.FilePath;
+
+            bool hasFile = !string.IsNullOrEmpty(filePath) && Path.IsPathRooted(filePath!);
+            bool hasContent = activeRtb.TextLength > 0;
+
+            if (hasFile)
+            {
+                // Save directly into the tab's file
+                AutoSaveNow(activeRtb, filePath!);
+            }
+            else if (hasContent && !_awaitingFilename)
+            {
+                // No file assigned to this tab yet -> prompt for name/directory
+                _awaitingFilename = true;
+                toolStripStatusLabel3.Text = "⚠ Auto-backup needs a filename...";
+                PromptForFilenameAndSave(activeRtb);
+            }
+        }
+
+        /// <summary>
+        /// Plain text is written with the encoding kept for box 1 when rtb is _Current, otherwise
+        /// with box 2's, falling back to UTF-8. Any failure is ignored and leaves the status and
+        /// the prompt flag unchanged.
+        /// </summary>
+        private async Task AutoSaveNow(RichTextBox rtb, string filePath)
+        {
+            try
+            {
+                // Pick the encoding that was loaded with this RTB
+                var encoding = _tabManager.GetAllTabs()
+                                          .FirstOrDefault(t => t.RichTextBox == rtb)?.RichTextBox == _Current
+                    ? currentFileEncoding_Box1
+                    : currentFileEncoding_Box2;
+
+                // Safe fallback
+                encoding ??= Encoding.UTF8;
+
+                // Save according to extension
+                if (Path.GetExtension(filePath).ToUpper() == ".RTF")
+                {
+                    // The extension test is case-insensitive, so ".rtf" and ".RTF" both save as
+                    // RTF through SaveFile.
+                    rtb.SaveFile(filePath);
+                }
+                else
+                {
+                    await File.WriteAllTextAsync(filePath, rtb.Text, encoding);
+                }
+
+                // Cleared only after a successful write, so a failed save keeps blocking new
+                // prompts.
+                _awaitingFilename = false;
+                toolStripStatusLabel3.Text = $"Auto-saved: {Path.GetFileName(filePath)} at {DateTime.Now:HH:mm:ss}";
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void italicToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (italicToolStripMenuItem.BackColor == System.Drawing.Color.LightGreen)
+            {
+                italicToolStripMenuItem.BackColor = System.Drawing.Color.LightPink; // adjust as needed
+                setToggleControlsPink(italicToolStripMenuItem);
+                New_style(3, false);
+                return;
+            }
+            italicToolStripMenuItem.BackColor = System.Drawing.Color.LightGreen; // adjust as needed
+            setToggleControls(italicToolStripMenuItem);
+            New_style(3, true);
+        } // End of Method italic 
+
+
+        private void underlineToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (underlineToolStripMenuItem.BackColor == System.Drawing.Color.LightGreen)
+            {
+                underlineToolStripMenuItem.BackColor = System.Drawing.Color.LightPink; // adjust as needed
+                setToggleControlsPink(underlineToolStripMenuItem);
+                New_style(4, false);
+                return;
+            }
+            underlineToolStripMenuItem.BackColor = System.Drawing.Color.LightGreen; // adjust as needed
+            setToggleControls(underlineToolStripMenuItem);
+            New_style(4, true);
+        } // End of Method underline 
+
+        private void strikeOutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (strikeOutToolStripMenuItem.BackColor == System.Drawing.Color.LightGreen)
+            {
+                strikeOutToolStripMenuItem.BackColor = System.Drawing.Color.LightPink; // adjust as needed
+                setToggleControlsPink(strikeOutToolStripMenuItem);
+                New_style(5, false);
+                return;
+            }
+            strikeOutToolStripMenuItem.BackColor = System.Drawing.Color.LightGreen; // adjust as needed
+            setToggleControls(strikeOutToolStripMenuItem);
+            New_style(5, true);
+        } // End of Method strikeout
+
+        /// <summary>
+        /// Flips the Normal item, then turns off each of the four styles that is on. Afterwards all
+        /// four style items are pink.
+        /// </summary>
+        private void normalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (normalToolStripMenuItem.BackColor == System.Drawing.Color.LightGreen)
+            {
+                normalToolStripMenuItem.BackColor = System.Drawing.Color.LightPink;
+                setToggleControlsPink(normalToolStripMenuItem);
+                New_style(1, false);
+            }
+            else
+            {
+                normalToolStripMenuItem.BackColor = System.Drawing.Color.LightGreen;
+                setToggleControls(normalToolStripMenuItem);
+                New_style(1, true);
+            }
+
+            if (strikeOutToolStripMenuItem.BackColor == System.Drawing.Color.LightGreen)
+            {
+                strikeOutToolStripMenuItem.BackColor = System.Drawing.Color.LightPink; // adjust as needed
+                setToggleControlsPink(strikeOutToolStripMenuItem);
+                New_style(5, false);
+            }
+            if (italicToolStripMenuItem.BackColor == System.Drawing.Color.LightGreen)
+            {
+                italicToolStripMenuItem.BackColor = System.Drawing.Color.LightPink; // adjust as needed
+                setToggleControlsPink(italicToolStripMenuItem);
+                New_style(3, false);
+            }
+            if (underlineToolStripMenuItem.BackColor == System.Drawing.Color.LightGreen)
+            {
+                underlineToolStripMenuItem.BackColor = System.Drawing.Color.LightPink; // adjust as needed
+                setToggleControlsPink(underlineToolStripMenuItem);
+                New_style(4, false);
+            }
+            if (boldToolStripMenuItem.BackColor == System.Drawing.Color.LightGreen)
+            {
+                boldToolStripMenuItem.BackColor = System.Drawing.Color.LightPink; // adjust as needed
+                setToggleControlsPink(boldToolStripMenuItem);
+                New_style(2, false);
+            }
+        } // End of Method plain text 
+
+        /// <summary>
+        /// Snapshots the current content before a change. The restore item is shown when either
+        /// snapshot holds text.
+        /// </summary>
+        private void Mark_undo()
+        {
+            Hold_text();
+            restoreToolStripMenuItem!.BackColor = System.Drawing.Color.Yellow;
+            restoreToolStripMenuItem!.ForeColor = System.Drawing.Color.Black;
+            bool save_first = !string.IsNullOrEmpty(Hold_text1);
+            bool save_second = !string.IsNullOrEmpty(Hold_text2);
+            if (restoreToolStripMenuItem != null)
+                restoreToolStripMenuItem.Visible = (save_first || save_second);
+        } // end of mark undo
+
+        /// <summary>
+        /// With a selection, "- " goes before every non-blank line that lacks it, keeping its
+        /// indent, and lines are rejoined with Environment.NewLine. "  a\n\nb" becomes "  - a", "",
+        /// "- b".
+        /// </summary>
+        private void Do_bullets(RichTextBox r)
+        {
+            int originalStart = r.SelectionStart;
+            int originalLength = r.SelectionLength;
+            if (originalLength > 0)
+            {
+                // text is selected
+                string[] lines = r.SelectedText.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    if (!string.IsNullOrWhiteSpace(lines[i]))
+                    {
+                        string trimmedLine = lines[i].TrimStart();
+                        if (!trimmedLine.StartsWith("- "))
+                        {
+                            int indentationLength = lines[i].Length - trimmedLine.Length;
+                            string indentation = lines[i].Substring(0, indentationLength);
+                            lines[i] = indentation + "- " + trimmedLine;
+                        }
+                    } // end if
+                } // end for
+                string newText = string.Join(Environment.NewLine, lines);
+                r.Select(originalStart, originalLength);
+                r.SelectedText = newText;
+                r.SelectionStart = originalStart;
+                r.SelectionLength = newText.Length;
+            }
+            else
+            {
+                // With no selection, every non-blank line from the caret onward is changed, and a
+                // line break is put between its indent and the marker. Yes_bullets calls this only
+                // when there is a selection.
+                string beforeLine = r.Text.Substring(0, originalStart);
+                string currentLine = r.Text.Substring(originalStart);
+                if (!string.IsNullOrWhiteSpace(currentLine))
+                {
+                    string[] lines = currentLine.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
+                    for (int i = 0; i < lines.Length; i++)
+                    {
+                        if (!string.IsNullOrWhiteSpace(lines[i]))
+                        {
+                            string trimmedLine = lines[i].TrimStart();
+                            if (!trimmedLine.StartsWith("- "))
+                            {
+                                int indentationLength = lines[i].Length - trimmedLine.Length;
+                                string indentation = lines[i].Substring(0, indentationLength);
+                                lines[i] = indentation + Environment.NewLine + "- " + trimmedLine;
+                            }
+                        } // end if
+                    } // end for 
+                    string newText = string.Join(Environment.NewLine, lines);
+                    r.Select(originalStart, currentLine.Length);
+                    r.SelectedText = newText;
+
+                    r.SelectionStart = originalStart;
+                } // end if
+            } // end else              
+            // The caret always ends at the end of the text.
+            _Current!.SelectionStart = _Current!.Text.Length; // moves cursor to end of text
+        }
+
+        private void bulletsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Either bullets action first switches numbering off, so both automatic markers are
+            // never on together.
+            if (numericBulletsToolStripMenuItem.BackColor == System.Drawing.Color.LightGreen)
+            {
+                numericBulletsToolStripMenuItem.BackColor = System.Drawing.Color.LightPink; // adjust as needed
+                setToggleControlsPink(numericBulletsToolStripMenuItem);
+                autoNumbering = false;
+            }
+
+            // This method will toggle both bullets and no bullets. If bullets are enabled, the meathod will perform the correct action otherwise, if no BULLES is pressed, it will go to the else statment. For future reference, do not remove the 'if' statment.
+
+            if (bulletsToolStripMenuItem.BackColor == System.Drawing.Color.LightGreen)
+            {
+                bulletsToolStripMenuItem.BackColor = System.Drawing.Color.LightPink; // adjust as needed
+                setToggleControlsPink(bulletsToolStripMenuItem);
+                No_bullets(); return;
+            };
+
+            bulletsToolStripMenuItem.BackColor = System.Drawing.Color.LightGreen; // adjust as needed
+            setToggleControls(bulletsToolStripMenuItem);
+            Yes_bullets();
+        } // End of Method bullets 
+
+
+        /// <summary>
+        /// Stores the RTF in Hold_text1 and the plain text in allText, then shows the restore item.
+        /// </summary>
+        private void Hold_text()
+        {
+            if (_Current == _Current)
+            {
+                Hold_text1 = _Current.Rtf;
+                allText = _Current.Text;
+            }
+            else
+            {
+                Hold_text2 = _Current.Rtf;
+                allText = _Current.Text;
+            }
+            restoreToolStripMenuItem!.Visible = true;
+        } // end of Hold text
+
+        // Bullets and numbering functions
+
+        private void Yes_bullets() // turn bullets on
+        {
+            // Ignore keeps TextChanged from reacting to the markers inserted here. indentationSet
+            // stays true afterwards, so TextChanged adds no automatic markers until something
+            // clears it.
+            Ignore = true;
+            autoBulleting = true;
+            indentationSet = true;
+            indentationLevel = 0;
+
+            // The early return clears Ignore itself because it runs before the try/finally.
+            if (_Current == null) { Ignore = false; return; }
+
+            try
+            {
+                // An empty or whitespace-only document is replaced by a lone "- ".
+                if (string.IsNullOrWhiteSpace(_Current.Text))
+                {
+                    _Current.Text = "- ";
+                    _Current.SelectionStart = _Current.Text.Length;
+                }
+                else if (_Current.SelectionLength > 0)
+                {
+                    Do_bullets(_Current);
+                }
+                else
+                {
+                    // cache indices
+                    int pos = _Current.SelectionStart;
+                    string full = _Current.Text;
+
+                    // find last newline before pos
+                    int lineStart = full.LastIndexOf('\n', Math.Max(0, pos - 1)) + 1;
+                    string prefix = (pos >= lineStart)
+                        ? full.Substring(lineStart, pos - lineStart)
+                        : "";
+
+                    // A marker is inserted only when nothing but whitespace precedes the caret on
+                    // its line. Mid-line, nothing happens.
+                    if (string.IsNullOrWhiteSpace(prefix))
+                    {
+                        // directly insert if at start of line
+                        _Current.SelectedText = "- ";
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Ignore = false;
+            }
+        }
+
+
+        /// <summary>
+        /// Takes an undo snapshot, stops automatic bullets, then strips markers from the caret to
+        /// the end of the text.
+        /// </summary>
+        private void No_bullets()  // IF 2 SELECTIONS OR SELECTIONLENGHT ALL  SEL NE 0
+        {
+            Mark_undo();
+            autoBulleting = false;
+            int originalStart = _Current!.SelectionStart;
+
+            string afterCursorText = _Current.Text.Substring(originalStart);
+
+            if (!string.IsNullOrWhiteSpace(afterCursorText))
+            {
+                Do_notBullets(_Current, afterCursorText);
+            }
+        }
+
+        // With selection removes  bullets, no selection test for the presence of bullets and remove from cursor position
+        private void Do_notBullets(RichTextBox r, string holdText)
+        {
+            int originalStart = r.SelectionStart;
+            int originalLength = r.SelectionLength;
+            if (originalLength > 0)
+            {
+                // text is selected
+                string[] lines = r.SelectedText.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    string trimmedLine = lines[i].TrimStart();
+                    if (trimmedLine.StartsWith("- "))
+                    {
+                        int indentationLength = lines[i].Length - trimmedLine.Length;
+                        string indentation = lines[i].Substring(0, indentationLength);
+                        // Removes exactly "- " and keeps the indent. A line like "-x" is left
+                        // unchanged.
+                        lines[i] = indentation + trimmedLine.Substring(2);
+                    } // end if
+                } // end for
+                string newText = string.Join(Environment.NewLine, lines);
+                r.Select(originalStart, originalLength);
+                r.SelectedText = newText;
+                r.SelectionStart = originalStart;
+                r.SelectionLength = newText.Length;
+            }
+            else
+            {
+                string beforeLine = r.Text.Substring(0, originalStart);
+                string currentLine = r.Text.Substring(originalStart);
+                if (!string.IsNullOrWhiteSpace(currentLine))
+                {
+                    string[] lines = currentLine.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
+                    for (int i = 0; i < lines.Length; i++)
+                    {
+                        string trimmedLine = lines[i].TrimStart();
+                        if (trimmedLine.StartsWith("- "))
+                        {
+                            int indentationLength = lines[i].Length - trimmedLine.Length;
+                            string indentation = lines[i].Substring(0, indentationLength);
+                            lines[i] = indentation + trimmedLine.Substring(2);
+                        } // end if
+                    } // end for
+                    string newText = string.Join(Environment.NewLine, lines);
+                    r.Select(originalStart, currentLine.Length);
+                    r.SelectedText = newText;
+                    r.SelectionStart = originalStart;
+                } // end if
+            } // end else
+        } // End of Method Do no bullets 
+
+        // Async load of version number from bug report used for updates
+        private async Task async_chk_Updates()
+        {
+            try
+            {
+                // small delay to avoid blocking
+                await Task.Delay(1000);
+                // The config is set on the instance, while RunThis and UpdateAvailable are read
+                // through the type.
+                checkVersion ??= new CheckVersion(this, "myeditor_installation.exe");
+                checkVersion.set_version(Ver);
+                checkVersion.set_prog("myeditor");
+
+                await CheckVersion.RunThis();
+                if (CheckVersion.UpdateAvailable)
+                {
+                    updateToolStripMenuItem.ForeColor = Color.White;
+                    updateToolStripMenuItem.BackColor = Color.Crimson;
+                    updateToolStripMenuItem.Visible = true;
+                    toolStripStatusLabel1.BackColor = Color.Crimson;
+                    toolStripStatusLabel1.ForeColor = Color.White;
+                    toolStripStatusLabel1.Text = "Update Available, press 'Update' button to install";
+                }
+                else
+                {
+                    toolStripStatusLabel1.BackColor = Color.LightBlue;
+                    toolStripStatusLabel1.ForeColor = Color.Black;
+                    toolStripStatusLabel1.Visible = true;
+                    updateToolStripMenuItem.Visible = false;
+                }
+            }
+            catch (Exception)
+            {
+                // A failed check hides the Update item and shows a neutral status. Any error while
+                // doing so is ignored.
+                try
+                {
+                    toolStripStatusLabel1.BackColor = SystemColors.Control;
+                    toolStripStatusLabel1.ForeColor = SystemColors.ControlText;
+                    toolStripStatusLabel1.Visible = true;
+                    toolStripStatusLabel1.Text = "Update check unavailable";
+                    updateToolStripMenuItem.Visible = false;
+                }
+                catch { }
+            }
+            finally
+            {
+                // Capture post-start baselines with a short delay to catch any async settle.
+                try { CaptureBaselines(finalize: false); } catch (Exception) { }
+            }
+
+        } // end of method 2026
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            // Subscribing here defers drag-drop and focus until the form is shown. The handler
+            // unsubscribes itself, so it runs only once.
+            this.Shown += Form1_Shown;
+        }
+
+        private void Form1_Shown(object sender, EventArgs e)
+        {
+            this.Shown -= Form1_Shown;
+            EnableDragDrop();
+            _Current = _Current;
+            OnFormLoadComplete();
+        } // end of Form load 2024 
+
+        private void EnableDragDrop()
+        {
+            try
+            {
+                if (_Current != null)
+                    _Current.AllowDrop = true;
+
+                if (_Current != null)
+                    _Current.AllowDrop = true;
+
+                AllowDrop = true;
+            }
+            catch (Exception) { }
+        }
+
+        public void OnFormLoadComplete()
+        {
+            Ignore = true;
+            try
+            {
+                // BeginInvoke needs a window handle, so one is created first if missing.
+                if (!IsHandleCreated)
+                    CreateHandle();
+
+                if (IsDisposed || Disposing)
+                    return;
+
+                // The queued action runs after the finally below has cleared Ignore. It changes
+                // only the selection, never the text.
+                BeginInvoke(new Action(() =>
+                {
+                    var target = _Current ?? _Current;
+                    if (target != null && target.CanFocus)
+                    {
+                        target.Focus();
+                        target.SelectionStart = target.TextLength;
+                        target.SelectionLength = 0;
+                    }
+                }));
+            }
+            catch (ObjectDisposedException)
+            {
+                // swallow at shutdown
+            }
+            finally
+            {
+                Ignore = false;
+            }
+        }
+
+        #region end of load
+
+        private void setUp()
+        {
+            _awaitingFilename = false; // or appropriate default
+
+
+            SetUpConfigurations();
+            checkBox3.Checked = Properties.Settings.Default.close_transfer;
+            URL_detection = Properties.Settings.Default.URL_detection;
+            if (URL_detection == true)
+            {
+                uRLDetectionToolStripMenuItem.BackColor = Color.LightGreen;
+                setToggleControls(uRLDetectionToolStripMenuItem);
+            }
+            else
+            {
+                uRLDetectionToolStripMenuItem.BackColor = Color.LightPink; // adjust as needed
+                setToggleControlsPink(uRLDetectionToolStripMenuItem);
+            }
+
+
+            if (Properties.Settings.Default.use_width == true)
+            {
+                button60.BackColor = Color.LightGreen;
+                uwValue = Properties.Settings.Default.width;
+                // Visual word wrap only editing persisted value not what is written out   
+                SetVisualWrapColumns(_Current!, uwValue);
+                textBox4.Text = uwValue.ToString();
+            }
+            VI = Properties.Settings.Default.vi;
+            // When vi is on, its width replaces the use_width value and the visual wrap is set
+            // again.
+            if (VI == true)
+            {
+                uwValue = Properties.Settings.Default.vi_width;
+                textBox5.Text = uwValue.ToString();
+                SetVisualWrapColumns(_Current!, uwValue);
+            }
+
+
+            autoSave = Properties.Settings.Default.auto_backup;
+
+            if (autoSave)
+            {
+                autoBackupToolStripMenuItem1.BackColor = Color.LightGreen;
+                saveToolStripMenuItem!.Visible = false;
+
+                // If there's already a file, show that it'll auto-save
+                bool checkFile_b1 = !string.IsNullOrEmpty(currentFile_Box1);
+                bool checkFile_b2 = !string.IsNullOrEmpty(currentFile_Box2);
+                if (checkFile_b1 || checkFile_b2)
+                    toolStripStatusLabel3.Text = "Auto-backup enabled (on text change)";
+                else
+                    toolStripStatusLabel3.Text = "Auto-backup enabled - will prompt for filename on first save";
+            }
+            else
+            {
+                autoBackupToolStripMenuItem1!.BackColor = Color.LightPink;
+                setToggleControlsPink(autoBackupToolStripMenuItem1);
+                saveToolStripMenuItem!.Visible = true;
+                toolStripStatusLabel3.Text = "Ready";
+            }
+
+            var installedFonts = new System.Drawing.Text.InstalledFontCollection();
+            listBox1.Items.Clear();
+            foreach (var fontName in installedFonts.Families.Select(f => f.Name).ToArray())
+            {
+                listBox1.Items.Add(fontName);
+            }
+
+            LoadSystemColors();
+            // This overwrites the auto-backup status written above. The word-wrap branch below may
+            // overwrite it in turn.
+            toolStripStatusLabel3.Text = "UTF-16"; // shows the default file encoding
+            if (Properties.Settings.Default.use_width == true)
+            {
+                wordwrapToolStripMenuItem.BackColor = Color.LightGreen;
+                toolStripStatusLabel3.Text = $"Word wrap enabled at {Properties.Settings.Default.width} columns";
+            }
+            else
+            {
+                wordwrapToolStripMenuItem!.BackColor = Color.LightPink; // adjust as needed
+                setToggleControlsPink(wordwrapToolStripMenuItem);
+            }
+
+            Ignore = false;
+
+        } // end of setup
+
+        #endregion
+
+
+
+    } // End of Form 1
+
+
+
+
+
+
+
+
+
+} // end of file

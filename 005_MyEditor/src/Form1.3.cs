@@ -1,0 +1,947 @@
+using System.ComponentModel;
+using System.Drawing.Printing;
+using System.Numerics;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.Encodings.Web;
+using System.Text.RegularExpressions;
+using System.Text.Unicode;
+using ReverseMarkdown;
+using RtfPipe;
+
+namespace MyEditor
+{
+    public partial class Form1 : Form
+    {
+		#region Markdown Processing
+
+		private void ApplyMarkdownToRichText(RichTextBox rtb, string markdown)
+		{
+			if (rtb == null) return;
+			if (markdown == null) markdown = string.Empty;
+
+			int keepStart = rtb.SelectionStart;
+			int keepLen = rtb.SelectionLength;
+
+			rtb.SuspendLayout();
+			rtb.Clear();
+
+			Font baseFont = rtb.Font ?? SystemFonts.MessageBoxFont;
+			
+			ProcessMarkdownContent(rtb, markdown, baseFont, FontStyle.Regular);
+
+			// The old caret is clamped to the new length, e.g. start 10, length 5, new text 12
+			// long selects 10..12. The length is then zeroed, so only the caret position survives.
+			if (keepStart <= rtb.TextLength)
+			{
+				rtb.Select(keepStart, Math.Min(keepLen, Math.Max(0, rtb.TextLength - keepStart)));
+			}
+			else
+			{
+				rtb.SelectionStart = rtb.TextLength;
+			}
+			rtb.SelectionLength = 0;
+			rtb.ResumeLayout();
+		}
+
+		/// <summary>
+		/// Only the first pattern in list order that matches anywhere is handled. Text before it is
+		/// appended without further parsing, and text after it is parsed again. Bold is listed
+		/// before italic so "**x**" is not read as two single-asterisk spans.
+		/// </summary>
+		private void ProcessMarkdownContent(RichTextBox rtb, string content, Font baseFont, FontStyle inheritedStyle)
+		{
+			if (string.IsNullOrEmpty(content)) return;
+
+			var patterns = new[]
+			{
+				("~~(.+?)~~", FontStyle.Strikeout, "strike"),
+				(@"\*\*(.+?)\*\*", FontStyle.Bold, "bold"),   
+				(@"<u>(.+?)<\/u>", FontStyle.Underline, "underline"),
+				(@"\*(.+?)\*", FontStyle.Italic, "italic")
+			};
+
+			bool foundPattern = false;
+
+			foreach (var pattern in patterns)
+			{
+				// Singleline lets a span cross line breaks. The lazy ".+?" takes the shortest span
+				// and needs at least one character, so "****" matches nothing.
+				var regex = new Regex(pattern.Item1, RegexOptions.Singleline);
+				var match = regex.Match(content);
+				
+				if (match.Success)
+				{
+					foundPattern = true;
+				
+				
+					// Add text before match with base style
+					if (match.Index > 0)
+					{
+						string beforeText = content.Substring(0, match.Index);
+						AppendStyledText(rtb, beforeText, baseFont, inheritedStyle);
+					}
+					
+					// Process matched content with combined style
+					string matchedContent = match.Groups[1].Value;
+					// Styles accumulate down the recursion, so "**~~x~~**" ends up bold and struck
+					// out.
+					FontStyle combinedStyle = inheritedStyle | pattern.Item2;
+				
+					ProcessMarkdownContent(rtb, matchedContent, baseFont, combinedStyle);
+					
+					// Process remaining content
+					if (match.Index + match.Length < content.Length)
+					{
+						string afterText = content.Substring(match.Index + match.Length);
+						ProcessMarkdownContent(rtb, afterText, baseFont, inheritedStyle);
+					}
+					
+					return; // Exit after processing first pattern found
+				}
+			}
+
+			// No patterns found, append with current style
+			if (!foundPattern)
+			{
+				AppendStyledText(rtb, content, baseFont, inheritedStyle);
+			}
+		}
+
+		private void AppendStyledText(RichTextBox rtb, string text, Font baseFont, FontStyle style)
+		{
+			if (string.IsNullOrEmpty(text)) return;
+
+			int start = rtb.TextLength;
+			rtb.AppendText(text);
+			
+			if (text.Length > 0)
+			{
+				rtb.Select(start, text.Length);
+				
+				try
+				{
+					// The Font constructor throws if the family does not support the style, hence
+					// the fallback to the plain base font.
+					rtb.SelectionFont = new Font(baseFont.FontFamily, baseFont.Size, style);
+				}
+				catch
+				{
+					// Fallback if style causes issues
+					rtb.SelectionFont = baseFont;
+				}
+				
+				// Collapsing to the end and resetting SelectionFont stops the next AppendText from
+				// inheriting this run's style.
+				rtb.Select(rtb.TextLength, 0);
+				rtb.SelectionFont = baseFont;
+			}
+		}
+		#endregion
+		/// <summary>
+		/// Null when there is no tab manager, no current tab or no saved path.
+		/// </summary>
+		public string CurrentBoxFile =>_tabManager?.GetCurrentTabInfo()?.FilePath;
+
+		private void plaintextToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			SavePlainUtf8();
+		}
+
+		/// <summary>
+		/// Saves the current RichTextBox content as plain UTF-8 text.
+		/// If no filename is known, asks for one.
+		/// </summary>
+		private void SavePlainUtf8(string? path = null)
+		{
+			try
+			{
+				string targetPath = path;
+
+				if (string.IsNullOrEmpty(targetPath))
+				{
+					if (!string.IsNullOrEmpty(CurrentBoxFile))
+					{
+						// Use current file path
+						targetPath = CurrentBoxFile;
+					}
+					else
+					{
+						using (var dlg = new SaveFileDialog())
+						{
+							dlg.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
+							dlg.DefaultExt = "txt";
+							dlg.AddExtension = true;
+							if (dlg.ShowDialog() == DialogResult.OK)
+							{
+								targetPath = dlg.FileName;
+							}
+							else
+							{
+								return;
+							}
+						}
+					}
+				}
+
+				if (string.IsNullOrEmpty(targetPath))
+					return;
+
+				// Ensure directory exists
+				string dir = Path.GetDirectoryName(targetPath);
+				if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
+					Directory.CreateDirectory(dir);
+
+				// Encoding.UTF8 writes a byte-order mark at the start of the file. Any failure
+				// here skips the steps below, so Modified stays set and the error is shown.
+				File.WriteAllText(targetPath, _Current.Text, Encoding.UTF8);
+				// Update tab info with new path
+				var tabInfo = _tabManager?.GetCurrentTabInfo();
+				if (tabInfo != null)
+				{
+					tabInfo.FilePath = targetPath;
+				}
+				_Current.Modified = false;
+				toolStripStatusLabel3.Text = "Plain text saved as UTF-8.";
+				// CurrentBoxFile is read after the tab path update, so the title shows the path
+				// just saved to.
+				this.Text = U4D_title + CurrentBoxFile;
+			}
+		
+		catch (Exception ex)
+			{
+				MM("Save Error", "Unable to save file: " + ex.Message, 1);
+			}
+		}
+
+		internal void saveAs_SetUp()
+		{
+			Hide_pages();
+			tabControl2.TabPages.Add(tabPage13);
+			SetSettingsView(250);
+			saveToolStripMenuItem.Visible = false;
+			tabControl2.SelectTab("tabPage13");
+			// Marks the current format's button green. ".rtf" and ".html" both mark button119, and
+			// any unlisted suffix marks the plain-text button.
+			switch (File_suffix)
+			{
+				case ".txt":
+					button118.BackColor = Color.LightGreen;
+					break;
+				case ".md":
+					button69.BackColor = Color.LightGreen;
+					break;
+				case ".rtf":
+					button119.BackColor = Color.LightGreen;
+					break;
+				case ".html":
+					button119.BackColor = Color.LightGreen;
+
+					break;
+				case ".json":
+					button61.BackColor =Color.LightGreen;
+					break;
+				case ".xml":
+					button123.BackColor = Color.LightGreen;
+
+					break;
+				case ".ini":
+					button122.BackColor = Color.LightGreen;
+
+					break;
+				default:
+					button118.BackColor = Color.LightGreen;
+
+					break;
+			}
+
+		}
+
+		private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+
+			_Current = GetActiveEditor();
+			// The active editor is fetched again before the check, so an empty document never
+			// opens the format page.
+			if (_Current == null || _Current.TextLength == 0)
+			{
+				MM("No Document", "There is Nothing to Be Saved.", 1);
+				return;
+			}
+			saveAs_SetUp();
+
+		}
+		#region wrap to chars
+		private void SetVisualWrapColumns(RichTextBox rtb, int cols)
+		{
+			if (rtb == null) return;
+
+			var currentFont = rtb.Font;
+			bool isFixed = new[] { "Consolas", "Courier New", "Monaco", "Lucida Console", "DejaVu Sans Mono" }
+				.Any(f => currentFont.FontFamily.Name.Equals(f, StringComparison.OrdinalIgnoreCase));
+
+			// Non-monospaced fonts are swapped for Consolas, so the width of cols 'W' characters
+			// gives a pixel RightMargin that fits about cols characters per line.
+			Font measureFont = isFixed ? currentFont : new Font("Consolas", currentFont.Size, currentFont.Style);
+
+			// Ignore stays set while the font and margin change and is cleared even if measuring
+			// throws.
+			Ignore = true;
+			try
+			{
+				if (!isFixed)
+					rtb.Font = measureFont;
+
+				rtb.WordWrap = true;
+				rtb.ScrollBars = RichTextBoxScrollBars.Vertical;
+
+				using (var g = rtb.CreateGraphics())
+				{
+					var size = g.MeasureString(new string('W', cols), measureFont);
+					rtb.RightMargin = (int)Math.Ceiling(size.Width);
+				}
+			}
+			finally
+			{
+				Ignore = false;
+			}
+		}
+
+		private void ReflowDocument(RichTextBox rtb, int maxCols)
+		{
+			if (rtb == null || maxCols <= 0) return;
+
+			int pos = rtb.SelectionStart;
+
+			// Paragraphs are runs of text separated by a blank or whitespace-only line. matches
+			// has one entry per separator, so every paragraph but the last gets a trailing blank
+			// line.
+			var normalized = rtb.Text.Replace("\r\n", "\n");
+			string[] paras = Regex.Split(normalized, @"\n\s*\n");
+			var matches = Regex.Matches(normalized, @"\n\s*\n");
+
+			var sb = new StringBuilder();
+
+			for (int i = 0; i < paras.Length; i++)
+			{
+				string p = paras[i].Trim();
+				if (p.Length == 0)
+				{
+					sb.AppendLine();
+					if (i < matches.Count)
+						sb.AppendLine();
+					continue;
+				}
+
+				// Greedy fill, e.g. maxCols 10 with "aa bbb cccc dd" gives "aa bbb" and "cccc dd".
+				// A word longer than maxCols stays whole on its own line.
+				var words = Regex.Split(p, @"\s+").Where(w => w.Length > 0).ToArray();
+				var line = new StringBuilder();
+
+				for (int w = 0; w < words.Length; w++)
+				{
+					string word = words[w];
+					if (line.Length == 0)
+					{
+						line.Append(word);
+					}
+					else if (line.Length + 1 + word.Length <= maxCols)
+					{
+						line.Append(' ').Append(word);
+					}
+					else
+					{
+						sb.AppendLine(line.ToString());
+						line.Clear();
+						line.Append(word);
+					}
+				}
+
+				if (line.Length > 0)
+					sb.AppendLine(line.ToString());
+
+				if (i < matches.Count)
+					sb.AppendLine();
+			}
+
+			// Trailing newlines collapse to exactly one. Setting Text replaces the content with
+			// plain text, so existing formatting is not kept.
+			string newText = sb.ToString().TrimEnd('\r', '\n') + Environment.NewLine;
+
+			rtb.Text = newText;
+			rtb.SelectionStart = Math.Min(pos, rtb.TextLength);
+		}
+		#endregion
+
+		private void generalToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			Hide_pages();
+			tabControl2.TabPages.Add(tabPage5);
+			
+			SetSettingsView(250);
+			tabControl2.SelectTab("tabPage5");
+		}
+
+		private void undoing()
+		{
+			string hold = ReferenceEquals(_Current, _Current) ? Hold_text1 : Hold_text2;
+
+			if (string.IsNullOrEmpty(hold))
+			{
+				restoreToolStripMenuItem.Visible = false;
+				return;
+			}
+
+			try
+			{
+				Ignore = true; //prevents check dictionary on insert
+				// The Rtf setter throws ArgumentException when the held text is not valid RTF, so
+				// it is then restored as plain text.
+				_Current.Rtf = hold;  // RTF restore first
+			}
+			catch (ArgumentException)
+			{
+				
+				_Current.Text = hold;  // Fallback to plain text
+			}
+
+			Ignore = true;
+			restoreToolStripMenuItem.Visible = false;
+		}
+		#region numbered prompt
+		private void restoreToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+
+			undoing();
+		}
+
+		private void EnsureCountersUpTo(int level)
+		{
+			for (int i = 0; i <= level; i++)
+			{
+				if (!numberingCounters.ContainsKey(i))
+				{
+					// Missing levels from 0 up to level are created at 1; existing counters are
+					// left as they are.
+					numberingCounters[i] = 1; // start counters at 1
+				}
+			}
+		}
+
+		
+
+		private string BuildHierPrefix(int level)
+		{
+			EnsureCountersUpTo(level);
+			var parts = new List<string>();
+			for (int i = 0; i <= level; i++)
+			{
+				// Parent levels show one less than their counter (never below 1), the current
+				// level shows its counter. For example counters {0:3, 1:2} at level 1 give "2.2.
+				// ".
+				int val = i < level ? Math.Max(1, numberingCounters[i] - 1) : numberingCounters[i];
+				parts.Add(val.ToString());
+			}
+			return string.Join(".", parts) + ". ";
+		}
+		#endregion
+		
+		public Form1.theme GetColors(int t)
+		{
+			// t must be a valid index into themes.
+			return themes[t];
+		}
+        void sreset_colors_control(Panel p, Color bcl, Color fcl)
+        {
+            foreach (Control panelControl in p.Controls)
+            {
+                panelControl.BackColor = bcl;
+                panelControl.ForeColor = fcl;
+            }
+            
+            p.BackColor = bcl;
+        }
+void main_color(int thm)
+		{
+			var c = GetColors(thm);
+			sreset_colors_control(this.tableLayoutPanel1,c.Bg,c.Fg);
+			
+    Editor.Editor.BackColor = c.tBg;
+Editor.Editor.SelectionColor = c.tFg;
+Editor.Editor.BackColor = c.tBg;
+Editor.Editor.SelectionColor = c.tFg;
+     
+			menuStrip1.BackColor = c.mBg;
+			foreach (Control panelControl in this.tableLayoutPanel1.Controls)
+			{
+				if (panelControl is Button || panelControl is RadioButton || panelControl is CheckBox)
+				{
+					 panelControl.BackColor = c.Bg;
+					Console.WriteLine("1: " + panelControl.Name);
+					panelControl.ForeColor = c.Fg;
+				}
+			}
+
+			foreach (ToolStripMenuItem menuitem in this.menuStrip1.Items)
+			{
+				menuitem.BackColor = c.mBg;
+				menuitem.ForeColor = c.mFg;
+			}
+			for (int i = 0; i < this.menuStrip2.Items.Count; i++)
+			{
+				ToolStripMenuItem menuitem = (ToolStripMenuItem)this.menuStrip2.Items[i];
+				menuitem.BackColor = c.mBg;
+				menuitem.ForeColor = c.mFg;
+			}
+
+            foreach (ToolStripMenuItem menuitem in this.menuStrip3.Items)
+            {
+                menuitem.BackColor = c.mBg;
+                menuitem.ForeColor = c.mFg;
+            }
+
+            foreach (ToolStripMenuItem menuitem in this.menuStrip4.Items)
+            {
+                menuitem.BackColor = c.mBg;
+                menuitem.ForeColor = c.mFg;
+            }
+
+
+
+
+
+            // Goldenrod headers and alternating menu colours are used only outside theme 4 and
+            // outside high contrast.
+            if (thm != 4 && !HC)
+			{
+					 
+				generalToolStripMenuItem.BackColor = System.Drawing.Color.Goldenrod;
+				toolsToolStripMenuItem.BackColor = System.Drawing.Color.Goldenrod;
+				speakToolStripMenuItem.BackColor = System.Drawing.Color.Goldenrod;
+				fontToolStripMenuItem.BackColor = System.Drawing.Color.Goldenrod;
+				viewToolStripMenuItem.BackColor = System.Drawing.Color.Goldenrod;
+				caseToolStripMenuItem.BackColor = System.Drawing.Color.Goldenrod;
+				markdownToolStripMenuItem.BackColor = System.Drawing.Color.Goldenrod;
+				
+				
+				
+				
+				SetAlternatingMenuColors(menuStrip1, thm);
+				SetAlternatingMenuColors(menuStrip2, thm);
+				SetAlternatingMenuColors(menuStrip3, thm);
+				SetAlternatingMenuColors(menuStrip4, thm);
+				
+				
+
+
+
+            }
+			
+			if(HC)
+			{
+				
+				ApplyHCToTabControl2(System.Drawing.Color.White, System.Drawing.Color.Black);
+				tabPage1.BackColor = System.Drawing.Color.White;
+				tabControl1.BackColor = System.Drawing.Color.White;
+				if (_tabManager != null)
+				{
+					foreach (var tabData in _tabManager.GetAllTabs())
+					{
+						tabData.TabPage.BackColor = System.Drawing.Color.White;
+					}
+				}
+			}
+			// Toggle colours are applied after the theme colours so green and pink state stays
+			// visible in every theme.
+			foreach (Button b in GetToggleControlsB())
+			{
+				Control c_ = b as Control;
+				c_.BackColor = System.Drawing.Color.LightGreen;
+				c_.ForeColor = System.Drawing.Color.Black;
+			}
+			foreach (ToolStripMenuItem b in GetToggleControlsM())
+			{
+				b.BackColor = System.Drawing.Color.LightGreen;
+				b.ForeColor = System.Drawing.Color.Black;
+			}
+			foreach (Button b in GetToggleControlsBPink())
+			{
+				Control c_ = b as Control;
+				c_.BackColor = System.Drawing.Color.LightPink;
+				c_.ForeColor = System.Drawing.Color.Black;
+			}
+			foreach (ToolStripMenuItem b in GetToggleControlsMPink())
+			{
+				b.BackColor = System.Drawing.Color.LightPink;
+				b.ForeColor = System.Drawing.Color.Black;
+			}
+			Editor.Editor.BackColor = System.Drawing.Color.White;
+		}
+		#region high contrast
+		private void ApplyHCToTabControl2(Color foreColor, Color backColor)
+		{
+			TabPage[] pages = new[] { tabPage3, tabPage4, tabPage5, tabPage6, tabPage7, tabPage8, tabPage9, tabPage10, tabPage11, tabPage12, tabPage13, tabPage14,tabPage15 };
+			foreach (TabPage page in pages)
+			{
+				if (page != null)
+				{
+					ApplyColorsToAllButtons(page, foreColor, backColor);
+				}
+			}
+		}
+		private void FindAllTabControls(Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				// Recursively search children (but don't access Parent property)
+				if (control.HasChildren)
+				{
+					FindAllTabControls(control);
+				}
+			}
+		}
+		#endregion
+		#region toggle lists
+
+		/// <summary>
+		/// Moves the button from the pink list to the green one. In high contrast it repaints at
+		/// once with theme 4.
+		/// </summary>
+		private void setToggleControls(Button c)
+		{
+			if (ToggleControlsPink.Contains(c))
+			{
+				ToggleControlsPink.Remove(c);
+			}
+			ToggleControls.Add(c);
+			if (HC)
+			{
+				main_color(4);
+			}
+			
+		}
+		private void setToggleControls(ToolStripMenuItem c)
+		{
+			if (ToggleControlsPink.Contains(c))
+			{
+				ToggleControlsPink.Remove(c);
+			}
+			ToggleControls.Add(c);
+			if (HC)
+			{
+				main_color(4);
+			}
+
+		}
+		private List<Button> GetToggleControlsB()
+		{
+			return ToggleControls.OfType<Button>().ToList();
+		}
+		private List<ToolStripMenuItem> GetToggleControlsM()
+		{
+			return ToggleControls.OfType<ToolStripMenuItem>().ToList();
+		}
+		/// <summary>
+		/// Reverse of setToggleControls: moves the control from the green list to the pink one.
+		/// </summary>
+		private void setToggleControlsPink(Button c)
+		{
+			if (ToggleControls.Contains(c))
+			{
+				ToggleControls.Remove(c);
+			}
+			ToggleControlsPink.Add(c);
+			if (HC)
+			{
+				main_color(4);
+			}
+		}
+		private void setToggleControlsPink(ToolStripMenuItem c)
+		{
+			if (ToggleControls.Contains(c))
+			{
+				ToggleControls.Remove(c);
+			}
+			ToggleControlsPink.Add(c);
+			if (HC)
+			{
+				main_color(4);
+			}
+		}
+		private List<Button> GetToggleControlsBPink()
+		{
+			return ToggleControlsPink.OfType<Button>().ToList();
+		}
+		private List<ToolStripMenuItem> GetToggleControlsMPink()
+		{
+			return ToggleControlsPink.OfType<ToolStripMenuItem>().ToList();
+		}
+		private void ApplyColorsToAllButtons(Control parent, Color foreColor, Color backColor)
+		{
+
+
+			foreach (Control tabControl in parent.Controls)
+			{
+
+				// This method recursively applies colors to ALL buttons in the TabControl
+				if (tabControl is Button btn)
+				{
+					// Buttons labelled Apply or already green or pink keep their background; only
+					// their text is forced black.
+					if(btn.Text=="Apply" || btn.BackColor == Color.LightGreen || btn.BackColor == Color.LightPink)
+					{
+						if (btn.BackColor == Color.LightGreen || btn.BackColor == Color.LightPink)
+						{
+							btn.ForeColor = Color.Black;
+						}
+						continue;
+					}
+					
+					// Convert to flat button for better color control
+					btn.FlatStyle = FlatStyle.Flat;
+
+					btn.UseVisualStyleBackColor = false;
+					if(!(btn.BackColor==Color.LightGreen || btn.BackColor==Color.LightPink)){
+						btn.ForeColor = foreColor;
+
+						// Apply background color
+						btn.BackColor = backColor;
+                    }
+					if (btn.BackColor == Color.LightGreen || btn.BackColor == Color.LightPink)
+					{
+						btn.ForeColor = Color.Black;
+					}
+					// Set flat appearance border color
+					btn.FlatAppearance.BorderColor = foreColor;
+					btn.FlatAppearance.MouseOverBackColor = backColor;
+					btn.FlatAppearance.MouseDownBackColor = backColor;
+
+
+					// Apply the colors
+					btn.Refresh();
+				}
+
+				// Recursively apply to nested controls
+				if (tabControl.HasChildren)
+				{
+					ApplyColorsToAllButtons(tabControl, foreColor, backColor);
+				}
+			}
+		}
+		#endregion
+		#region transparency
+		/// <summary>
+		/// makes the form background see-through by using its back colour as the transparency key
+		/// </summary>
+		private void transparent_mode(int v = 0)
+		{
+			
+			if (v==0)
+			{
+				this.BackColor = Color.Teal; // Choose ANY unique color not used in your UI
+			}else if(v==1)
+			{
+				this.BackColor = Color.White; // Choose ANY unique color not used in your UI
+			}
+			
+			// Form areas painted in the back colour become see-through. The editor takes the same
+			// colour so its background also shows through. Values of v other than 0 or 1 keep the
+			// current back colour.
+			this.TransparencyKey = this.BackColor;
+			_Current.BackColor = this.BackColor;
+
+			// Also make sure any background areas of your controls use this color
+			_Current.BackColor = this.BackColor;
+		}
+		/// <summary>
+		/// remembers the opacity and reapplies the current theme colours
+		/// </summary>
+		public void set_contrast_colors()
+		{
+			
+			// Remember the opacity to restore later
+			if (Opacity >= 0.5)
+			{
+				original_opacity = Opacity;
+			}
+			else
+			{
+				original_opacity = 1.0;
+			}
+			int t = this.my_theme;
+			main_color(t);
+			
+					
+			
+				
+
+		}
+
+		/// <summary>
+		/// Toggles between transparent and opaque modes
+		/// </summary>
+		private void do_transparent()
+		{
+			
+
+			if (Transparent)
+			{
+				// High contrast and Visual are cleared before the transparent colours are applied.
+				highContrast = false;
+				Visual = false;
+				transparent_mode(0);
+			}
+			else
+			{
+				set_contrast_colors();
+			}
+		}
+		
+
+		private void button43_Click(object sender, EventArgs e)
+		{
+
+			Transparent = true;
+			do_transparent();
+		}
+		#endregion
+
+
+
+		private void viewToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			Hide_pages();
+			tabControl2.TabPages.Add(tabPage4);
+			SetSettingsView(250);
+			tabControl2.SelectTab("tabPage4");
+
+		}
+
+		private void button61_Click(object sender, EventArgs e)
+		{
+
+		}
+
+		private void button46_Click(object sender, EventArgs e)
+		{
+			Opacity = .5;
+		}
+
+		private void button44_Click(object sender, EventArgs e)
+		{
+			Opacity = 1;
+		}
+
+		private void button51_Click(object sender, EventArgs e)
+		{
+			// Each step scales by 0.8, e.g. 1.0 to 0.8 to 0.64. The result is kept at 0 or above.
+			var o = Opacity * .8;
+			Opacity = o < 0 ? 0 : o;
+		}
+
+		private void button50_Click(object sender, EventArgs e)
+		{
+			// Each step scales by 1.2, e.g. 0.64 to 0.768. The result is capped at 1.
+			var o = Opacity * 1.2;
+			Opacity = o > 1 ? 1 : o;
+		}
+		void Almost_Max()
+		{
+			// 25 pixels smaller than the primary screen's working area in each direction, then
+			// centred.
+			int h = Screen.PrimaryScreen.WorkingArea.Height - 25;
+			int w = Screen.PrimaryScreen.WorkingArea.Width - 25;
+			Size = new Size(w, h);
+			this.CenterToScreen();
+		}
+		private void button47_Click(object sender, EventArgs e)
+		{
+			// The button colour holds the mode: green means large-font mode is on. On sets font 45
+			// and menu font 30. Off restores size1, font 12 and menu font 10.
+			if (button47.BackColor == Color.LightGreen)
+
+			{
+				VI = false;
+				button47.BackColor = System.Drawing.Color.LightPink;
+				setToggleControlsPink(button47);
+				Size = size1;
+				Font_size = 12;
+				Current_Font = new Font(_Current.Font.Name, Font_size);
+				_Current.Font = Current_Font;
+				button47.ForeColor = System.Drawing.Color.Black;
+				MenuFont = new Font(menuStrip1.Font.Name, 10);
+				
+			}
+			else
+			{
+				Almost_Max();
+				// The wrap margin is measured here, before the 45-point font is set below.
+				SetVisualWrapColumns(_Current, MyEditor.Properties.Settings.Default.vi_width);
+				button47.BackColor = System.Drawing.Color.LightGreen;
+				setToggleControls(button47);
+				VI = true;
+				Font_size = 45;
+				Current_Font = new Font(_Current.Font.Name, Font_size);
+				_Current.Font = Current_Font;
+				button47.ForeColor = System.Drawing.Color.Black;
+				MenuFont = new Font(menuStrip1.Font.Name, 30);
+				
+
+			}
+
+		}
+
+		private void button49_Click(object sender, EventArgs e)
+		{
+			SetSettingsView( 0);
+		}
+		#region settings view
+		// Restore layout when settings panel is closed
+		
+		private void button35_Click(object sender, EventArgs e)
+		{
+			SetSettingsView( 0);
+		}
+
+		private void button36_Click(object sender, EventArgs e)
+		{
+			SetSettingsView( 0);
+		}
+
+		private void button37_Click(object sender, EventArgs e)
+		{
+			SetSettingsView( 0);
+		}
+
+		private void button38_Click(object sender, EventArgs e)
+		{
+			SetSettingsView( 0);
+		}
+
+		private void button55_Click(object sender, EventArgs e)
+		{
+			SetSettingsView( 0);
+		}
+
+		private void button56_Click(object sender, EventArgs e)
+		{
+			SetSettingsView( 0);
+		}
+
+		private void button57_Click(object sender, EventArgs e)
+		{
+			SetSettingsView( 0);
+		}
+
+		private void button58_Click(object sender, EventArgs e)
+		{
+			SetSettingsView( 0);
+		}
+
+		private void button120_Click(object sender, EventArgs e)
+		{
+			SetSettingsView( 0);
+		}
+		#endregion
+	}
+}
