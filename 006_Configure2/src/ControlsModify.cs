@@ -29,8 +29,8 @@ namespace Configure2
                 folder += pth;
                 if (!File.Exists(folder))
                 {
-                    string[] pathParts = folder.Split(Path.DirectorySeparatorChar);
-                    string currentPath = string.Empty;
+                    string[] pathParts = folder.Substring(Path.GetPathRoot(folder).Length).Split(Path.DirectorySeparatorChar);
+                    string currentPath = Path.GetPathRoot(folder);
 
                     foreach (var part in pathParts)
                     {

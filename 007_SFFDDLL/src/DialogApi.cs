@@ -24,7 +24,6 @@ namespace SFFD_DLL
             {
                 try
                 {
-                    Application.SetHighDpiMode(HighDpiMode.SystemAware);
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
                     using var dlg = new Form1(options);
@@ -53,7 +52,7 @@ namespace SFFD_DLL
         {
             ShowMainDialogAsync(options).ContinueWith(t =>
             {
-                if (t.IsCompletedSuccessfully) onClosed?.Invoke(t.Result);
+                if (t.Status == TaskStatus.RanToCompletion) onClosed?.Invoke(t.Result);
                 if (t.IsFaulted)
                 {
                     // Rethrowing inside a separate task leaves the fault unobserved rather than

@@ -555,7 +555,7 @@ namespace SFFD_DLL
                 // leaves the set null, and TreeView1_BeforeExpand then uses the checked list.
                 _allowedExtensionsFromOptions = new HashSet<string>(
                     options.AllowedExtensions.Where(s => !string.IsNullOrWhiteSpace(s))
-                                             .Select(s => s.StartsWith('.') ? s.ToLowerInvariant() : ("." + s.ToLowerInvariant())),
+                                             .Select(s => s.StartsWith(".", StringComparison.Ordinal) ? s.ToLowerInvariant() : ("." + s.ToLowerInvariant())),
                     StringComparer.OrdinalIgnoreCase);
             }
         }
@@ -1035,7 +1035,7 @@ namespace SFFD_DLL
                         return allowed;                  // entering pass-through immediately is safe
                     }
 
-                    string ext = fe.Suffix.StartsWith('.')
+                    string ext = fe.Suffix.StartsWith(".", StringComparison.Ordinal)
                         ? fe.Suffix.ToLowerInvariant()
                         : ("." + fe.Suffix.ToLowerInvariant());
                     allowed.Add(ext);
@@ -2246,22 +2246,24 @@ namespace SFFD_DLL
                 {
                     try
                     {
-                        // Lazy walk that skips inaccessible folders
-                        string stack = scopePath;
-                        string pattern = "*";
-                        var eo = new System.IO.EnumerationOptions
+                        // Breadth-first walk that skips inaccessible folders and reparse points
+                        var pending = new Queue<string>();
+                        pending.Enqueue(scopePath);
+                        while (pending.Count > 0 && !_stopSearch)
                         {
-                            RecurseSubdirectories = true,
-                            IgnoreInaccessible = true,
-                            AttributesToSkip = FileAttributes.None
-                        };
-                        foreach (string fsKnown in Directory.EnumerateFileSystemEntries(stack, pattern, eo))
-                        {
-                            if (_stopSearch) break;
-                            // With the File box unchecked, both files and folders qualify.
-                            if (filesOnly && Directory.Exists(fsKnown)) continue;   // files mode → skip folders
-                            if (Path.GetFileName(fsKnown).IndexOf(term, StringComparison.OrdinalIgnoreCase) >= 0)
-                                matches.Add(fsKnown);
+                            string[] entries;
+                            try { entries = Directory.GetFileSystemEntries(pending.Dequeue()); }
+                            catch (Exception ex) when (ex is UnauthorizedAccessException || ex is IOException) { continue; }
+                            foreach (string fsKnown in entries)
+                            {
+                                if (_stopSearch) break;
+                                if (Directory.Exists(fsKnown) && (File.GetAttributes(fsKnown) & FileAttributes.ReparsePoint) == 0)
+                                    pending.Enqueue(fsKnown);
+                                // With the File box unchecked, both files and folders qualify.
+                                if (filesOnly && Directory.Exists(fsKnown)) continue;   // files mode → skip folders
+                                if (Path.GetFileName(fsKnown).IndexOf(term, StringComparison.OrdinalIgnoreCase) >= 0)
+                                    matches.Add(fsKnown);
+                            }
                         }
                     }
                     catch { }
@@ -2375,7 +2377,7 @@ namespace SFFD_DLL
             // A and B.txt, visited as C:\A then C:\A\B.txt. A missing C:\A is added with a
             // placeholder because it exists as a directory, and B.txt is added without one.
             foreach (string part in fullPath.Substring(root.Length)
-                .Split(System.IO.Path.DirectorySeparatorChar, StringSplitOptions.RemoveEmptyEntries))
+                .Split(new[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
             {
                 cur = System.IO.Path.Combine(cur, part);
                 TreeNode? child = null;
@@ -2412,7 +2414,7 @@ namespace SFFD_DLL
 
             string cur = root;
             foreach (string part in fullPath.Substring(root.Length)
-                .Split(System.IO.Path.DirectorySeparatorChar, StringSplitOptions.RemoveEmptyEntries))
+                .Split(new[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
             {
                 cur = System.IO.Path.Combine(cur, part);
                 TreeNode? child = current.Nodes.Cast<TreeNode>()

@@ -1,0 +1,10 @@
+namespace Configure2
+{
+    public partial class Configure : Form
+    {
+        public Configure()
+        {
+            InitializeComponent();
+        }
+    }
+}
