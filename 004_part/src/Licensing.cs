@@ -171,7 +171,7 @@ public string ReadFromFile(string fileName)
     static DateTime ConvertStringToDate(string dateString)
     {
         try {
-            return DateTime.ParseExact(dateString, "MM/dd/yyyy", null);
+            return DateTime.ParseExact(dateString, "dd/MM/yyyy", null);
         } catch (FormatException) {
             Console.WriteLine("Invalid date format.");
             return DateTime.MinValue;
@@ -204,7 +204,7 @@ public string ReadFromFile(string fileName)
             if (licenseType == 'T')
             {
 
-                DateTime expDate = DateTime.ParseExact(expirationDate, "MM/dd/yyyy", null);
+                DateTime expDate = DateTime.ParseExact(expirationDate, "dd/MM/yyyy", null);
                 if (ConvertStringToDate(expirationDate) < DateTime.Now)
                 {
                     Console.WriteLine("License expired. Exiting program.");
@@ -284,6 +284,15 @@ public string ReadFromFile(string fileName)
 
         filePath = Path.Combine(filePath, "U4D.lic");  
        
+        string localAppData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+        templateFile = localAppData + @"\Microsoft\Windows\Deadlines4\";
+        if (!Directory.Exists(templateFile))
+        {
+            Directory.CreateDirectory(templateFile);
+        }
+
+        templateFile = localAppData + @"\Microsoft\Windows\Deadlines4\Deadline.txt";
+
         try
         {
             string content = File.ReadAllText(filePath);
@@ -311,16 +320,7 @@ public string ReadFromFile(string fileName)
             else
             {
 
-                string localAppData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                templateFile = localAppData + @"\Microsoft\Windows\Deadlines4\";
-                if (!Directory.Exists(templateFile))
-                {
-                    Directory.CreateDirectory(templateFile);
-                }
-
-                templateFile = localAppData + @"\Microsoft\Windows\Deadlines4\Deadline.txt";
-
-                expirationDate = ReadFromFile(templateFile).Substring(((Slot * 20) + 1), 20);
+                expirationDate = ReadFromFile(templateFile).Substring(((Slot * 20) + 1), 10);
 
 
 
@@ -380,9 +380,11 @@ public string ReadFromFile(string fileName)
             {
                 strwriteTo = Create_Blank();
             }
-            content = File.ReadAllText(templateFile);
-
-            strwriteTo = Licensing.SimpleEncryption.DecryptString(content);
+            else
+            {
+                content = File.ReadAllText(templateFile);
+                strwriteTo = Licensing.SimpleEncryption.DecryptString(content);
+            }
             strwriteTo1 = (Slot * 20);
             content = SimpleEncryption.EncryptString(strwriteTo.Substring(0, strwriteTo1) + template1 + strwriteTo.Substring(strwriteTo1 + 20));
             WriteToFile(templateFile, content);
