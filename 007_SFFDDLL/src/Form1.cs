@@ -1102,7 +1102,7 @@ namespace SFFD_DLL
                 // Appending a separator makes GetDirectoryName return the typed path itself
                 // without trailing separators. C:\Data\notes.txt stays C:\Data\notes.txt, and
                 // C:\Data\ becomes C:\Data.
-                string typed = textBox1.Text?.Trim() + @"\";
+                string typed = textBox1.Text?.Trim() + Path.DirectorySeparatorChar;
                 string description = string.Empty;
 
                 if (!string.IsNullOrEmpty(typed))
@@ -1638,7 +1638,7 @@ namespace SFFD_DLL
             // OK is made visible here only in folder mode.
             if (textBox1.TextLength > 0 && Folder)
                button2.Visible = true;
-            string text = textBox1.Text?.Trim() + @"\";
+            string text = textBox1.Text?.Trim() + Path.DirectorySeparatorChar;
             string description = string.Empty;
 
             if (!string.IsNullOrEmpty(text))
@@ -1657,7 +1657,7 @@ namespace SFFD_DLL
 
             // Example: textBox1 C:\Data with FN out.txt gives "Speech Friendly File Dialogue:
             // C:\Data\\out.txt", because the appended separator is followed by another one.
-            this.Text = "Speech Friendly File Dialogue:   " + description + @"\" + FN;
+            this.Text = "Speech Friendly File Dialogue:   " + description + Path.DirectorySeparatorChar + FN;
         }
 
         // Reset find text
