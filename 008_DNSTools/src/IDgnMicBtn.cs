@@ -4,7 +4,7 @@ namespace DNSTools
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("12212BCA-F242-4168-A982-F083E4F94D86"), TypeIdentifier]
+    [ComImport, Guid("12212BCA-F242-4168-A982-F083E4F94D86")]
     public interface IDgnMicBtn : IDgnMicBtnObsolete
     {
         /// <summary>
