@@ -10,10 +10,6 @@ namespace MyEditor
     using System.Windows.Forms;
     using Dictation_core;
 
-    using static BracketCheckCs;
-    using static CSharpFoldingPrint;
-    using static FishPrint;
-
     using Color = System.Drawing.Color;
     using Encoding = System.Text.Encoding;
     using System.Windows.Forms.VisualStyles;
