@@ -24,6 +24,15 @@ namespace MyEditor
 
     public partial class Form1 : Form
     {
+        // Undo snapshots (RTF) of box 1 and box 2, and the plain text taken with them.
+        private string Hold_text1;
+        private string Hold_text2;
+        private string allText;
+        private bool URL_detection;
+        // Visual wrap width in columns.
+        private int uwValue;
+        private string currentFile_Box1;
+        private string currentFile_Box2;
 
         /// <summary>
         /// The item's BackColor holds the toggle state: LightGreen means on, anything else means
@@ -170,6 +179,104 @@ namespace MyEditor
             }
         } // end of method
 
+        /// <summary>
+        /// Shows a Messages box: type 1 has an OK button, type 2 Yes, No and Cancel. MM_return
+        /// holds the lower-cased answer once the box is closed.
+        /// </summary>
+        public async void MM(string title, string message, int type = 1)
+        {
+            MM_return = "";
+            Messages mm1 = new Messages(this);
+            if (type == 1)
+            {
+                mm1.setup(Messages.type.ok);
+            }
+            else if (type == 2)
+            {
+                mm1.setup(Messages.type.yes_no_cancel);
+            }
+            mm1.set_Message_1(title);
+            mm1.set_Message_2(message);
+            Messages.response ret = await mm1.ShowAsync();
+            MM_return = ret.ToString().ToLower();
+        }
+
+        /// <summary>
+        /// True when the current box was typed in and its text differs from what was last opened
+        /// or saved.
+        /// </summary>
+        private bool file_changed()
+        {
+            return something_written1 && !(initialContentsLength1 == _Current.TextLength && Equals(initial_contents1, _Current.Text));
+        }
+
+        /// <summary>
+        /// Writes content (the caller passes Rtf for ".rtf", else Text) to path, text in the
+        /// encoding kept from opening. False, and nothing written, for an empty path or an error.
+        /// On success the box is clean, and the tab, title and Recent list name the file.
+        /// </summary>
+        private async Task<bool> DoSomeSaving(string content, string path)
+        {
+            if (string.IsNullOrEmpty(path))
+            {
+                toolStripStatusLabel3.Text = "No file name: choose one in Save As";
+                return false;
+            }
+            try
+            {
+                if (File_suffix == ".rtf")
+                    File.WriteAllText(path, content);
+                else
+                    File.WriteAllText(path, content, currentFileEncoding_Box1 ?? Encoding.UTF8);
+            }
+            catch (Exception ex)
+            {
+                MM("Save Error", "Unable to save file: " + ex.Message, 1);
+                return false;
+            }
+
+            something_written1 = false;
+            _Current.Modified = false;
+            initial_contents1 = _Current.Text;
+            initialContentsLength1 = _Current.TextLength;
+            saveToolStripMenuItem.ResetBackColor();
+            ToggleControlsPink.Remove(saveToolStripMenuItem);
+            TabInfo tab = _tabManager.GetCurrentTabInfo();
+            if (tab != null)
+            {
+                tab.FilePath = path;
+                tab.IsModified = false;
+                _tabManager.RenameTab(tab.UniqueId, Path.GetFileName(path));
+            }
+            pfn = path;
+            currentFile_Box1 = path;
+            fileNameKnown = true;
+            Text = U4D_title + path;
+            Recent.Record(path);
+            toolStripStatusLabel3.Text = "Saved: " + Path.GetFileName(path);
+            return true;
+        }
+
+        /// <summary>
+        /// Asks where the box's text goes, gives that file to its tab and saves it. A cancelled
+        /// dialog leaves _awaitingFilename set, so auto-backup does not ask again at every key.
+        /// </summary>
+        private async void PromptForFilenameAndSave(RichTextBox rtb)
+        {
+            using (var dlg = new SaveFileDialog())
+            {
+                dlg.Filter = "Text files (*.txt)|*.txt|Rich Text (*.rtf)|*.rtf|All files (*.*)|*.*";
+                dlg.InitialDirectory = textBox6.Text;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+
+                TabInfo tab = _tabManager.GetAllTabs().FirstOrDefault(t => t.RichTextBox == rtb);
+                if (tab != null)
+                    tab.FilePath = dlg.FileName;
+                await AutoSaveNow(rtb, dlg.FileName);
+            }
+        }
+
 
         private void richTextBox1_TextChanged(object? sender, EventArgs? e)
         {
@@ -308,7 +415,7 @@ namespace MyEditor
                 }
                 else
                 {
-                    await File.WriteAllTextAsync(filePath, rtb.Text, encoding);
+                    File.WriteAllText(filePath, rtb.Text, encoding);
                 }
 
                 // Cleared only after a successful write, so a failed save keeps blocking new
@@ -710,7 +817,7 @@ namespace MyEditor
             finally
             {
                 // Capture post-start baselines with a short delay to catch any async settle.
-                try { CaptureBaselines(finalize: false); } catch (Exception) { }
+                try { CaptureBaselines(force: false); } catch (Exception) { }
             }
 
         } // end of method 2026

@@ -8,6 +8,7 @@ using System.Text.RegularExpressions;
 using System.Text.Unicode;
 using ReverseMarkdown;
 using RtfPipe;
+using Font = System.Drawing.Font;
 
 namespace MyEditor
 {
@@ -415,6 +416,9 @@ namespace MyEditor
 			undoing();
 		}
 
+		// Counter of each numbering level.
+		private Dictionary<int, int> numberingCounters = new Dictionary<int, int>();
+
 		private void EnsureCountersUpTo(int level)
 		{
 			for (int i = 0; i <= level; i++)
@@ -446,6 +450,33 @@ namespace MyEditor
 		}
 		#endregion
 		
+		/// <summary>
+		/// Applies theme number theme; theme 4 is high contrast.
+		/// </summary>
+		private void settingTheme(int theme)
+		{
+			my_theme = theme;
+			HC = theme == 4;
+			main_color(theme);
+		}
+
+		/// <summary>
+		/// Items of the strip take the theme's menu and panel colours in turn; a Goldenrod header
+		/// keeps its colour.
+		/// </summary>
+		private void SetAlternatingMenuColors(MenuStrip strip, int theme)
+		{
+			var c = GetColors(theme);
+			for (int i = 0; i < strip.Items.Count; i++)
+			{
+				ToolStripItem item = strip.Items[i];
+				if (item.BackColor == Color.Goldenrod)
+					continue;
+				item.BackColor = i % 2 == 0 ? c.mBg : c.Bg;
+				item.ForeColor = i % 2 == 0 ? c.mFg : c.Fg;
+			}
+		}
+
 		public Form1.theme GetColors(int t)
 		{
 			// t must be a valid index into themes.
@@ -602,6 +633,10 @@ Editor.Editor.SelectionColor = c.tFg;
 		}
 		#endregion
 		#region toggle lists
+		// The green (on) and pink (off) toggles, Buttons and ToolStripMenuItems, that main_color
+		// repaints after the theme colours.
+		private List<object> ToggleControls = new List<object>();
+		private List<object> ToggleControlsPink = new List<object>();
 
 		/// <summary>
 		/// Moves the button from the pink list to the green one. In high contrast it repaints at
@@ -845,6 +880,8 @@ Editor.Editor.SelectionColor = c.tFg;
 			var o = Opacity * 1.2;
 			Opacity = o > 1 ? 1 : o;
 		}
+		// The window size to go back to when large-print mode is turned off.
+		private Size size1;
 		void Almost_Max()
 		{
 			// 25 pixels smaller than the primary screen's working area in each direction, then
@@ -874,6 +911,7 @@ Editor.Editor.SelectionColor = c.tFg;
 			}
 			else
 			{
+				size1 = Size;
 				Almost_Max();
 				// The wrap margin is measured here, before the 45-point font is set below.
 				SetVisualWrapColumns(_Current, MyEditor.Properties.Settings.Default.vi_width);
@@ -896,6 +934,23 @@ Editor.Editor.SelectionColor = c.tFg;
 			SetSettingsView( 0);
 		}
 		#region settings view
+		private void Hide_pages()
+		{
+			tabControl2.TabPages.Clear();
+		}
+
+		/// <summary>
+		/// Sets the height of the settings panel's row (tabControl2); 0 closes the panel and gives
+		/// the editor the focus back.
+		/// </summary>
+		private void SetSettingsView(int height)
+		{
+			tableLayoutPanel1.RowStyles[5].SizeType = SizeType.Absolute;
+			tableLayoutPanel1.RowStyles[5].Height = height;
+			if (height == 0)
+				_Current?.Focus();
+		}
+
 		// Restore layout when settings panel is closed
 		
 		private void button35_Click(object sender, EventArgs e)

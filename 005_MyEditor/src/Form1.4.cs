@@ -35,6 +35,13 @@ namespace MyEditor
 {
     public partial class Form1 : Form
     {
+        // True when the Save-As suffix comes from listBox5 rather than a format button.
+        private bool File_from_list;
+        private string _lastSearchTerm;
+        // Font sizes and tableLayoutPanel1 row heights as CaptureBaselines last found them.
+        private Dictionary<Control, float> _baselineFontSizes = new Dictionary<Control, float>();
+        private List<float> _baselineRowHeights = new List<float>();
+
         private void button30_Click_1(object sender, EventArgs e)
         {
             // TryParse sets increment to 0 on failure, so the default is restored; writing "5"
@@ -238,6 +245,16 @@ namespace MyEditor
             {
                 MM("Error", "Error resetting settings: " + ex.Message, 1);
             }
+        }
+
+        /// <summary>
+        /// Puts every setting back to its default, saves that, and applies it again.
+        /// </summary>
+        private void Do_reset()
+        {
+            Settings.Default.Reset();
+            Settings.Default.Save();
+            setUp();
         }
 
         private void button60_Click(object sender, EventArgs e)
@@ -455,7 +472,7 @@ namespace MyEditor
                 if (!string.IsNullOrEmpty(lower) && char.IsLower(lower[0]))
                 {
                     char ch = char.ToUpper(lower[0]);
-                    lower = String.Concat(new ReadOnlySpan<char>(in ch), lower.AsSpan(1));
+                    lower = ch + lower.Substring(1);
                 }
                 string textWithTempMarkers;
                 // First pass: handle sentences on the same line
@@ -771,6 +788,57 @@ namespace MyEditor
             }
         }
 
+        /// <summary>
+        /// Loads the file into target: RTF for ".rtf", otherwise text in the encoding its byte
+        /// order mark names (UTF-8 without one). The tab, title, save name and Recent list then
+        /// name the file.
+        /// </summary>
+        private void sdoOpenFile(string path, RichTextBox target)
+        {
+            Ignore = true;
+            try
+            {
+                if (Path.GetExtension(path).Equals(".rtf", StringComparison.OrdinalIgnoreCase))
+                {
+                    target.LoadFile(path, RichTextBoxStreamType.RichText);
+                }
+                else
+                {
+                    using (var reader = new StreamReader(path, new System.Text.UTF8Encoding(false), true))
+                    {
+                        target.Text = reader.ReadToEnd();
+                        currentFileEncoding_Box1 = reader.CurrentEncoding;
+                    }
+                    toolStripStatusLabel3.Text = currentFileEncoding_Box1.WebName.ToUpper();
+                }
+                File_suffix = Path.GetExtension(path).ToLower();
+                target.Modified = false;
+                something_written1 = false;
+                initial_contents1 = target.Text;
+                initialContentsLength1 = target.TextLength;
+
+                TabInfo tab = _tabManager.GetAllTabs().FirstOrDefault(t => t.RichTextBox == target);
+                if (tab != null)
+                {
+                    tab.FilePath = path;
+                    _tabManager.RenameTab(tab.UniqueId, Path.GetFileName(path));
+                }
+                pfn = path;
+                currentFile_Box1 = path;
+                fileNameKnown = true;
+                Text = U4D_title + path;
+                Recent.Record(path);
+            }
+            catch (Exception ex)
+            {
+                MM("Open Error", "Unable to open file: " + ex.Message, 1);
+            }
+            finally
+            {
+                Ignore = false;
+            }
+        }
+
         private void recentToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // define target to lock so Open_File_Button_Click writes to it
@@ -957,6 +1025,18 @@ namespace MyEditor
             else return;
         }
 
+        /// <summary>
+        /// Mode 1 makes the current editor's font three points bigger, mode 2 three points
+        /// smaller (not below 3); the settings keep the old size.
+        /// </summary>
+        private void set_fnt(int mode)
+        {
+            System.Drawing.Font f = _Current.Font;
+            float size = mode == 1 ? f.Size + 3f : Math.Max(3f, f.Size - 3f);
+            _Current.Font = new System.Drawing.Font(f.FontFamily, size, f.Style);
+            tInfo();
+        }
+
         private void DecreaseFontSizeInAllTabs(float pointsToDecrease, float minSize = 3f)
         {
             // Zero or negative amounts are ignored.
@@ -977,7 +1057,8 @@ namespace MyEditor
                 var tabControls = this.Controls
                     .OfType<TabControl>()
                     .Concat(this.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<TabControl>()))
-                    .Concat(this.Controls.OfType<Control>().SelectMany(ParentControlTabs));
+                    .Concat(this.Controls.OfType<Control>().SelectMany(ParentControlTabs))
+                    .Distinct(); // a TabControl in a panel is found by both searches above
 
                 foreach (var tabControl in tabControls)
                 {
@@ -996,6 +1077,36 @@ namespace MyEditor
             catch
             {
                 // swallow: this is a non-critical UI operation
+            }
+
+            // Every TabControl below c, at any depth.
+            IEnumerable<TabControl> ParentControlTabs(Control c)
+            {
+                foreach (Control child in c.Controls)
+                {
+                    if (child is TabControl tabControl)
+                        yield return tabControl;
+                    foreach (TabControl inner in ParentControlTabs(child))
+                        yield return inner;
+                }
+            }
+
+            // All sizes are read before any changes, so a control that inherits its parent's font
+            // still shrinks only once.
+            void ApplyToTabPage(TabPage page)
+            {
+                var controls = new List<Control>();
+                void Collect(Control parent)
+                {
+                    foreach (Control c in parent.Controls)
+                    {
+                        controls.Add(c);
+                        Collect(c);
+                    }
+                }
+                Collect(page);
+                foreach (var (control, size) in controls.Select(c => (c, c.Font.Size)).ToList())
+                    control.Font = new System.Drawing.Font(control.Font.FontFamily, Math.Max(minSize, size - pointsToDecrease), control.Font.Style);
             }
         }
 

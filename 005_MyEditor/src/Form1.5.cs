@@ -11,24 +11,92 @@ namespace MyEditor
 {
     public partial class Form1 : Form
     {
-        public RichTextBox _Current;
-        private bool First_list;
-
-        private Label label3;
-        private ToolStripStatusLabel toolStripStatusLabel3;
-        private TextBox textBox3;
-
-        // Native Windows API for finding GUI controls
-        [DllImport("user32.dll", SetLastError = true)]
-        private static extern bool EnumChildWindows(IntPtr hWndParent, EnumWindowsProc lpEnumFunc, IntPtr lParam);
-
-        [DllImport("user32.dll", SetLastError = true, CharSet = CharSet.Auto)]
-        private static extern int GetClassName(IntPtr hWnd, StringBuilder lpClassName, int nMaxCount);
-
         /// <summary>
         /// Maps each nesting level to the last number issued at that level.
         /// </summary>
         private IDictionary<int, int> List_numbers;
+        // Ordered-list state: the nesting level, the number last issued, and a start number the
+        // user typed for the next item.
+        private int List_level;
+        private int Start_Number;
+        private int New_level_Value;
+        private bool Unordered_List;
+        private bool Ordered_list;
+        // Names what asked a Messages question, for the code that takes the answer.
+        private string Message_Source;
+
+        /// <summary>
+        /// Current_T becomes the editor of the selected tab.
+        /// </summary>
+        private void Which_box()
+        {
+            Current_T = Current;
+        }
+
+        /// <summary>
+        /// Loads the list numbering of the current box, kept on its tab.
+        /// </summary>
+        private void Which_Dictionary()
+        {
+            Which_box();
+            TabInfo tab = _tabManager.GetCurrentTabInfo();
+            List_numbers = tab?.GetCustomData<IDictionary<int, int>>("List_numbers") ?? new Dictionary<int, int>();
+            List_level = tab?.GetCustomData("List_level", 0) ?? 0;
+        }
+
+        /// <summary>
+        /// Keeps the list numbering on the current box's tab.
+        /// </summary>
+        private void Set_Dictionary()
+        {
+            TabInfo tab = _tabManager.GetCurrentTabInfo();
+            tab?.SetCustomData("List_numbers", List_numbers);
+            tab?.SetCustomData("List_level", List_level);
+        }
+
+        /// <summary>
+        /// After delayMs, what 2 puts back the label that button128 turned into the "New Level"
+        /// prompt.
+        /// </summary>
+        private async void async_Timing(int what, int delayMs)
+        {
+            await System.Threading.Tasks.Task.Delay(delayMs);
+            if (what == 2)
+                label3.Text = "This is what the text will look like.";
+        }
+
+        /// <summary>
+        /// Wraps the selection in open and close, or with none puts both in with the caret between
+        /// them; then does the keys of after. SendKeys escapes such as "{[}" become their
+        /// character, "{ENTER}" a line break, and "{HOME}", "{LEFT:n}" move the caret.
+        /// </summary>
+        private void Processor(string open, string close, string after)
+        {
+            Which_box();
+            if (Current_T == null)
+                return;
+
+            string opening = ProcessSpecialCommands(open, out _);
+            string closing = ProcessSpecialCommands(close, out _);
+            string selected = Current_T.SelectedText;
+            int start = Current_T.SelectionStart;
+            Current_T.SelectedText = opening + selected + closing;
+            if (selected.Length == 0)
+                Current_T.SelectionStart = start + opening.Length;
+
+            string typed = ProcessSpecialCommands(Regex.Replace(after ?? "", @"\{LEFT:(\d+)\}", "{$1}"), out Action<RichTextBox> moves);
+            if (!string.IsNullOrEmpty(typed))
+                Current_T.SelectedText = typed;
+            moves?.Invoke(Current_T);
+
+            last_c = new lastCommand(open, close, "__Special2__");
+            Current_T.Focus();
+        }
+
+        // showMatch's hook for each match; it needs nothing from it.
+        private void Get_string()
+        {
+        }
 
         private void ForderedToolStripMenuItem_Click()
         {
@@ -957,7 +1025,7 @@ namespace MyEditor
 
                 string classNameStr = className.ToString();
                 if (classNameStr.StartsWith("RichEdit", StringComparison.OrdinalIgnoreCase) ||
-                    classNameStr.Contains("RichTextBox", StringComparison.OrdinalIgnoreCase))
+                    classNameStr.IndexOf("RichTextBox", StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     foundHandle = hWnd;
                     // Returning false stops the enumeration at the first match.

@@ -18,6 +18,37 @@ namespace MyEditor
 {
     public partial class Form1 : Form
     {
+        // Waits for a pause in typing in the go-to-line box.
+        private System.Windows.Forms.Timer _goToLineTimer;
+        private string MELLALOR_title;
+
+        /// <summary>
+        /// The editor of the selected tab, else _Current.
+        /// </summary>
+        private RichTextBox Current => _tabManager?.GetCurrentTabInfo()?.RichTextBox ?? _Current;
+
+        private void SaveTabsToXml()
+        {
+            _tabManager.SaveTabsToXml(_tabInfoFilePath);
+        }
+
+        /// <summary>
+        /// Pastes the clipboard into the window that was active before this one: minimising this
+        /// window hands it the focus, which is then made sure of before Ctrl+V is sent. With
+        /// closeAfter this window closes afterwards.
+        /// </summary>
+        private async System.Threading.Tasks.Task pasteIt(bool closeAfter)
+        {
+            WindowState = FormWindowState.Minimized;
+            await System.Threading.Tasks.Task.Delay(500);
+            IntPtr target = GetForegroundWindow();
+            ShowWindow(target, SW_RESTORE);
+            SetForegroundWindow(target);
+            SendKeys.SendWait("^v");
+            if (closeAfter)
+                Close();
+        }
+
         private string GetTextFromControl(IntPtr controlHandle)
         {
             try

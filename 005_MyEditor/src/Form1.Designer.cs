@@ -41,6 +41,38 @@ namespace MyEditor {
             setDisplayVerify();
             Show_fonts();
         }
+        /// <summary>
+        /// The colours in the previews (richTextBox6's text, richTextBox3's background) become those
+        /// of the target: box 2 for 2, box 1 otherwise.
+        /// </summary>
+        private void setClr(int target) {
+            string fore = richTextBox6.ForeColor.Name;
+            string back = richTextBox3.BackColor.Name;
+            if (target == 2) {
+                f2f_color = fore;
+                f2b_color = back;
+            } else {
+                f1f_color = fore;
+                f1b_color = back;
+            }
+        }
+        /// <summary>
+        /// The previews take the editor's font, and the status strip shows it.
+        /// </summary>
+        private void setDisplayVerify() {
+            label2.Font = _Current.Font;
+            label3.Font = _Current.Font;
+            tInfo();
+        }
+        /// <summary>
+        /// Shows the button LightGreen for a moment, then gives it its colour back.
+        /// </summary>
+        private async System.Threading.Tasks.Task FlashButtonGreenAsync(Button b) {
+            Color old = b.BackColor;
+            b.BackColor = Color.LightGreen;
+            await System.Threading.Tasks.Task.Delay(400);
+            b.BackColor = old;
+        }
         private void button3_Click(object sender, System.EventArgs e) {
             int step;
             if (!int.TryParse(textBox9.Text, out step) || step <= 0) {

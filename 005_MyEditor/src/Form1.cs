@@ -240,7 +240,6 @@ namespace MyEditor
         private static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
 
 
-        private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.TabControl tabControl1;
@@ -515,6 +514,58 @@ namespace MyEditor
 
 
         private string _tabInfoFilePath;
+
+        public Form1()
+        {
+            InitializeComponent();
+            // Ignore stays set while the start-up fills the editors; setUp clears it at its end.
+            Ignore = true;
+            _goToLineTimer = new System.Windows.Forms.Timer(components) { Interval = 500 };
+            _tabManager = new TabManager(tabControl1);
+
+            // Every editor, designer page or restored tab, reports its edits the same way.
+            RichTextBoxWithGutter NewEditor()
+            {
+                var editor = new RichTextBoxWithGutter { Dock = DockStyle.Fill, BackColor = Color.White, ForeColor = Color.Black };
+                editor.Editor.TextChanged += richTextBox1_TextChanged;
+                editor.Editor.VisibleChanged += richTextBox1_VisibleChanged;
+                return editor;
+            }
+
+            // The tabs of the last session come back in place of the two designer pages; the first
+            // start, with no saved tabs, gets an editor in each designer page.
+            _tabInfoFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "MELLALOR", "MyEditor", "tabs.xml");
+            Recent.ListFile = Path.Combine(Path.GetDirectoryName(_tabInfoFilePath), "recent.txt");
+            List<TabInfoDto> savedTabs = _tabManager.LoadTabsFromXml(_tabInfoFilePath);
+            if (savedTabs.Count == 0)
+            {
+                foreach (TabPage page in new[] { tabPage1, tabPage2 })
+                {
+                    RichTextBoxWithGutter editor = NewEditor();
+                    page.Controls.Add(editor);
+                    _tabManager.ApplyDefaultFormatting(_tabManager.RegisterExistingTab(page, editor));
+                }
+            }
+            else
+            {
+                tabControl1.TabPages.Clear();
+                _tabManager.RestoreTabsFromDto(savedTabs, dto => NewEditor());
+            }
+            tabControl1.SelectedIndex = 0;
+            Editor = _tabManager.GetCurrentTabInfo().GutterEditor;
+            _Current = Editor.Editor;
+
+            Ver = typeof(Form1).Assembly.GetName().Version.ToString();
+            U4D_title = "MY Editor      " + "Document:  ";
+            MELLALOR_title = U4D_title;
+            Text = MELLALOR_title;
+            File_suffix = ".txt";
+
+            setUp();
+            Hide_pages();
+            SetSettingsView(0);
+            _ = async_chk_Updates();
+        }
 
 
     }
