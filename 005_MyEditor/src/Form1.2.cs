@@ -428,6 +428,31 @@ namespace MyEditor
             }
         }
 
+        /// <summary>
+        /// Turns auto-backup on or off, with the colours, Save item and status that setUp shows
+        /// at start.
+        /// </summary>
+        private void autoBackupToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            if (autoBackupToolStripMenuItem1.BackColor == Color.LightGreen)
+            {
+                autoSave = false;
+                autoBackupToolStripMenuItem1.BackColor = Color.LightPink;
+                setToggleControlsPink(autoBackupToolStripMenuItem1);
+                saveToolStripMenuItem.Visible = true;
+                toolStripStatusLabel3.Text = "Ready";
+                return;
+            }
+            autoSave = true;
+            autoBackupToolStripMenuItem1.BackColor = Color.LightGreen;
+            setToggleControls(autoBackupToolStripMenuItem1);
+            saveToolStripMenuItem.Visible = false;
+            if (!string.IsNullOrEmpty(CurrentBoxFile))
+                toolStripStatusLabel3.Text = "Auto-backup enabled (on text change)";
+            else
+                toolStripStatusLabel3.Text = "Auto-backup enabled - will prompt for filename on first save";
+        }
+
         private void italicToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (italicToolStripMenuItem.BackColor == System.Drawing.Color.LightGreen)
@@ -885,6 +910,128 @@ namespace MyEditor
             {
                 Ignore = false;
             }
+        }
+
+        #region printing
+        // One document serves Page Set up, Print and Print Preview, so the page settings chosen
+        // in Page Set up are the ones the next print uses.
+        private PrintDocument printDocument1;
+        // Offset in the text where the next page starts.
+        private int _printOffset;
+
+        private PrintDocument GetPrintDocument()
+        {
+            if (printDocument1 == null)
+            {
+                printDocument1 = new PrintDocument();
+                printDocument1.BeginPrint += (s, e) => _printOffset = 0;
+                printDocument1.PrintPage += printDocument1_PrintPage;
+            }
+            printDocument1.DocumentName = Text;
+            return printDocument1;
+        }
+
+        /// <summary>
+        /// Prints the current editor's text in its font inside the margins, as much as fits on
+        /// each page, and asks for another page while text is left.
+        /// </summary>
+        private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            string rest = _Current.Text.Substring(_printOffset);
+            e.Graphics.MeasureString(rest, _Current.Font, e.MarginBounds.Size, StringFormat.GenericTypographic,
+                out int chars, out int lines);
+            e.Graphics.DrawString(rest.Substring(0, chars), _Current.Font, Brushes.Black, e.MarginBounds,
+                StringFormat.GenericTypographic);
+            _printOffset += chars;
+            // A page that takes no character would repeat for ever, so it is the last.
+            e.HasMorePages = chars > 0 && _printOffset < _Current.TextLength;
+        }
+
+        private void pageSetUpToolStripMenuItem_Click_1(object sender, EventArgs e)
+        {
+            try
+            {
+                using (var dlg = new PageSetupDialog { Document = GetPrintDocument() })
+                    dlg.ShowDialog(this);
+            }
+            catch (Exception ex)
+            {
+                MM("Print Error", ex.Message, 1);
+            }
+        }
+
+        private void printToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                printDialog1.Document = GetPrintDocument();
+                if (printDialog1.ShowDialog(this) == DialogResult.OK)
+                    printDocument1.Print();
+            }
+            catch (Exception ex)
+            {
+                MM("Print Error", ex.Message, 1);
+            }
+        }
+
+        private void printPreviewToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                printPreviewDialog1.Document = GetPrintDocument();
+                printPreviewDialog1.ShowDialog(this);
+            }
+            catch (Exception ex)
+            {
+                MM("Print Error", ex.Message, 1);
+            }
+        }
+        #endregion
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// Keeps the settings and the open tabs for the next start. Place and size are kept only
+        /// from the Normal window state, as Starting_View_chk restores them.
+        /// </summary>
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            var s = Properties.Settings.Default;
+            if (WindowState == FormWindowState.Normal)
+            {
+                s.F_location = Location;
+                s.F_size = Size;
+            }
+            if (listBox4.SelectedIndex >= 0)
+                s.date_option = listBox4.SelectedIndex;
+            s.default_folder = textBox6.Text;
+            s.f1_name = f1_Name;
+            s.f2_name = f2_Name;
+            s.f1_size = f1_Size;
+            s.f2_size = f2_Size;
+            s.f1f_color = f1f_color;
+            s.f2f_color = f2f_color;
+            s.f1b_color = f1b_color;
+            s.f2b_color = f2b_color;
+            s.menu_color = menu_color;
+            s.menu_font = menuStrip1.Font;
+            s.my_theme = my_theme;
+            s.start_menu_height = start_menu_height;
+            s.textbox_percentage = textbox_percentage;
+            s.use_width = useWidth;
+            if (int.TryParse(textBox4.Text, out int width) && width > 0)
+                s.width = width;
+            s.vi = VI;
+            if (int.TryParse(textBox5.Text, out int viWidth) && viWidth > 0)
+                s.vi_width = viWidth;
+            s.close_transfer = checkBox3.Checked;
+            s.URL_detection = uRLDetectionToolStripMenuItem.BackColor == Color.LightGreen;
+            s.auto_backup = autoSave;
+            s.Save();
+            SaveTabsToXml();
         }
 
         #region end of load

@@ -365,6 +365,22 @@ namespace MyEditor
             }
         }
 
+        /// <summary>
+        /// Opens a file into the current (or locked) editor through the speech-friendly dialog,
+        /// which starts in the default folder. Cancel gives an empty result and opens nothing.
+        /// </summary>
+        private async void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            var getFile = DialogApi.ShowMainDialogAsync(new DialogOptions { InitialDirectory = textBox6.Text });
+            var result = await getFile;
+
+            string source = result.ToString();
+            if (source.Length > 0)
+            {
+                SetText7(source);
+            }
+        }
+
         private void Starting_View_chk()
         {
             if (Visual)

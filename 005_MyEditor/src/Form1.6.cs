@@ -49,6 +49,56 @@ namespace MyEditor
                 Close();
         }
 
+        /// <summary>
+        /// Brings the text of the window that was active before this one (its selection, else all
+        /// of it) into the current editor at the caret. As in pasteIt, minimising this window
+        /// hands that window the focus; this window then comes back.
+        /// </summary>
+        private async void getTextToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            WindowState = FormWindowState.Minimized;
+            await System.Threading.Tasks.Task.Delay(500);
+            string text = string.Empty;
+            try
+            {
+                IntPtr window = GetForegroundWindow();
+                // The text sits in the window's edit child when it has one, else in the window.
+                IntPtr control = FindWindowEx(window, IntPtr.Zero, "Edit", null);
+                if (control == IntPtr.Zero)
+                    control = FindWindowEx(window, IntPtr.Zero, "RichEdit20W", null);
+                text = GetTextFromControl(control != IntPtr.Zero ? control : window);
+            }
+            catch (Exception)
+            {
+                // user32.dll is missing off Windows: nothing to grab.
+            }
+            finally
+            {
+                WindowState = FormWindowState.Normal;
+                Activate();
+            }
+
+            if (text.Length == 0)
+            {
+                toolStripStatusLabel3.Text = "No text found in the last active window";
+                return;
+            }
+            Mark_undo();
+            _Current.SelectedText = text;
+        }
+
+        /// <summary>
+        /// Pastes the current editor's text into the last active application; with "close after
+        /// transfer" (checkBox3) ticked this window then closes.
+        /// </summary>
+        private async void transferToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (_Current == null || _Current.TextLength == 0)
+                return;
+            Clipboard.SetText(_Current.Text);
+            await pasteIt(checkBox3.Checked);
+        }
+
         private string GetTextFromControl(IntPtr controlHandle)
         {
             try
@@ -566,6 +616,87 @@ namespace MyEditor
                 // BLANK - Focus the editor
                 newEditor.Focus();
             }
+        }
+
+        /// <summary>
+        /// Starts a new session in the current editor: after asking about unsaved changes, as
+        /// Remove Editor does, the text is cleared and its file forgotten.
+        /// </summary>
+        private async void newToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TabInfo tabInfo = _tabManager.GetCurrentTabInfo();
+            RichTextBox rtb = tabInfo?.RichTextBox ?? _Current;
+            if (rtb == null)
+                return;
+
+            if (rtb.TextLength > 0 && file_changed())
+            {
+                Messages msgForm = new Messages(this);
+                msgForm.setup(Messages.type.yes_no_cancel);
+                msgForm.set_Message_1("Unsaved Content");
+                msgForm.set_Message_2("The current editor contains unsaved text.\n\nSave before starting a new session?");
+                Messages.response r = await msgForm.ShowAsync(null);
+
+                if (r == Messages.response.cancel)
+                    return;
+
+                if (r == Messages.response.yes)
+                {
+                    string file = tabInfo?.FilePath ?? pfn;
+                    bool saved;
+                    if (File_suffix != ".rtf")
+                        saved = await DoSomeSaving(rtb.Text, file);
+                    else
+                        saved = await DoSomeSaving(rtb.Rtf, file);
+
+                    if (!saved)
+                        return;
+                }
+            }
+
+            Ignore = true;
+            rtb.Clear();
+            Ignore = false;
+            rtb.Modified = false;
+            if (tabInfo != null)
+            {
+                tabInfo.FilePath = null;
+                tabInfo.IsModified = false;
+                _tabManager.RenameTab(tabInfo.UniqueId, "Untitled");
+            }
+            currentFile_Box1 = "";
+            currentFileEncoding_Box1 = null;
+            pfn = "";
+            initialContentsLength1 = 0;
+            initial_contents1 = null;
+            something_written1 = false;
+            fileNameKnown = false;
+            saveToolStripMenuItem.Visible = false;
+            MELLALOR_title = "MY Editor      " + "Document:  ";
+            this.Text = MELLALOR_title;
+            toolStripStatusLabel3.Text = "New session started";
+            rtb.Focus();
+        }
+
+        /// <summary>
+        /// The selected tab's editor becomes the current one; the title, the status and Tab_choice
+        /// (1 for the first tab) follow it.
+        /// </summary>
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            TabInfo tab = _tabManager?.GetCurrentTabInfo();
+            if (tab?.RichTextBox == null)
+                return;
+
+            _Current = tab.RichTextBox;
+            Tab_choice = tabControl1.SelectedIndex + 1;
+            if (string.IsNullOrWhiteSpace(tab.FilePath))
+                this.Text = "My Editor  —  " + tab.TabName + "  [unsaved]";
+            else
+                this.Text = U4D_title + tab.FilePath;
+            toolStripStatusLabel3.Text = tab.TabName;
+            tInfo();
+            _Current.Focus();
         }
 
         private async void removeEditorToolStripMenuItem_Click(object sender, EventArgs e)
