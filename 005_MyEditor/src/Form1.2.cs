@@ -794,6 +794,80 @@ namespace MyEditor
             } // end else
         } // End of Method Do no bullets 
 
+        private void alignLeftToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (_Current == null) return;
+            _Current.SelectionAlignment = HorizontalAlignment.Left;
+        }
+
+        private void alignCenterToolStripMenuItem_Click_1(object sender, EventArgs e)
+        {
+            if (_Current == null) return;
+            _Current.SelectionAlignment = HorizontalAlignment.Center;
+        }
+
+        private void alignRightToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (_Current == null) return;
+            _Current.SelectionAlignment = HorizontalAlignment.Right;
+        }
+
+        private void indentRightToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Indent_lines(true);
+        }
+
+        private void indentLeftToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Indent_lines(false);
+        }
+
+        /// <summary>
+        /// Indents by one tab stop every line the selection touches (the caret's line without a
+        /// selection): right puts a tab before the line, left takes one leading tab away, so a
+        /// line without one stays where it is. "a\nb" selected gives "\ta\n\tb".
+        /// </summary>
+        private void Indent_lines(bool right)
+        {
+            if (_Current == null) return;
+            string text = _Current.Text;
+            int selStart = _Current.SelectionStart;
+            int selEnd = selStart + _Current.SelectionLength;
+
+            // Starts of the touched lines, worked from the last so earlier offsets stay valid.
+            var starts = new List<int>();
+            int lineStart = selStart == 0 ? 0 : text.LastIndexOf('\n', selStart - 1) + 1;
+            while (true)
+            {
+                starts.Add(lineStart);
+                int nl = text.IndexOf('\n', lineStart);
+                if (nl < 0 || nl + 1 >= selEnd) break;
+                lineStart = nl + 1;
+            }
+
+            int delta = 0;
+            for (int i = starts.Count - 1; i >= 0; i--)
+            {
+                if (right)
+                {
+                    _Current.Select(starts[i], 0);
+                    _Current.SelectedText = "\t";
+                    delta++;
+                }
+                else if (starts[i] < text.Length && text[starts[i]] == '\t')
+                {
+                    _Current.Select(starts[i], 1);
+                    _Current.SelectedText = "";
+                    delta--;
+                }
+            }
+
+            if (selEnd == selStart)
+                _Current.Select(Math.Max(starts[0], selStart + delta), 0);
+            else
+                _Current.Select(starts[0], Math.Max(0, selEnd + delta - starts[0]));
+        }
+
         // Async load of version number from bug report used for updates
         private async Task async_chk_Updates()
         {

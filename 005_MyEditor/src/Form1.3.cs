@@ -138,6 +138,50 @@ namespace MyEditor
 				rtb.SelectionFont = baseFont;
 			}
 		}
+
+		/// <summary>
+		/// "To Markdown": the editor's RTF becomes HTML (RtfPipe), the HTML becomes Markdown
+		/// (ReverseMarkdown), and that replaces the text. Restore brings the old text back.
+		/// </summary>
+		private void toolStripMenuItem2_Click(object sender, EventArgs e)
+		{
+			if (_Current == null) return;
+			try
+			{
+				string html = RtfPipe.Rtf.ToHtml(_Current.Rtf);
+				string markdown = new ReverseMarkdown.Converter().Convert(html);
+				Mark_undo();
+				Ignore = true;
+				_Current.Text = markdown;
+				toolStripStatusLabel3.Text = "Converted to Markdown";
+			}
+			catch (Exception ex)
+			{
+				MM("Error", "Error converting to Markdown: " + ex.Message, 1);
+			}
+			finally
+			{
+				Ignore = false;
+			}
+		}
+
+		/// <summary>
+		/// "To RTF": the Markdown marks of the text become bold, italic, underline and strike-out.
+		/// </summary>
+		private void convertToRTFToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			if (_Current == null) return;
+			Mark_undo();
+			Ignore = true;
+			try
+			{
+				ApplyMarkdownToRichText(_Current, _Current.Text);
+			}
+			finally
+			{
+				Ignore = false;
+			}
+		}
 		#endregion
 		/// <summary>
 		/// Null when there is no tab manager, no current tab or no saved path.
@@ -308,6 +352,32 @@ namespace MyEditor
 			}
 		}
 
+		/// <summary>
+		/// Turns the visual wrap at the General page's width on (green) or off (pink). The file
+		/// itself is not changed.
+		/// </summary>
+		private void wordwrapToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			if (_Current == null) return;
+			if (wordwrapToolStripMenuItem.BackColor == Color.LightGreen)
+			{
+				useWidth = false;
+				wordwrapToolStripMenuItem.BackColor = Color.LightPink;
+				setToggleControlsPink(wordwrapToolStripMenuItem);
+				// Without a right margin the editor wraps at its own width again.
+				_Current.RightMargin = 0;
+				toolStripStatusLabel3.Text = "Word wrap disabled";
+				return;
+			}
+			if (int.TryParse(textBox4.Text, out int width) && width > 0)
+				uwValue = width;
+			useWidth = true;
+			wordwrapToolStripMenuItem.BackColor = Color.LightGreen;
+			setToggleControls(wordwrapToolStripMenuItem);
+			SetVisualWrapColumns(_Current, uwValue);
+			toolStripStatusLabel3.Text = $"Word wrap enabled at {uwValue} columns";
+		}
+
 		private void ReflowDocument(RichTextBox rtb, int maxCols)
 		{
 			if (rtb == null || maxCols <= 0) return;
@@ -447,6 +517,95 @@ namespace MyEditor
 				parts.Add(val.ToString());
 			}
 			return string.Join(".", parts) + ". ";
+		}
+
+		private void numericBulletsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			// Numbering first switches bullets off, as Bullets switches numbering off.
+			if (bulletsToolStripMenuItem.BackColor == Color.LightGreen)
+			{
+				bulletsToolStripMenuItem.BackColor = Color.LightPink;
+				setToggleControlsPink(bulletsToolStripMenuItem);
+				autoBulleting = false;
+			}
+
+			if (numericBulletsToolStripMenuItem.BackColor == Color.LightGreen)
+			{
+				numericBulletsToolStripMenuItem.BackColor = Color.LightPink;
+				setToggleControlsPink(numericBulletsToolStripMenuItem);
+				autoNumbering = false;
+				return;
+			}
+
+			numericBulletsToolStripMenuItem.BackColor = Color.LightGreen;
+			setToggleControls(numericBulletsToolStripMenuItem);
+			Yes_numbers();
+		}
+
+		/// <summary>
+		/// Turns numbering on: the selected lines get "1. ", "2. " ... and a line indented deeper
+		/// than the one above it starts a sub-level, so "a\n\tb\nc" becomes "1. a", "\t1.1. b",
+		/// "2. c". Without a selection "1. " goes at the caret when only blanks precede it. Enter
+		/// then continues the numbers (richTextBox1_TextChanged).
+		/// </summary>
+		private void Yes_numbers()
+		{
+			autoNumbering = true;
+			// Bullets leave indentationSet on, which would stop the continuation on Enter.
+			indentationSet = false;
+			if (_Current == null) return;
+
+			Mark_undo();
+			Ignore = true;
+			try
+			{
+				if (string.IsNullOrWhiteSpace(_Current.Text))
+				{
+					_Current.Text = "1. ";
+					_Current.SelectionStart = _Current.Text.Length;
+				}
+				else if (_Current.SelectionLength > 0)
+				{
+					int originalStart = _Current.SelectionStart;
+					string[] lines = _Current.SelectedText.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
+					var indents = new List<int>();
+					numberingCounters.Clear();
+					for (int i = 0; i < lines.Length; i++)
+					{
+						string trimmedLine = lines[i].TrimStart();
+						if (trimmedLine.Length == 0 || Regex.IsMatch(trimmedLine, @"^(\d+\.)+\s"))
+							continue;
+						int indent = lines[i].Length - trimmedLine.Length;
+						// The level is the number of shallower indents above it still open.
+						while (indents.Count > 0 && indents[indents.Count - 1] > indent)
+							indents.RemoveAt(indents.Count - 1);
+						if (indents.Count == 0 || indents[indents.Count - 1] < indent)
+							indents.Add(indent);
+						int level = indents.Count - 1;
+						string prefix = BuildHierPrefix(level);
+						numberingCounters[level]++;
+						// A new parent number starts its sub-levels at 1 again.
+						foreach (int deeper in numberingCounters.Keys.Where(k => k > level).ToList())
+							numberingCounters.Remove(deeper);
+						lines[i] = lines[i].Substring(0, indent) + prefix + trimmedLine;
+					}
+					string newText = string.Join(Environment.NewLine, lines);
+					_Current.SelectedText = newText;
+					_Current.SelectionStart = originalStart;
+					_Current.SelectionLength = newText.Length;
+				}
+				else
+				{
+					int pos = _Current.SelectionStart;
+					int lineStart = pos == 0 ? 0 : _Current.Text.LastIndexOf('\n', pos - 1) + 1;
+					if (string.IsNullOrWhiteSpace(_Current.Text.Substring(lineStart, pos - lineStart)))
+						_Current.SelectedText = "1. ";
+				}
+			}
+			finally
+			{
+				Ignore = false;
+			}
 		}
 		#endregion
 		
@@ -608,6 +767,107 @@ Editor.Editor.SelectionColor = c.tFg;
 			}
 			Editor.Editor.BackColor = System.Drawing.Color.White;
 		}
+		#region spell checking
+		// Colour of a word the dictionary does not know.
+		private static readonly Color MisspeltColor = Color.Red;
+		// The Hunspell dictionary (its .dic path is a setting, the .aff file lies beside it) and
+		// the user's own words, kept one a line beside the tab file. Both load on first use.
+		private WeCantSpell.Hunspell.WordList _wordList;
+		private HashSet<string> _userWords;
+
+		private string UserWordsPath => Path.Combine(Path.GetDirectoryName(_tabInfoFilePath), "user_words.txt");
+
+		private bool Load_dictionary()
+		{
+			if (_dictionaryLoaded) return true;
+			try
+			{
+				string dic = MyEditor.Properties.Settings.Default.dictionary_path;
+				_wordList = WeCantSpell.Hunspell.WordList.CreateFromFiles(dic, Path.ChangeExtension(dic, ".aff"));
+				_userWords = new HashSet<string>(File.Exists(UserWordsPath) ? File.ReadAllLines(UserWordsPath) : new string[0]);
+				_dictionaryLoaded = true;
+			}
+			catch (Exception ex)
+			{
+				MM("Spell Checking", "The dictionary could not be loaded: " + ex.Message, 1);
+			}
+			return _dictionaryLoaded;
+		}
+
+		/// <summary>
+		/// Marks (true) every word neither dictionary knows, or gives every marked word the
+		/// editor's own colour back (false). The text and the selection stay as they were.
+		/// </summary>
+		private int Spell_marks(bool mark)
+		{
+			int count = 0;
+			int keepStart = _Current.SelectionStart;
+			int keepLen = _Current.SelectionLength;
+			Ignore = true;
+			try
+			{
+				foreach (Match m in Regex.Matches(_Current.Text, @"\p{L}+(?:'\p{L}+)*"))
+				{
+					_Current.Select(m.Index, m.Length);
+					bool change = mark
+						? !_wordList.Check(m.Value) && !_userWords.Contains(m.Value)
+						: _Current.SelectionColor.ToArgb() == MisspeltColor.ToArgb();
+					if (!change) continue;
+					_Current.SelectionColor = mark ? MisspeltColor : _Current.ForeColor;
+					count++;
+				}
+			}
+			finally
+			{
+				_Current.Select(keepStart, keepLen);
+				Ignore = false;
+			}
+			return count;
+		}
+
+		private void spellCheckingToolStripMenuItem1_Click(object sender, EventArgs e)
+		{
+			if (_Current == null || !Load_dictionary()) return;
+			toolStripStatusLabel3.Text = $"{Spell_marks(true)} misspelled words marked";
+		}
+
+		private void clearToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			if (_Current == null) return;
+			Spell_marks(false);
+			toolStripStatusLabel3.Text = "Spell checking cleared";
+		}
+
+		/// <summary>
+		/// Adds the selected word to the user's word list, so later checks accept it, and takes
+		/// its mark away.
+		/// </summary>
+		private void addMisspelledToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			if (_Current == null || !Load_dictionary()) return;
+			string word = _Current.SelectedText.Trim();
+			if (word.Length == 0)
+			{
+				MM("Add Misspelled", "Select the word to add first.", 1);
+				return;
+			}
+			try
+			{
+				if (_userWords.Add(word))
+				{
+					Directory.CreateDirectory(Path.GetDirectoryName(UserWordsPath));
+					File.AppendAllText(UserWordsPath, word + Environment.NewLine);
+				}
+				if (_Current.SelectionColor.ToArgb() == MisspeltColor.ToArgb())
+					_Current.SelectionColor = _Current.ForeColor;
+				toolStripStatusLabel3.Text = "\"" + word + "\" added to the dictionary";
+			}
+			catch (Exception ex)
+			{
+				MM("Add Misspelled", "Unable to save the word: " + ex.Message, 1);
+			}
+		}
+		#endregion
 		#region high contrast
 		private void ApplyHCToTabControl2(Color foreColor, Color backColor)
 		{

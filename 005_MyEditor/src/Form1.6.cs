@@ -352,6 +352,38 @@ namespace MyEditor
             }
         }
 
+        /// <summary>
+        /// Puts the web links of the current editor, one a line, in place of its text: the
+        /// addresses written in the text and those behind the link texts of pasted web pages.
+        /// Restore brings the old text back.
+        /// </summary>
+        private void showWebLinksToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (_Current == null) return;
+            var fields = System.Text.RegularExpressions.Regex.Matches(_Current.Rtf, "HYPERLINK\\s+\"([^\"]+)\"")
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value);
+            var written = System.Text.RegularExpressions.Regex.Matches(_Current.Text, @"\b(?:(?:https?|ftp)://|www\.)[^\s<>""'()\[\]]+",
+                System.Text.RegularExpressions.RegexOptions.IgnoreCase)
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value.TrimEnd('.', ',', ';', ':', '!', '?'));
+            List<string> links = fields.Concat(written).Distinct().ToList();
+            if (links.Count == 0)
+            {
+                toolStripStatusLabel3.Text = "No web links found";
+                return;
+            }
+            Mark_undo();
+            Ignore = true;
+            try
+            {
+                _Current.Text = string.Join("\n", links);
+            }
+            finally
+            {
+                Ignore = false;
+            }
+            toolStripStatusLabel3.Text = $"{links.Count} web links found";
+        }
+
         private void ToggleAutoURLDetect(IntPtr handle, bool enable)
         {
             // wParam 1 turns automatic URL detection on and 0 turns it off.
@@ -925,6 +957,36 @@ namespace MyEditor
             toolStripStatusLabel3.Text = $"Line {targetLine}";
         }
 
+        private void pageDownToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Move_page(1);
+        }
+
+        private void pageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Move_page(-1);
+        }
+
+        /// <summary>
+        /// Moves the caret as many lines as the editor shows at once, down (1) or up (-1), to the
+        /// start of that line, and scrolls it into view.
+        /// </summary>
+        private void Move_page(int direction)
+        {
+            RichTextBox current = _Current;
+            if (current == null || current.TextLength == 0)
+                return;
+
+            int visibleLines = Math.Max(1, current.ClientSize.Height / Math.Max(1, current.Font.Height));
+            int line = current.GetLineFromCharIndex(current.SelectionStart) + direction * visibleLines;
+            int lastLine = current.GetLineFromCharIndex(current.TextLength);
+            line = Math.Max(0, Math.Min(line, lastLine));
+
+            current.SelectionStart = current.GetFirstCharIndexFromLine(line);
+            current.SelectionLength = 0;
+            current.ScrollToCaret();
+        }
+
         private void button11_Click(object sender, EventArgs e)
         {
             listBox4.Focus();
@@ -946,6 +1008,37 @@ namespace MyEditor
         private void rTFToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
+        }
+
+        private void hi2PeriodToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Hi_to(new[] { '.', '\n' });
+        }
+
+        private void hi2CommaToolStripMenuItem_Click_1(object sender, EventArgs e)
+        {
+            Hi_to(new[] { ',' });
+        }
+
+        /// <summary>
+        /// Selects from the caret up to (not including) the next of the stop characters: "one,
+        /// two" with the caret at 0 selects "one" for a comma. No stop after the caret selects
+        /// nothing.
+        /// </summary>
+        private void Hi_to(char[] stops)
+        {
+            RichTextBox current = GetActiveEditor();
+            if (current == null)
+                return;
+
+            int currentCaretPosition = current.SelectionStart;
+            int stop = current.Text.IndexOfAny(stops, currentCaretPosition);
+            if (stop <= currentCaretPosition)
+                return;
+
+            current.Focus();
+            current.SelectionStart = currentCaretPosition;
+            current.SelectionLength = stop - currentCaretPosition;
         }
 
         private void hiToSymbolToolStripMenuItem_Click(object sender, EventArgs e)

@@ -321,5 +321,17 @@ namespace MyEditor.Properties {
                 this["update_server"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("/usr/share/hunspell/en_US.dic")]
+        public string dictionary_path {
+            get {
+                return ((string)(this["dictionary_path"]));
+            }
+            set {
+                this["dictionary_path"] = value;
+            }
+        }
     }
 }
