@@ -1213,6 +1213,11 @@ Editor.Editor.SelectionColor = c.tFg;
 
 		// Restore layout when settings panel is closed
 		
+		private void button34_Click(object sender, EventArgs e)
+		{
+			SetSettingsView( 0);
+		}
+
 		private void button35_Click(object sender, EventArgs e)
 		{
 			SetSettingsView( 0);

@@ -163,6 +163,15 @@ namespace MyEditor
             setToggleControls(button14);
 
         }
+
+        private void button13_Click(object sender, EventArgs e)
+        {
+            button14.BackColor = Color.LightPink;
+            setToggleControlsPink(button14);
+
+            button13.BackColor = Color.LightGreen;
+            setToggleControls(button13);
+        }
         private void listBox2_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (richTextBox3 == null || !richTextBox3.Visible) return;
@@ -270,6 +279,35 @@ namespace MyEditor
             tabControl2.TabPages.Add(tabPage6);
             SetSettingsView(250);
             tabControl2.SelectTab("tabPage6");  // switch to editor tab
+        }
+
+        private void fontToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Hide_pages();
+            // the font pages, Quick Size first
+            tabControl2.TabPages.Add(tabPage3);
+            tabControl2.TabPages.Add(tabPage7);
+            tabControl2.TabPages.Add(tabPage8);
+            tabControl2.TabPages.Add(tabPage9);
+            tabControl2.TabPages.Add(tabPage10);
+            SetSettingsView(250);
+            tabControl2.SelectTab("tabPage3");
+        }
+
+        private void toolsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Hide_pages();
+            tabControl2.TabPages.Add(tabPage12);
+            SetSettingsView(250);
+            tabControl2.SelectTab("tabPage12");
+        }
+
+        private void markdownToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Hide_pages();
+            tabControl2.TabPages.Add(tabPage15);
+            SetSettingsView(250);
+            tabControl2.SelectTab("tabPage15");
         }
 
         private void button88_Click(object sender, EventArgs e)
@@ -1032,6 +1070,15 @@ namespace MyEditor
         // -----------------------------
         // Font Buttons Handling
         // -----------------------------
+        private void button1_Click(object sender, EventArgs e)
+        {
+            // Expand: three points bigger
+            var info = _tabManager.GetCurrentTabInfo();
+            _Current = info?.RichTextBox;
+            if (_Current != null) set_fnt(1);
+            else return;
+        }
+
         private void button2_Click(object sender, EventArgs e)
         {
             // Bigger
@@ -1180,6 +1227,27 @@ namespace MyEditor
         {
             // Decrease all text by 1 point but never below a minimum size (e.g., 3pt)
             DecreaseFontSizeInAllTabs(1f, minSize: 3f);
+        }
+
+        private void button117_Click(object sender, EventArgs e)
+        {
+            // Increase all text on the tab pages by 1 point, the reverse of button116. All sizes
+            // are read first, so a control that inherits its parent's font grows only once.
+            var controls = new List<Control>();
+            void Collect(Control parent)
+            {
+                foreach (Control c in parent.Controls)
+                {
+                    controls.Add(c);
+                    Collect(c);
+                }
+            }
+            foreach (TabControl tabControl in tableLayoutPanel1.Controls.OfType<TabControl>())
+                foreach (TabPage page in tabControl.TabPages)
+                    Collect(page);
+            foreach (var (control, size) in controls.Select(c => (c, c.Font.Size)).ToList())
+                control.Font = new System.Drawing.Font(control.Font.FontFamily, size + 1f, control.Font.Style);
+            try { _baselineCaptured = false; CaptureBaselines(force: false); } catch { }
         }
     }
 }

@@ -124,6 +124,7 @@ namespace MyEditor
                 List_level = 1;
                 List_numbers.Clear();
                 List_numbers[List_level] = 1;
+                Start_Number = 1;
             }
             Set_Dictionary();
             SendKeys.SendWait("{ENTER}");
@@ -756,6 +757,37 @@ namespace MyEditor
         {
             Processor("{[}{^}{[}Reference{]}{]}:   {[}Footnote text{]}", "", "{HOME}");
             Move_down = false;
+        }
+
+        private void button91_Click(object sender, EventArgs e)
+        {
+            Processor("==", "==", "");
+        }
+
+        private void button102_Click(object sender, EventArgs e)
+        {
+            Processor("\n---\n", "", "");
+        }
+
+        private void button113_Click_1(object sender, EventArgs e)
+        {
+            // Trailing spaces end a Markdown line without starting a new paragraph.
+            Processor("   \n", "", "");
+        }
+
+        private void button114_Click_1(object sender, EventArgs e)
+        {
+            Processor("<!-- ", " -->", "");
+        }
+
+        private void button115_Click(object sender, EventArgs e)
+        {
+            Processor("- {[} {]} ", "", "");
+        }
+
+        private void button126_Click(object sender, EventArgs e)
+        {
+            ForderedToolStripMenuItem_Click();
         }
 
         private void button135_Click(object sender, EventArgs e)

@@ -97,6 +97,67 @@ namespace MyEditor {
             }
             listBox1.SelectedIndex = listBox1.Items.Count - 1;
         }
+        private void listBox1_SelectedIndexChanged(object sender, System.EventArgs e) {
+            string name = listBox1.SelectedItem as string;
+            if (string.IsNullOrWhiteSpace(name)) {
+                return;
+            }
+            t_f_name = name;
+            setLbFontSize(label2, name, label2.Font.Size, f1f_color);
+        }
+        private async void button7_Click(object sender, System.EventArgs e) {
+            if (string.IsNullOrWhiteSpace(t_f_name)) {
+                return;
+            }
+            RichTextBox rtb = GetActiveEditor();
+            if (button15.BackColor == Color.LightGreen) {
+                try {
+                    Font current = menuStrip1.Font;
+                    Font menuFont = new Font(t_f_name, current.Size, current.Style);
+                    menuStrip1.Font = menuFont;
+                    menuStrip2.Font = menuFont;
+                    menuStrip3.Font = menuFont;
+                    menuStrip4.Font = menuFont;
+                    statusStrip1.Font = menuFont;
+                    menu_font = t_f_name;
+                    toolStripStatusLabel3.Text = "Applied font " + t_f_name + " to menus";
+                } catch (Exception ex) {
+                    MM("Error", "Error applying font: " + ex.Message, 1);
+                }
+            } else if (button16.BackColor == Color.LightGreen) {
+                Font current = _Current.SelectionFont ?? _Current.Font;
+                applyFont(new Font(t_f_name, current.Size, current.Style), 1);
+                f1_Name = t_f_name;
+            }
+            await FlashButtonGreenAsync(button7);
+            if (autoSave) {
+                DoAutoSave(rtb);
+            }
+        }
+        private void button15_Click(object sender, System.EventArgs e) {
+            button16.BackColor = Color.LightPink;
+            setToggleControlsPink(button16);
+            button15.BackColor = Color.LightGreen;
+            setToggleControls(button15);
+        }
+        private void button16_Click(object sender, System.EventArgs e) {
+            button15.BackColor = Color.LightPink;
+            setToggleControlsPink(button15);
+            button16.BackColor = Color.LightGreen;
+            setToggleControls(button16);
+        }
+        private void button71_Click(object sender, System.EventArgs e) {
+            textBox9.Focus();
+            textBox9.SelectAll();
+        }
+        private void textBox9_TextChanged(object sender, System.EventArgs e) {
+            // Only digits stay in the step box; Go Up and Go Down use 5 while it is empty.
+            string digits = new string(textBox9.Text.Where(char.IsDigit).ToArray());
+            if (digits != textBox9.Text) {
+                textBox9.Text = digits;
+                textBox9.SelectionStart = digits.Length;
+            }
+        }
         private void button9_Click(object sender, System.EventArgs e) {
             textBox1.Focus();
         }
