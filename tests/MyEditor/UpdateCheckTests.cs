@@ -68,12 +68,12 @@ namespace Tests
         public void UpdateDownloadsTheServedInstaller()
         {
             string got = Path.Combine(Path.GetTempPath(), "MyEditor_update", "myeditor_installation.exe");
-            File.Delete(got);
+            if (File.Exists(got)) File.Delete(got);
             File.WriteAllText(Path.Combine(folder, "myeditor_installation.exe"), "installer 2");
             Check(Newer);
             ui.Ui(() => { Item.PerformClick(); return 0; });
             MyEditorUi.Until(() => { try { return File.ReadAllText(got) == "installer 2"; } catch (IOException) { return false; } });
-            File.Delete(got);
+            Directory.Delete(Path.GetDirectoryName(got), true);
         }
     }
 }
