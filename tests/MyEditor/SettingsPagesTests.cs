@@ -1,0 +1,109 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace Tests
+{
+    // Issues 9 and 14: the settings pages of the lower menu strip, Quick Size, Font Name and the
+    // Markdown page.
+    public class SettingsPagesTests : IClassFixture<MyEditorUi>
+    {
+        readonly MyEditorUi ui;
+        public SettingsPagesTests(MyEditorUi ui) => this.ui = ui;
+
+        RichTextBox Box => ui.Form._Current;
+        float SettingsRow => ui.Field<TableLayoutPanel>("tableLayoutPanel1").RowStyles[5].Height;
+
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+
+        [Theory]
+        [InlineData("fontToolStripMenuItem", "tabPage3 tabPage7 tabPage8 tabPage9 tabPage10", "Quick Size Font Name Font Size Font Color Background Color")]
+        [InlineData("caseToolStripMenuItem", "tabPage6", "Case")]
+        [InlineData("generalToolStripMenuItem", "tabPage5", "General")]
+        [InlineData("toolsToolStripMenuItem", "tabPage12", "Tools")]
+        [InlineData("viewToolStripMenuItem", "tabPage4", "View")]
+        [InlineData("saveAsToolStripMenuItem", "tabPage13", "Save As")]
+        [InlineData("searchToolStripMenuItem", "tabPage14", "Search")]
+        [InlineData("markdownToolStripMenuItem", "tabPage15", "Markdown")]
+        public void EachLowerMenuOpensItsLabelledPagesAndDoneClosesThem(string menu, string pages, string titles)
+        {
+            ui.Ui(() =>
+            {
+                Box.Text = "something to save";
+                foreach (string page in pages.Split(' '))
+                {
+                    ui.Field<ToolStripMenuItem>(menu).PerformClick();
+                    TabControl tabs = ui.Field<TabControl>("tabControl2");
+                    Assert.Equal(pages.Split(' '), tabs.TabPages.Cast<TabPage>().Select(p => p.Name));
+                    Assert.Equal(titles, string.Join(" ", tabs.TabPages.Cast<TabPage>().Select(p => p.Text)));
+                    tabs.SelectTab(page);
+                    Assert.Equal(250, SettingsRow);
+                    List<Button> buttons = All(tabs.SelectedTab).OfType<Button>().ToList();
+                    Assert.All(buttons, b => Assert.False(string.IsNullOrEmpty(b.Text), b.Name));
+                    buttons.Single(b => b.Text == "Done").PerformClick();
+                    Assert.Equal(0, SettingsRow);
+                }
+                return 0;
+            });
+        }
+
+        [Fact]
+        public void ExpandThenContractReturnsTheSize()
+        {
+            ui.Ui(() =>
+            {
+                float size = Box.Font.Size;
+                ui.Click("button1_Click");
+                Assert.Equal(size + 3, Box.Font.Size);
+                ui.Click("button2_Click");
+                Assert.Equal(size, Box.Font.Size);
+                return 0;
+            });
+        }
+
+        [Fact]
+        public void FontNameIsAppliedToTheSelectionOnly()
+        {
+            ui.Ui(() =>
+            {
+                Box.Text = "hello world";
+                string old = Box.Font.Name;
+                ListBox fonts = ui.Field<ListBox>("listBox1");
+                string name = fonts.Items.Cast<string>().First(f => f != old && new Font(f, 10).Name == f);
+                fonts.SelectedItem = name;
+                Box.Select(0, 5);
+                ui.Click("button7_Click");
+                Assert.Equal(name, Box.SelectionFont.Name);
+                Box.Select(6, 5);
+                Assert.Equal(old, Box.SelectionFont.Name);
+                return 0;
+            });
+        }
+
+        [Theory]
+        [InlineData("button91_Click", 4, 2, "say ==hi==")]
+        [InlineData("button91_Click", 4, 0, "say ====hi")]
+        [InlineData("button114_Click_1", 4, 2, "say <!-- hi -->")]
+        [InlineData("button114_Click_1", 4, 0, "say <!--  -->hi")]
+        [InlineData("button102_Click", 4, 2, "say \n---\nhi")]
+        [InlineData("button113_Click_1", 4, 0, "say    \nhi")]
+        [InlineData("button115_Click", 4, 2, "say - [ ] hi")]
+        [InlineData("button115_Click", 4, 0, "say - [ ] hi")]
+        public void MarkdownButtonsWrapTheSelectionOrInsertAtTheCaret(string handler, int start, int length, string expected)
+        {
+            Assert.Equal(expected, ui.Ui(() => { Box.Text = "say hi"; Box.Select(start, length); ui.Click(handler); return Box.Text; }));
+        }
+
+        [Fact]
+        public void NextAfterNextNumbersTheListFromOne()
+        {
+            Assert.Equal("1. 2. ", ui.Ui(() =>
+            {
+                Box.Text = "";
+                ui.Click("button126_Click");
+                ui.Click("button126_Click");
+                return Box.Text.Replace("\n", "");
+            }));
+        }
+    }
+}
