@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using MyEditor;
+using MyEditor.Properties;
+using SFFD_DLL;
+using Xunit;
+
+namespace Tests
+{
+    // Issues 8 and 11: the start, and Form1's open, save and reset helpers (the settings panel and
+    // the Markdown inserts through Processor are in SettingsPagesTests).
+    public class StartAndHelpersTests : IClassFixture<MyEditorUi>
+    {
+        readonly MyEditorUi ui;
+        public StartAndHelpersTests(MyEditorUi ui)
+        {
+            this.ui = ui;
+            Directory.CreateDirectory(ui.Root);
+        }
+
+        RichTextBox Box => ui.Form._Current;
+        TabInfo Tab => ui.Field<TabManager>("_tabManager").GetCurrentTabInfo();
+        float SettingsRow => ui.Ui(() => ui.Field<TableLayoutPanel>("tableLayoutPanel1").RowStyles[5].Height);
+
+        [Fact]
+        public void StartsWithRegisteredEditorsAndLoadedSettings()
+        {
+            ui.Ui(() =>
+            {
+                Assert.Equal(2, ui.Field<TabManager>("_tabManager").GetAllTabs().Count(t => t.RichTextBox != null));
+                Assert.Same(Box, Tab.RichTextBox);
+                Assert.Equal(Settings.Default.width.ToString(), ui.Field<TextBox>("textBox4").Text);
+                Assert.Equal(Settings.Default.f1_name, ui.Form.f1_Name);
+                Assert.NotNull(ui.Form.Icon);
+                return 0;
+            });
+            Assert.Equal(0, SettingsRow);
+        }
+
+        [Theory]
+        [InlineData(".txt", "plain text\nsecond line")]
+        [InlineData(".rtf", "bold text")]
+        public void OpensAFileIntoTheCurrentTab(string ext, string text)
+        {
+            string file = Path.Combine(ui.Root, "open" + ext);
+            File.WriteAllText(file, ext == ".rtf" ? @"{\rtf1\ansi {\b bold} text}" : text);
+            ui.Ui(() =>
+            {
+                ui.Form.SetText7(file);
+                Assert.Equal(text, Box.Text);
+                Assert.Equal(file, Tab.FilePath);
+                Assert.Equal("open" + ext, Tab.TabName);
+                Assert.EndsWith(file, ui.Form.Text);
+                return 0;
+            });
+        }
+
+        [Theory]
+        [InlineData("button118_Click", ".txt")]
+        [InlineData("button119_Click", ".rtf")]
+        public void SavesAsTextOrRtfAndReadsBack(string formatButton, string ext)
+        {
+            string file = Path.Combine(ui.Root, "saved" + ext);
+            Assert.True(ui.Ui(() =>
+            {
+                Box.Text = "saved words";
+                ui.Click(formatButton);
+                return (Task<bool>)ui.Call("DoSomeSaving", ext == ".rtf" ? Box.Rtf : Box.Text, file);
+            }).Result);
+            Assert.Equal(ext == ".rtf", File.ReadAllText(file).StartsWith(@"{\rtf"));
+            // Mono's RTF writer ends the text with a paragraph mark.
+            Assert.Equal("saved words", ui.Ui(() => { Box.Text = ""; ui.Form.SetText7(file); return Box.Text.TrimEnd('\n'); }));
+            Assert.Equal(file, ui.Ui(() => Tab.FilePath));
+        }
+
+        [Fact]
+        public void SavingToAnEmptyPathIsRefused()
+        {
+            Assert.False(ui.Ui(() => { Box.Text = "unsaved"; return (Task<bool>)ui.Call("DoSomeSaving", Box.Text, ""); }).Result);
+            Assert.True(ui.Ui(() => (bool)ui.Call("file_changed")));
+        }
+
+        [Fact]
+        public void ResetAfterYesRestoresTheDefaultSettings()
+        {
+            Settings.Default.width = 33;
+            Settings.Default.f1_name = "Courier New";
+            Settings.Default.Save();
+            ui.Ui(() => { ui.Click("resetToFactorySettingsToolStripMenuItem_Click"); return 0; });
+            Func<Messages> ask = () => Application.OpenForms.OfType<Messages>().SingleOrDefault(m => m.Message_1 == "Reset All Settings?");
+            MyEditorUi.Until(() => ui.Ui(() => ask() != null));
+            ui.Ui(() =>
+            {
+                var m = ask();
+                ((Button)typeof(Messages).GetField("button1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m)).PerformClick();
+                return 0;
+            });
+            MyEditorUi.Until(() => ui.Ui(() => ui.Field<TextBox>("textBox4").Text == "80"));
+            Assert.Equal("Microsoft Sans Serif", Settings.Default.f1_name);
+        }
+    }
+}
