@@ -27,6 +27,8 @@ namespace Tests
         public MyEditorUi()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "cfg"));
+            // Form1 saves its settings on closing; each window starts from the defaults.
+            Settings.Default.Reset();
             Settings.Default.update_server = "http://127.0.0.1:" + FreePort() + "/";
             var shown = new ManualResetEventSlim();
             thread = new Thread(() =>
