@@ -6,7 +6,8 @@ namespace MyEditor
     /// <summary>
     /// An editor with a line-number gutter on its left. The gutter numbers the lines of the
     /// text (line breaks, not wrapped rows) that are in view, and its Text holds the numbers it
-    /// shows, one a line. Font, ForeColor and BackColor set on the control reach both parts.
+    /// shows, one a line, in the editor's font. Font, ForeColor and BackColor set on the control
+    /// reach both parts.
     /// </summary>
     public class RichTextBoxWithGutter : UserControl
     {
@@ -25,6 +26,7 @@ namespace MyEditor
             Editor.VScroll += (s, e) => UpdateGutter();
             Editor.Resize += (s, e) => UpdateGutter();
             Editor.HandleCreated += (s, e) => UpdateGutter();
+            Editor.FontChanged += (s, e) => UpdateGutter();
         }
 
         protected override void OnFontChanged(EventArgs e)
@@ -70,7 +72,7 @@ namespace MyEditor
                 start = nl < 0 ? -1 : nl + 1;
             }
             int count = 1 + text.Count(ch => ch == '\n');
-            gutter.Width = TextRenderer.MeasureText(count.ToString(), Font).Width + 8;
+            gutter.Width = TextRenderer.MeasureText(count.ToString(), Editor.Font).Width + 8;
             gutter.Text = string.Join("\n", shown.Select(p => p.Key));
             gutter.Invalidate();
         }
@@ -80,8 +82,8 @@ namespace MyEditor
             foreach (var line in shown)
             {
                 int y = Editor.GetPositionFromCharIndex(line.Value).Y;
-                TextRenderer.DrawText(e.Graphics, line.Key.ToString(), Font,
-                    new Rectangle(0, y, gutter.Width - 4, Font.Height), ForeColor, TextFormatFlags.Right);
+                TextRenderer.DrawText(e.Graphics, line.Key.ToString(), Editor.Font,
+                    new Rectangle(0, y, gutter.Width - 4, Editor.Font.Height), ForeColor, TextFormatFlags.Right);
             }
         }
     }
