@@ -374,7 +374,8 @@ namespace MyEditor {
                     menuStrip4.Font = menuFont;
                     statusStrip1.Font = menuFont;
                     menu_font = menuFont.Name;
-                    Color menuColor = Color.FromName(Properties.Settings.Default.menu_color);
+                    menu_color = Properties.Settings.Default.menu_color;
+                    Color menuColor = Color.FromName(menu_color);
                     menuStrip1.ForeColor = menuColor;
                     menuStrip2.ForeColor = menuColor;
                     menuStrip3.ForeColor = menuColor;

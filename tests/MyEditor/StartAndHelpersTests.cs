@@ -40,6 +40,14 @@ namespace Tests
             Assert.Equal(0, SettingsRow);
         }
 
+        [Fact]
+        public void ClosingSavesTheMenuColourItLoaded()
+        {
+            string loaded = Settings.Default.menu_color;
+            ui.Ui(() => ui.Call("Form1_FormClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false)));
+            Assert.Equal(loaded, Settings.Default.menu_color);
+        }
+
         [Theory]
         [InlineData(".txt", "plain text\nsecond line")]
         [InlineData(".rtf", "bold text")]
