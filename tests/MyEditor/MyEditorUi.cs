@@ -27,6 +27,10 @@ namespace Tests
         public MyEditorUi()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "cfg"));
+            // AngleSharp (To Markdown, HTML format) registers the code-page encodings, whose default
+            // code page calls into kernel32 under Mono; HttpListener (the stand-in update server)
+            // reads it once, so it does so here, first.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(System.Net.HttpListener).Assembly.GetType("System.Net.HttpListenerRequestUriBuilder").TypeHandle);
             // Form1 saves its settings on closing; each window starts from the defaults.
             Settings.Default.Reset();
             Settings.Default.update_server = "http://127.0.0.1:" + FreePort() + "/";

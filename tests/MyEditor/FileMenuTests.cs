@@ -1,0 +1,148 @@
+using System;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using MyEditor;
+using MyEditor.Properties;
+using Messages = SFFD_DLL.Messages;
+using Xunit;
+
+namespace Tests
+{
+    // Issue 12: the File-menu and window handlers.
+    public class FileMenuTests : IClassFixture<MyEditorUi>
+    {
+        readonly MyEditorUi ui;
+        public FileMenuTests(MyEditorUi ui) => this.ui = ui;
+
+        RichTextBox Box => ui.Form._Current;
+        TabInfo Tab => ui.Field<TabManager>("_tabManager").GetCurrentTabInfo();
+
+        string TextFile(string name, string text)
+        {
+            string file = Path.Combine(Directory.CreateDirectory(ui.Root).FullName, name);
+            File.WriteAllText(file, text);
+            return file;
+        }
+
+        [Fact]
+        public void NewClearsAnOpenedFileAndForgetsIt()
+        {
+            string file = TextFile("new.txt", "old text");
+            ui.Ui(() =>
+            {
+                ui.Form.SetText7(file);
+                ui.Click("newToolStripMenuItem_Click");
+                Assert.Equal("", Box.Text);
+                Assert.Null(Tab.FilePath);
+                Assert.Equal("Untitled", Tab.TabName);
+                return 0;
+            });
+        }
+
+        // Unsaved typing is asked about first: No clears, Cancel keeps the text.
+        [Theory]
+        [InlineData("button2", "")]
+        [InlineData("button3", "typed")]
+        public void NewAsksAboutUnsavedText(string answer, string left)
+        {
+            ui.Ui(() => { Box.Text = "typed"; ui.Click("newToolStripMenuItem_Click"); return 0; });
+            Func<Messages> ask = () => Application.OpenForms.OfType<Messages>().FirstOrDefault(m => m.Visible && m.Message_1 == "Unsaved Content");
+            MyEditorUi.Until(() => ui.Ui(() => ask() != null));
+            ui.Ui(() =>
+            {
+                ((Button)typeof(Messages).GetField(answer, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ask())).PerformClick();
+                return 0;
+            });
+            MyEditorUi.Until(() => ui.Ui(() => ask() == null && Box.Text == left));
+        }
+
+        [Fact]
+        public void AutoBackupSavesTheFileAfterAnEdit()
+        {
+            string file = TextFile("backup.txt", "start");
+            var item = ui.Field<ToolStripMenuItem>("autoBackupToolStripMenuItem1");
+            ui.Ui(() =>
+            {
+                ui.Form.SetText7(file);
+                ui.Click("autoBackupToolStripMenuItem1_Click");
+                Assert.Equal(Color.LightGreen, item.BackColor);
+                Assert.False(ui.Field<ToolStripMenuItem>("saveToolStripMenuItem").Visible);
+                Box.AppendText(" more");
+                return 0;
+            });
+            MyEditorUi.Until(() => File.ReadAllText(file) == "start more");
+            ui.Ui(() => { ui.Click("autoBackupToolStripMenuItem1_Click"); return 0; });
+            Assert.Equal(Color.LightPink, item.BackColor);
+        }
+
+        [Fact]
+        public void SelectingATabMakesItsEditorCurrent()
+        {
+            ui.Ui(() =>
+            {
+                var tabs = ui.Field<TabControl>("tabControl1");
+                tabs.SelectedIndex = 1;
+                Assert.Same(ui.Field<TabManager>("_tabManager").GetAllTabs().ElementAt(1).RichTextBox, Box);
+                Assert.Equal(2, ui.Form.Tab_choice);
+                Assert.Contains(Tab.TabName, ui.Form.Text);
+                tabs.SelectedIndex = 0;
+                Assert.Same(Tab.RichTextBox, Box);
+                return 0;
+            });
+        }
+
+        [Fact]
+        public void PreviewPrintsALongTextOnAsManyPagesAsItNeeds()
+        {
+            ui.Ui(() =>
+            {
+                Box.Text = string.Join("\n", Enumerable.Range(1, 200).Select(i => "line " + i));
+                var preview = ui.Field<PrintPreviewDialog>("printPreviewDialog1");
+                preview.Shown += (s, e) => preview.BeginInvoke(new Action(preview.Close));
+                ui.Click("printPreviewToolStripMenuItem_Click");
+
+                PrintDocument doc = preview.Document;
+                var pages = new PreviewPrintController();
+                doc.PrintController = pages;
+                int perPage = 0;
+                PrintPageEventHandler fit = (s, e) => perPage = (int)(e.MarginBounds.Height / Box.Font.GetHeight(e.Graphics));
+                doc.PrintPage += fit;
+                doc.Print();
+                doc.PrintPage -= fit;
+                Assert.Equal((int)Math.Ceiling(200.0 / perPage), pages.GetPreviewPageInfo().Length);
+                return 0;
+            });
+        }
+
+        [Fact]
+        public void ClosingKeepsSettingsAndTabsForTheNextStart()
+        {
+            string file = TextFile("kept.txt", "kept text");
+            ui.Ui(() =>
+            {
+                ui.Form.SetText7(file);
+                ui.Field<TextBox>("textBox6").Text = ui.Root;
+                ui.Call("Form1_FormClosing", null, null);
+                return 0;
+            });
+            Settings.Default.Reload();
+            Form1 next = ui.Ui(() => new Form1());
+            try
+            {
+                ui.Ui(() =>
+                {
+                    Assert.Equal(ui.Root, ((TextBox)typeof(Form1).GetField("textBox6", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next)).Text);
+                    var tabs = ((TabManager)typeof(Form1).GetField("_tabManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next)).GetAllTabs();
+                    Assert.Contains(tabs, t => t.FilePath == file && t.RichTextBox.Text == "kept text");
+                    return 0;
+                });
+            }
+            finally
+            {
+                ui.Ui(() => { next.Dispose(); return 0; });
+            }
+        }
+    }
+}
