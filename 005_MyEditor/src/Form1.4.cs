@@ -605,7 +605,6 @@ namespace MyEditor
 
         private void button95_Click(object sender, EventArgs e)
         {
-            last_character_nl = true;
             var info = _tabManager.GetCurrentTabInfo();
            _Current = info?.RichTextBox;
             if (_Current == _Current)

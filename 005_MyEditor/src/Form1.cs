@@ -123,7 +123,8 @@ namespace MyEditor
         public bool camel { get; private set; }
         public bool pascal { get; private set; }
         public bool snake { get; private set; }
-        public bool last_character_nl { get; private set; }
+        // The text a case conversion takes (the selection, else all) ends with a line break it keeps.
+        public bool last_character_nl => (_Current.SelectionLength > 0 ? _Current.SelectedText : _Current.Text).EndsWith("\n");
         public string File_suffix { get; private set; }
         public bool fileNameKnown { get; private set; }
         public string MM_return { get; private set; }

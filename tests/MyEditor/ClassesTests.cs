@@ -31,6 +31,13 @@ namespace Tests
             Assert.Equal(expected, ui.Ui(() => { Box.Text = text; Box.Select(start, length); ui.Click(handler); return Box.Text; }));
         }
 
+        // Issue 23: after a Sentence Case click, camelCase adds no line break.
+        [Fact]
+        public void CamelCaseAfterSentenceCaseAddsNoLineBreak()
+        {
+            Assert.Equal("myBigValue", ui.Ui(() => { ui.Click("button95_Click"); Box.Text = "my big value"; ui.Click("button89_Click"); return Box.Text; }));
+        }
+
         [Fact]
         public void RecentListsAnOpenedFileAndReopensIt()
         {
