@@ -903,8 +903,6 @@ namespace MyEditor
             // Restarting the timer on every keystroke means the jump happens only once typing
             // pauses.
             _goToLineTimer.Stop();
-            // Thousands separators are stripped, so "1,234" is read as line 1234.
-            textBox13.Text = textBox13.Text.Replace(",", "");
             // Removing before adding keeps exactly one Tick handler attached, however many times
             // this runs.
             _goToLineTimer.Tick -= GoToLineTimer_Tick;
@@ -918,6 +916,7 @@ namespace MyEditor
             string originalText = textBox13.Text;
             int originalPosition = textBox13.SelectionStart;
             bool wasModified = false;
+            // Thousands separators are stripped, so "1,234" is read as line 1234.
             (string sanitized, bool modified) check = NumberCheck.Validate(originalText, originalPosition, wasModified);
             var (sanitized, modified) = check;
             originalText = sanitized;

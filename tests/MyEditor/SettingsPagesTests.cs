@@ -94,6 +94,23 @@ namespace Tests
             Assert.Equal(expected, ui.Ui(() => { Box.Text = "say hi"; Box.Select(start, length); ui.Click(handler); return Box.Text; }));
         }
 
+        // Issue 23: "1,5" typed in the go-to-line box goes to line 15.
+        [Fact]
+        public void GoToLineSkipsTheTypedComma()
+        {
+            ui.Ui(() =>
+            {
+                Box.Text = string.Join("\n", Enumerable.Range(1, 30));
+                ui.Field<ToolStripStatusLabel>("toolStripStatusLabel3").Text = "";
+                TextBox line = ui.Field<TextBox>("textBox13");
+                line.Text = "";
+                foreach (char c in "1,5") line.SelectedText = c.ToString();
+                return 0;
+            });
+            MyEditorUi.Until(() => ui.Ui(() => ui.Field<ToolStripStatusLabel>("toolStripStatusLabel3").Text != ""));
+            Assert.Equal(14, ui.Ui(() => Box.GetLineFromCharIndex(Box.SelectionStart)));
+        }
+
         [Fact]
         public void NextAfterNextNumbersTheListFromOne()
         {
