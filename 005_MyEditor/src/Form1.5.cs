@@ -127,7 +127,7 @@ namespace MyEditor
                 Start_Number = 1;
             }
             Set_Dictionary();
-            SendKeys.SendWait("{ENTER}");
+            Processor("{ENTER}", "", "");
 
             if (Unordered_List)
             {
@@ -139,7 +139,7 @@ namespace MyEditor
                     {
                         First_list = false;
                         Processor("<ul>", "", "");
-                        SendKeys.SendWait("{ENTER}");
+                        Processor("{ENTER}", "", "");
                     }
                     Processor("<li>", "</li>", "");
                 }
@@ -156,7 +156,7 @@ namespace MyEditor
                     {
                         First_list = false;
                         Processor("<ol>", "", "");
-                        SendKeys.SendWait("{ENTER}");
+                        Processor("{ENTER}", "", "");
                     }
                     Processor("<li>", "</li>", "");
                 }
@@ -200,17 +200,17 @@ namespace MyEditor
 
         private void Complete_Ordered()
         {
-            SendKeys.SendWait("{ENTER}");
+            Processor("{ENTER}", "", "");
             if (HTML)
             {
                 // The closing tag follows Ordered_list, then numbering resets to level 1, number
                 // 1.
                 if (Ordered_list)
-                    SendKeys.SendWait("{<}{/}ol{>}");
+                    Processor("{<}{/}ol{>}", "", "");
                 else
-                    SendKeys.SendWait("{<}{/}ul{>}");
+                    Processor("{<}{/}ul{>}", "", "");
             }
-            SendKeys.SendWait("{ENTER}");
+            Processor("{ENTER}", "", "");
             Wrap_List();
         }
 
@@ -833,21 +833,22 @@ namespace MyEditor
 
         private void button141_Click(object sender, EventArgs e)
         {
-            SendKeys.SendWait("{ENTER}{ENTER}{ENTER}");
+            Processor("{ENTER}{ENTER}{ENTER}", "", "");
             Processor("```mermaid", "", "");
-            SendKeys.SendWait("{ENTER}");
+            Processor("{ENTER}", "", "");
             Processor("graph TD", "", "");
-            SendKeys.SendWait("{ENTER}");
+            Processor("{ENTER}", "", "");
             Processor("A[Biology]", "", "");
-            SendKeys.SendWait("{ENTER}");
+            Processor("{ENTER}", "", "");
             Processor("B[Chemistry]", "", "");
-            SendKeys.SendWait("{ENTER}");
+            Processor("{ENTER}", "", "");
             Processor("A--> B", "", "");
-            SendKeys.SendWait("{ENTER}");
+            Processor("{ENTER}", "", "");
             // Lists A to Z so any single-letter node gets the internal-link class.
             Processor("class A,B,C,D,E,F,G,H,I,J,K,L,M,N,O,P,Q,R,S,T,U,V,W,X,Y,Z internal-link;", "", "");
+            Processor("{ENTER}", "", "");
             Processor("```", "", "");
-            SendKeys.SendWait("{ENTER}{ENTER}{ENTER}");
+            Processor("{ENTER}{ENTER}{ENTER}", "", "");
         }
 
         public void insert_template(string s)

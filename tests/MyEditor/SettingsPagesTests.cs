@@ -122,5 +122,14 @@ namespace Tests
                 return Box.Text.Replace("\n", "");
             }));
         }
+
+        // Issue 23: Diagram types into the editor, its fences on lines of their own.
+        [Fact]
+        public void DiagramFencesStandOnTheirOwnLines()
+        {
+            string text = ui.Ui(() => { Box.Text = "x"; Box.Select(1, 0); ui.Click("button141_Click"); return Box.Text; });
+            Assert.StartsWith("x\n\n\n```mermaid\n", text);
+            Assert.EndsWith("internal-link;\n```\n\n\n", text);
+        }
     }
 }
