@@ -187,7 +187,7 @@ namespace MyEditor
             Which_Dictionary();
             List_level = 1;
             List_numbers.Clear();
-            List_numbers[List_level] = 1;
+            List_numbers[List_level] = 0;
             Set_Dictionary();
         }
 
@@ -203,8 +203,8 @@ namespace MyEditor
             Processor("{ENTER}", "", "");
             if (HTML)
             {
-                // The closing tag follows Ordered_list, then numbering resets to level 1, number
-                // 1.
+                // The closing tag follows Ordered_list, then numbering resets to level 1 with no
+                // number used.
                 if (Ordered_list)
                     Processor("{<}{/}ol{>}", "", "");
                 else

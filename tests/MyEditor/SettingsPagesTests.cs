@@ -116,10 +116,30 @@ namespace Tests
         {
             Assert.Equal("1. 2. ", ui.Ui(() =>
             {
+                ui.Click("button127_Click");
                 Box.Text = "";
                 ui.Click("button126_Click");
                 ui.Click("button126_Click");
                 return Box.Text.Replace("\n", "");
+            }));
+        }
+
+        // Issue 23: Next, Next, Complete, Next gives "1. a" and "2. b" on lines of their own, then a new "1. ".
+        [Fact]
+        public void CompleteEndsTheListAndTheNextStartsANewOne()
+        {
+            Assert.Equal("x\n1. a\n2. b\n\n\n1. ", ui.Ui(() =>
+            {
+                ui.Click("button127_Click");
+                Box.Text = "x";
+                Box.Select(1, 0);
+                ui.Click("button126_Click");
+                Box.SelectedText = "a";
+                ui.Click("button126_Click");
+                Box.SelectedText = "b";
+                ui.Click("button127_Click");
+                ui.Click("button126_Click");
+                return Box.Text;
             }));
         }
 
