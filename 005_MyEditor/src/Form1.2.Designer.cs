@@ -243,6 +243,8 @@ public partial class Form1
         button125 = new System.Windows.Forms.Button();
         button144 = new System.Windows.Forms.Button();
         button143 = new System.Windows.Forms.Button();
+        label6 = new System.Windows.Forms.Label();
+        textBox14 = new System.Windows.Forms.TextBox();
         menuStrip1 = new System.Windows.Forms.MenuStrip();
         fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         recentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();

@@ -55,14 +55,13 @@ namespace MyEditor
         }
 
         /// <summary>
-        /// After delayMs, what 2 puts back the label that button128 turned into the "New Level"
-        /// prompt.
+        /// After delayMs, what 2 hides the "New Level" prompt that button128 showed.
         /// </summary>
         private async void async_Timing(int what, int delayMs)
         {
             await System.Threading.Tasks.Task.Delay(delayMs);
             if (what == 2)
-                label3.Text = "This is what the text will look like.";
+                label6.Visible = textBox14.Visible = false;
         }
 
         /// <summary>
@@ -107,6 +106,8 @@ namespace MyEditor
             if (New_level_Value > 0)
             {
                 New_level_Value -= 1;
+                // With no list in progress, the number starts one at level 1.
+                List_level = Math.Max(List_level, 1);
                 List_numbers[List_level] = New_level_Value;
                 New_level_Value = 0;
                 async_Timing(2, 15000);
@@ -217,10 +218,17 @@ namespace MyEditor
         private void button128_Click(object sender, EventArgs e)
         {
             // Shows the prompt for a new start number at the current level.
-            label3.Text = "New Level " + List_level.ToString() + " Start";
-            label3.Visible = true;
-            textBox3.Visible = true;
-            textBox3.Focus();
+            label6.Text = "New Level " + List_level.ToString() + " Start";
+            label6.Visible = true;
+            textBox14.Visible = true;
+            textBox14.Focus();
+            textBox14.SelectAll();
+        }
+
+        private void textBox14_TextChanged(object sender, EventArgs e)
+        {
+            // The number typed at the prompt is the next item's number.
+            int.TryParse(textBox14.Text, out New_level_Value);
         }
 
         private void button129_Click(object sender, EventArgs e)

@@ -500,6 +500,8 @@ namespace MyEditor
         private System.Windows.Forms.ToolStripMenuItem newEditorToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem removeEditorToolStripMenuItem;
         private System.Windows.Forms.TextBox textBox13;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.TextBox textBox14;
         private System.Windows.Forms.Button button10;
         private System.Windows.Forms.Button button11;
         private System.Windows.Forms.ListBox listBox4;

@@ -654,6 +654,8 @@ public partial class Form1
         tableLayoutPanel20.Controls.Add(button125, 5, 1);
         tableLayoutPanel20.Controls.Add(button144, 5, 2);
         tableLayoutPanel20.Controls.Add(button143, 5, 4);
+        tableLayoutPanel20.Controls.Add(label6, 3, 5);
+        tableLayoutPanel20.Controls.Add(textBox14, 4, 5);
         tableLayoutPanel20.Dock = System.Windows.Forms.DockStyle.Fill;
         tableLayoutPanel20.Location = new System.Drawing.Point(0, 0);
         tableLayoutPanel20.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
@@ -789,6 +791,23 @@ public partial class Form1
         button85.TabIndex = 9;
         button85.Text = "button85";
         button85.UseVisualStyleBackColor = true;
+        // 
+        // label6
+        // 
+        label6.AutoSize = true;
+        label6.Dock = System.Windows.Forms.DockStyle.Fill;
+        label6.Name = "label6";
+        label6.TabIndex = 39;
+        label6.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+        label6.Visible = false;
+        // 
+        // textBox14
+        // 
+        textBox14.Dock = System.Windows.Forms.DockStyle.Fill;
+        textBox14.Name = "textBox14";
+        textBox14.TabIndex = 40;
+        textBox14.Visible = false;
+        textBox14.TextChanged += textBox14_TextChanged;
         // 
         // button91
         // 

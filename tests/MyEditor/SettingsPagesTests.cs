@@ -143,6 +143,20 @@ namespace Tests
             }));
         }
 
+        // Issue 23: Adjust Number asks on the Markdown page; 5 typed there, then Next, gives "5. ".
+        [Fact]
+        public void AdjustNumberFiveThenNextGivesFive()
+        {
+            Assert.Equal("5. ", ui.Ui(() =>
+            {
+                Box.Text = "";
+                ui.Click("button128_Click");
+                All(ui.Field<TabPage>("tabPage15")).OfType<TextBox>().Single().Text = "5";
+                ui.Click("button126_Click");
+                return Box.Text.Trim('\n');
+            }));
+        }
+
         // Issue 23: Diagram types into the editor, its fences on lines of their own.
         [Fact]
         public void DiagramFencesStandOnTheirOwnLines()
