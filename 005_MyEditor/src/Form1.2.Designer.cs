@@ -38,6 +38,7 @@ public partial class Form1
         speakToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         saveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        plaintextToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         searchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         markdownToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         resetToFactorySettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -383,6 +384,7 @@ public partial class Form1
         speakToolStripMenuItem,
         viewToolStripMenuItem,
         saveAsToolStripMenuItem,
+        plaintextToolStripMenuItem,
         searchToolStripMenuItem,
         markdownToolStripMenuItem,
         resetToFactorySettingsToolStripMenuItem,
@@ -460,6 +462,15 @@ public partial class Form1
         saveAsToolStripMenuItem.Size = new System.Drawing.Size(60, 24);
         saveAsToolStripMenuItem.Text = "Save As";
         saveAsToolStripMenuItem.Click += saveAsToolStripMenuItem_Click;
+        // 
+        // plaintextToolStripMenuItem
+        // 
+        plaintextToolStripMenuItem.BackColor = System.Drawing.Color.Goldenrod;
+        plaintextToolStripMenuItem.Name = "plaintextToolStripMenuItem";
+        plaintextToolStripMenuItem.Size = new System.Drawing.Size(79, 24);
+        plaintextToolStripMenuItem.Text = "Save UTF-8";
+        plaintextToolStripMenuItem.ToolTipText = " Save the current editor as plain UTF-8 text.";
+        plaintextToolStripMenuItem.Click += plaintextToolStripMenuItem_Click;
         // 
         // searchToolStripMenuItem
         // 

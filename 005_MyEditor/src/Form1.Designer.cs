@@ -266,7 +266,7 @@ namespace MyEditor {
             listBox2.SelectedIndex = listBox2.Items.IndexOf(f1b_color);
             listBox3.SelectedIndex = listBox3.Items.IndexOf(f1f_color);
             if (!HC) {
-                for (int i = 0; i < 9; i++) {
+                for (int i = 0; i < 10; i++) {
                     menuStrip4.Items[i].BackColor = Color.Gold;
                 }
             }

@@ -58,6 +58,24 @@ namespace Tests
             MyEditorUi.Until(() => ui.Ui(() => ask() == null && Box.Text == left));
         }
 
+        // Issue 23: Save UTF-8, beside Save As, writes the opened file as plain UTF-8 text.
+        [Fact]
+        public void SaveUtf8WritesTheOpenedFileAsPlainUtf8()
+        {
+            string file = TextFile("plain.txt", "old");
+            ui.Ui(() =>
+            {
+                ui.Form.SetText7(file);
+                Box.Text = "naïve café";
+                ToolStripItemCollection items = ui.Field<MenuStrip>("menuStrip4").Items;
+                ToolStripItem item = items[items.IndexOf(ui.Field<ToolStripMenuItem>("saveAsToolStripMenuItem")) + 1];
+                Assert.Equal("Save UTF-8", item.Text);
+                item.PerformClick();
+                return 0;
+            });
+            Assert.Equal(new byte[] { 0xEF, 0xBB, 0xBF }.Concat(System.Text.Encoding.UTF8.GetBytes("naïve café")), File.ReadAllBytes(file));
+        }
+
         [Fact]
         public void AutoBackupSavesTheFileAfterAnEdit()
         {
