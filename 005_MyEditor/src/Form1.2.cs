@@ -988,7 +988,8 @@ namespace MyEditor
 
         #region printing
         // One document serves Page Set up, Print and Print Preview, so the page settings chosen
-        // in Page Set up are the ones the next print uses.
+        // in Page Set up are the ones the next print uses. Mono's print dialog and preview swap its
+        // PrintController and never put it back, so each use starts from a plain one.
         private PrintDocument printDocument1;
         // Offset in the text where the next page starts.
         private int _printOffset;
@@ -1002,6 +1003,7 @@ namespace MyEditor
                 printDocument1.PrintPage += printDocument1_PrintPage;
             }
             printDocument1.DocumentName = Text;
+            printDocument1.PrintController = new StandardPrintController();
             return printDocument1;
         }
 

@@ -134,6 +134,35 @@ namespace Tests
             });
         }
 
+        // Issue 21: Print and Print Preview after each other; the jobs go to cups-pdf's PDF queue.
+        [Fact]
+        public void PreviewThenPrintSendsOneJobAndPrintThenPreviewCountsThePage()
+        {
+            Func<string[]> jobs = () => System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o PDF") { RedirectStandardOutput = true, UseShellExecute = false }).StandardOutput.ReadToEnd().Split('\n');
+            var preview = ui.Field<PrintPreviewDialog>("printPreviewDialog1");
+            int pages = -1;
+            // Mono's preview control keeps the pages it drew in page_infos.
+            EventHandler count = (s, e) =>
+            {
+                preview.PrintPreviewControl.Refresh();
+                pages = ((PreviewPageInfo[])typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(preview.PrintPreviewControl)).Length;
+                preview.BeginInvoke(new Action(preview.Close));
+            };
+            preview.Shown += count;
+            ui.Ui(() => { Box.Text = "one page"; ui.Click("printPreviewToolStripMenuItem_Click"); return 0; });
+            string[] before = jobs();
+            var print = ui.Form.BeginInvoke(new Action(() => ui.Click("printToolStripMenuItem1_Click")));
+            Func<Form> dialog = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Print");
+            MyEditorUi.Until(() => ui.Ui(() => dialog() != null));
+            ui.Ui(() => { dialog().Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick(); return 0; });
+            Assert.True(print.AsyncWaitHandle.WaitOne(MyEditorUi.Wait));
+            Assert.Single(jobs().Except(before));
+            ui.Ui(() => { ui.Click("printPreviewToolStripMenuItem_Click"); return 0; });
+            preview.Shown -= count;
+            Assert.Equal(1, pages);
+            Assert.Single(jobs().Except(before));
+        }
+
         [Fact]
         public void ClosingKeepsSettingsAndTabsForTheNextStart()
         {
