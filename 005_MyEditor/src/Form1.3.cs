@@ -46,9 +46,9 @@ namespace MyEditor
 		}
 
 		/// <summary>
-		/// Only the first pattern in list order that matches anywhere is handled. Text before it is
-		/// appended without further parsing, and text after it is parsed again. Bold is listed
-		/// before italic so "**x**" is not read as two single-asterisk spans.
+		/// Only the match that starts first is handled. Text before it holds no mark and is appended
+		/// as is, and text after it is parsed again. Of matches at the same start the pattern listed
+		/// first wins: bold is listed before italic so "**x**" is not read as two single-asterisk spans.
 		/// </summary>
 		private void ProcessMarkdownContent(RichTextBox rtb, string content, Font baseFont, FontStyle inheritedStyle)
 		{
@@ -63,6 +63,7 @@ namespace MyEditor
 			};
 
 			bool foundPattern = false;
+			int first = patterns.Select(p => new Regex(p.Item1, RegexOptions.Singleline).Match(content)).Where(m => m.Success).Select(m => m.Index).DefaultIfEmpty(-1).Min();
 
 			foreach (var pattern in patterns)
 			{
@@ -71,7 +72,7 @@ namespace MyEditor
 				var regex = new Regex(pattern.Item1, RegexOptions.Singleline);
 				var match = regex.Match(content);
 				
-				if (match.Success)
+				if (match.Success && match.Index == first)
 				{
 					foundPattern = true;
 				

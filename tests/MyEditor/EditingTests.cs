@@ -98,6 +98,18 @@ namespace Tests
             });
         }
 
+        // Issue 21: To RTF styles and removes every mark, whichever pattern comes first.
+        [Fact]
+        public void ToRtfStylesAndRemovesEveryMark()
+        {
+            Run("**bo** and *it* and ~~st~~", 0, 0, () =>
+            {
+                ui.Click("convertToRTFToolStripMenuItem_Click");
+                Assert.Equal("bo and it and st", Box.Text);
+                Assert.Contains(@"\b bo\b0  and \i it\i0  and \strike st", Box.Rtf);
+            });
+        }
+
         [Fact]
         public void ShowWebLinksPutsTheLinksInPlaceOfTheText()
         {
