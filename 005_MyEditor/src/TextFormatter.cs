@@ -127,7 +127,7 @@ namespace MyEditor
 
             // Start RTF: use a color table, default font, and set charset/plain defaults
             sb.AppendLine(@"{\rtf1\ansi\ansicpg1252\deff0");
-            sb.AppendLine(@"{\fonttbl{\f0\fnil" + SelectFontName(cfg) + @";}}");
+            sb.AppendLine(@"{\fonttbl{\f0\fnil " + SelectFontName(cfg) + @";}}");
             sb.AppendLine(@"{\colortbl ;\red200\green0\blue0;\red0\green0\blue0;}"); // color1 = red (200,0,0)
             sb.Append(@"\f0\fs20 "); // choose font size 20 half-points = 10pt
 

@@ -38,6 +38,14 @@ namespace Tests
             Assert.Equal("myBigValue", ui.Ui(() => { ui.Click("button95_Click"); Box.Text = "my big value"; ui.Click("button89_Click"); return Box.Text; }));
         }
 
+        // Issue 21: the RTF that TextFormatter builds names the font asked for.
+        [Fact]
+        public void FormatterRtfNamesTheRequestedFont()
+        {
+            string rtf = TextFormatter.FormatTextSelectionInPlaceRtf("text", new System.Collections.Generic.List<(int, int)>(), new FormatterConfig { DefaultFont = new Font("Nimbus Roman", 10) });
+            Assert.Equal("Nimbus Roman", ui.Ui(() => { Box.Rtf = rtf; Box.Select(0, 1); return Box.SelectionFont.Name; }));
+        }
+
         [Fact]
         public void RecentListsAnOpenedFileAndReopensIt()
         {
