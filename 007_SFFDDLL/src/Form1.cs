@@ -1147,7 +1147,7 @@ namespace SFFD_DLL
             if (targetIndex >= 0 && targetIndex < allNodes.Count)
             {
                 treeView1.SelectedNode = allNodes[targetIndex];
-                treeView1.SelectedNode.EnsureVisible();
+                allNodes[targetIndex].EnsureVisible();
             }
         }
 

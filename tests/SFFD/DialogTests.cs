@@ -20,6 +20,7 @@ namespace Tests
         readonly string data, sub, oldXdg = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
         Task<string> result;
         Form1 f;
+        string initial;
 
         public DialogTests()
         {
@@ -52,7 +53,7 @@ namespace Tests
         void Open(params string[] ext)
         {
             var before = Application.OpenForms.Cast<Form>().ToList();
-            result = DialogApi.ShowMainDialogAsync(new DialogOptions { InitialDirectory = data, AllowedExtensions = ext });
+            result = DialogApi.ShowMainDialogAsync(new DialogOptions { InitialDirectory = initial ?? data, AllowedExtensions = ext });
             f = Until(() => Application.OpenForms.OfType<Form1>().FirstOrDefault(x => !before.Contains(x)), x => x != null);
             // Mono resumes every WinForms await through one static control, made on the first thread that made
             // a control (perhaps an ended dialog's); point it at this dialog, as each thread has its own on Windows.
@@ -181,6 +182,16 @@ namespace Tests
             Set("textBox1", sub);
             Set("textBox2", "out.txt");
             Assert.Equal(sub, Close("button2"));
+        }
+
+        // Issue 20: Scroll Down before a drive is chosen does not throw.
+        [Fact]
+        public void Scroll_down_before_a_drive_is_chosen_does_not_throw()
+        {
+            initial = "";
+            Open();
+            Click("button4");
+            Close("button7");
         }
 
         [Fact]
