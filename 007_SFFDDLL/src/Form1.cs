@@ -1207,8 +1207,11 @@ namespace SFFD_DLL
             }
             else if (targetIndex >= 0 && targetIndex < allNodes.Count)
             {
+                // The view moves up a full page with the selection, as Scroll Down moves it down.
+                int topIndex = allNodes.IndexOf(treeView1.TopNode);
                 treeView1.SelectedNode = allNodes[targetIndex];
                 treeView1.SelectedNode.EnsureVisible();
+                treeView1.TopNode = allNodes[Math.Max(0, topIndex - visibleRows)];
             }
         }
 

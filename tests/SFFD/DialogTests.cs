@@ -184,6 +184,21 @@ namespace Tests
             Assert.Equal(sub, Close("button2"));
         }
 
+        // Issue 20: Scroll Up after Scroll Down returns to the first page.
+        [Fact]
+        public void Scroll_up_after_scroll_down_returns_to_the_first_page()
+        {
+            for (int i = 0; i < 40; i++) Directory.CreateDirectory(Path.Combine(data, "f" + i));
+            Open();
+            var tree = (TreeView)C("treeView1");
+            TreeNode first = Ui(() => tree.TopNode);
+            Click("button4");
+            Assert.NotSame(first, Ui(() => tree.TopNode));
+            Click("button3");
+            Assert.Same(first, Ui(() => tree.TopNode));
+            Close("button7");
+        }
+
         // Issue 20: Scroll Down before a drive is chosen does not throw.
         [Fact]
         public void Scroll_down_before_a_drive_is_chosen_does_not_throw()
