@@ -1382,8 +1382,8 @@ namespace SFFD_DLL
             {
                 // For each node the tests run in this order: exact text, last segment of the Tag
                 // path, then a substring of the text. The first hit in depth-first order wins.
-                // Every unloaded folder met on the way is expanded, so a name that matches nothing
-                // loads every folder in the tree.
+                // Every unloaded folder met on the way is expanded, except linked folders (reparse
+                // points), so a name that matches nothing loads every other folder in the tree.
                 string nodeText = node.Text ?? "";
                 string nodeTag = node.Tag?.ToString() ?? "";
 
@@ -1402,7 +1402,8 @@ namespace SFFD_DLL
                     return node;
 
                 // Only expand unexpanded folder nodes (dummy child placeholder)
-                if (node.Nodes.Count == 1 && node.Nodes[0].Text == "")
+                if (node.Nodes.Count == 1 && node.Nodes[0].Text == "" &&
+                    Directory.Exists(nodeTag) && (File.GetAttributes(nodeTag) & FileAttributes.ReparsePoint) == 0)
                 {
                     try
                     {

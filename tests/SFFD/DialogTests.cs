@@ -209,6 +209,18 @@ namespace Tests
             Close("button7");
         }
 
+        // Issue 20: the name search does not expand links; two links back to the root would make it endless.
+        [Fact]
+        public void The_name_search_over_a_tree_linking_back_to_its_root_ends()
+        {
+            foreach (var link in new[] { Path.Combine(data, "up"), Path.Combine(sub, "up") })
+                Process.Start("ln", $"-s \"{data}\" \"{link}\"").WaitForExit();
+            Open();
+            Assert.Null(Ui(() => typeof(Form1).GetMethod("FindNodeByName", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { ((TreeView)C("treeView1")).SelectedNode.Nodes, "no such name" })));
+            Close("button7");
+        }
+
         [Fact]
         public void Cancel_returns_an_empty_path()
         {
