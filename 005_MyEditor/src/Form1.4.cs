@@ -390,10 +390,12 @@ namespace MyEditor
             }
         }
 
-        private async void button45_Click(object sender, EventArgs e)
+        private void button45_Click(object sender, EventArgs e)
         {
-            var getFile = DialogApi.ShowMainDialogAsync();
-            var result = await getFile;
+            // The dialog runs modally on this UI thread; its result is its path box after it closes.
+            using var getFile = new SFFD_DLL.Form1();
+            getFile.ShowDialog(this);
+            var result = getFile.GetTextBox1Text();
 
             string source = result.ToString();
             // An empty result leaves textBox6 unchanged.
@@ -407,10 +409,11 @@ namespace MyEditor
         /// Opens a file into the current (or locked) editor through the speech-friendly dialog,
         /// which starts in the default folder. Cancel gives an empty result and opens nothing.
         /// </summary>
-        private async void openToolStripMenuItem_Click(object sender, EventArgs e)
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var getFile = DialogApi.ShowMainDialogAsync(new DialogOptions { InitialDirectory = textBox6.Text });
-            var result = await getFile;
+            using var getFile = new SFFD_DLL.Form1(new DialogOptions { InitialDirectory = textBox6.Text });
+            getFile.ShowDialog(this);
+            var result = getFile.GetTextBox1Text();
 
             string source = result.ToString();
             if (source.Length > 0)

@@ -96,8 +96,9 @@ namespace SFFD_DLL
             treeView1.BeforeExpand += TreeView1_BeforeExpand;
             treeView1.AfterSelect += TreeView1_AfterSelect;
             button17.Enabled = false;
-            // Debounce the live search so each keystroke doesn't fire a search
-            searchTimer = new System.Windows.Forms.Timer();
+            // Debounce the live search so each keystroke doesn't fire a search. The form's
+            // components dispose it, so no search runs after the dialog has closed.
+            searchTimer = new System.Windows.Forms.Timer(components);
             searchTimer.Interval = 600;   // ms after typing stops
             searchTimer.Tick += SearchTimer_Tick;
             textBox1.TextChanged += TextBox1_TextChanged;  // restart timer on each keystroke

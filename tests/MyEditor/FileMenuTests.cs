@@ -163,6 +163,26 @@ namespace Tests
             Assert.Single(jobs().Except(before));
         }
 
+        // Issue 20: Open shows the dialog modally on the editor's UI thread, in the default folder; OK on a file opens it.
+        [Fact]
+        public void OpenThroughTheDialogOpensTheChosenFile()
+        {
+            string file = TextFile("chosen.txt", "chosen text");
+            ui.Ui(() => ui.Field<TextBox>("textBox6").Text = ui.Root);
+            ui.Form.BeginInvoke(new Action(() => ui.Click("openToolStripMenuItem_Click")));
+            SFFD_DLL.Form1 dlg = null;
+            MyEditorUi.Until(() => (dlg = ui.Ui(() => Application.OpenForms.OfType<SFFD_DLL.Form1>().FirstOrDefault(d => d.Visible))) != null);
+            ui.Ui(() =>
+            {
+                Assert.False(dlg.InvokeRequired); // one UI thread serves both windows
+                var tree = (TreeView)dlg.Controls.Find("treeView1", true)[0];
+                tree.SelectedNode = tree.SelectedNode.Nodes.Cast<TreeNode>().First(n => n.Text == "chosen.txt");
+                ((Button)dlg.Controls.Find("button2", true)[0]).PerformClick();
+                return 0;
+            });
+            MyEditorUi.Until(() => ui.Ui(() => Tab.FilePath == file && Box.Text == "chosen text"));
+        }
+
         [Fact]
         public void ClosingKeepsSettingsAndTabsForTheNextStart()
         {
