@@ -144,9 +144,9 @@ namespace MyEditor
                     // if the user set the filename and directory, use it
                     if (textBox3 != null && textBox3.Text != "" && textBox7 != null && textBox7.Text != "")
                     {
-                        // The directory and the name are joined with a backslash, and both boxes
-                        // must be non-empty.
-                        pfn = textBox7.Text + "\\" + textBox3.Text;
+                        // The folder, the name and the suffix, as the Save As page's Save joins them;
+                        // both boxes must be non-empty.
+                        pfn = Path.Combine(textBox7.Text, textBox3.Text + File_suffix);
                     }
 
                     if (_Current == _Current)

@@ -818,6 +818,14 @@ namespace MyEditor
             button121.Visible = true;
         }
 
+        // Save on the Save As page: the folder in textBox7, the name in textBox3 and File_suffix.
+        private async void button121_Click(object sender, EventArgs e)
+        {
+            string file = Path.Combine(textBox7.Text, textBox3.Text + File_suffix);
+            if (await DoSomeSaving(File_suffix == ".rtf" ? _Current!.Rtf : _Current!.Text, file))
+                SetSettingsView(0);
+        }
+
         // SetText7 method - fills the main editor textbox with file path and opens it
         public void SetText7(string? _text)
         {
@@ -828,8 +836,9 @@ namespace MyEditor
             // pick target (locked target has priority)
             RichTextBox? target = _lockedTarget ?? _Current ?? _Current;
 
-            // Fill textbox7 with _text
-            textBox7.Text = _text ?? "";
+            // textBox7 gets the file's folder and textBox3 no name, so Save File saves it back there.
+            textBox7.Text = Path.GetDirectoryName(_text) ?? "";
+            textBox3.Text = "";
 
             // Try to open the file in the target textbox
             if (File.Exists(_text))

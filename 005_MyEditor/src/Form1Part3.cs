@@ -338,6 +338,7 @@ public partial class Form1
         button121.TabIndex = 13;
         button121.Text = "Save";
         button121.UseVisualStyleBackColor = true;
+        button121.Click += button121_Click;
         // 
         // button61
         // 

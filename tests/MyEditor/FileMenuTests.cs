@@ -116,6 +116,28 @@ namespace Tests
             });
         }
 
+        // Issue 18: Save on the Save As page writes folder + name + suffix; Save File then updates that file.
+        [Fact]
+        public void SaveAsWritesTheFileThatSaveFileUpdates()
+        {
+            string file = Path.Combine(Directory.CreateDirectory(ui.Root).FullName, "notes.md");
+            ui.Ui(() =>
+            {
+                Box.Text = "first";
+                ui.Click("saveAsToolStripMenuItem_Click");
+                ui.Click("button69_Click");
+                ui.Field<TextBox>("textBox7").Text = ui.Root;
+                ui.Field<TextBox>("textBox3").Text = "notes";
+                ui.Field<Button>("button121").PerformClick();
+                Assert.Equal("first", File.ReadAllText(file));
+                Assert.Equal(file, Tab.FilePath);
+                Box.AppendText(" more");
+                ui.Click("saveToolStripMenuItem_Click");
+                return 0;
+            });
+            Assert.Equal("first more", File.ReadAllText(file));
+        }
+
         [Fact]
         public void ClosingKeepsSettingsAndTabsForTheNextStart()
         {
