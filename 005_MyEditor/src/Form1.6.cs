@@ -722,6 +722,11 @@ namespace MyEditor
 
             _Current = tab.RichTextBox;
             Tab_choice = tabControl1.SelectedIndex + 1;
+            // pfn and File_suffix follow this tab's file, and a Save As name typed for another tab
+            // is dropped, so no tab saves into another tab's file.
+            pfn = tab.FilePath ?? "";
+            File_suffix = pfn == "" ? ".txt" : Path.GetExtension(pfn).ToLower();
+            textBox3.Text = "";
             if (string.IsNullOrWhiteSpace(tab.FilePath))
                 this.Text = "My Editor  —  " + tab.TabName + "  [unsaved]";
             else
@@ -755,11 +760,10 @@ namespace MyEditor
 
                     if (r == Messages.response.yes)
                     {
-                        // A tab that has never been saved falls back to pfn as the target file.
                         string file = tabInfo.FilePath ?? pfn;
                         bool saved;
-                        // The global File_suffix, not the tab's own path, decides whether the text
-                        // is saved as plain text or as RTF.
+                        // File_suffix, which follows the selected tab's file, decides whether the
+                        // text is saved as plain text or as RTF.
                         if (File_suffix != ".rtf")
                             saved = await DoSomeSaving(rtb.Text, file);
                         else

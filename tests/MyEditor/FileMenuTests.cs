@@ -116,6 +116,15 @@ namespace Tests
             });
         }
 
+        Messages Asked(string title) => Application.OpenForms.OfType<Messages>().FirstOrDefault(m => m.Visible && m.Message_1 == title);
+
+        void Answer(string title, string button)
+        {
+            MyEditorUi.Until(() => ui.Ui(() => Asked(title) != null));
+            ui.Ui(() => { ((Button)typeof(Messages).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Asked(title))).PerformClick(); return 0; });
+            MyEditorUi.Until(() => ui.Ui(() => Asked(title) == null));
+        }
+
         // Issue 18: Save on the Save As page writes folder + name + suffix; Save File then updates that file.
         [Fact]
         public void SaveAsWritesTheFileThatSaveFileUpdates()
@@ -136,6 +145,28 @@ namespace Tests
                 return 0;
             });
             Assert.Equal("first more", File.ReadAllText(file));
+        }
+
+        // Issue 18: a tab with no file saves into no other tab's file.
+        [Fact]
+        public void YesOnANeverSavedTabLeavesAnotherTabsFileAlone()
+        {
+            string file = TextFile("b.md", "b text");
+            var tabs = ui.Field<TabControl>("tabControl1");
+            ui.Ui(() =>
+            {
+                tabs.SelectedIndex = 1;
+                Box.Text = "";
+                ui.Click("newToolStripMenuItem_Click");
+                tabs.SelectedIndex = 0;
+                ui.Form.SetText7(file);
+                tabs.SelectedIndex = 1;
+                Box.Text = "unsaved words";
+                ui.Click("newToolStripMenuItem_Click");
+                return 0;
+            });
+            Answer("Unsaved Content", "button1");
+            Assert.Equal("b text", File.ReadAllText(file));
         }
 
         [Fact]
