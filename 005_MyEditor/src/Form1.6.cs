@@ -775,6 +775,9 @@ namespace MyEditor
                     }
                 }
 
+                // The tab forgets its file first, so neither the clearing nor later typing is
+                // auto-saved into it.
+                tabInfo.FilePath = null;
                 if (rtb != null)
                 {
                     rtb.Clear();
