@@ -314,7 +314,10 @@ namespace MyEditor
                 {
                     try
                     {
-                        editor.Editor.LoadFile(dto.FilePath, RichTextBoxStreamType.PlainText);
+                        // Mono lays a font or colour set before the box has a handle over all its
+                        // text once the handle is made, so the handle comes before the rich text.
+                        IntPtr handle = editor.Editor.Handle;
+                        editor.Editor.LoadFile(dto.FilePath, Path.GetExtension(dto.FilePath).Equals(".rtf", StringComparison.OrdinalIgnoreCase) ? RichTextBoxStreamType.RichText : RichTextBoxStreamType.PlainText);
                     }
                     catch
                     {

@@ -197,5 +197,38 @@ namespace Tests
                 ui.Ui(() => { next.Dispose(); return 0; });
             }
         }
+
+        // Issue 18: a restored .rtf tab (not the first, which takes the font setting) shows rich text.
+        [Fact]
+        public void ARestoredRtfTabKeepsItsBold()
+        {
+            string file = TextFile("c.rtf", @"{\rtf1\ansi\b bold\b0}");
+            ui.Ui(() =>
+            {
+                ui.Field<TabControl>("tabControl1").SelectedIndex = 1;
+                ui.Form.SetText7(file);
+                ui.Call("Form1_FormClosing", null, null);
+                return 0;
+            });
+            Form1 next = ui.Ui(() => new Form1());
+            try
+            {
+                ui.Ui(() =>
+                {
+                    TabInfo tab = ((TabManager)typeof(Form1).GetField("_tabManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next)).GetAllTabs().First(t => t.FilePath == file);
+                    next.Show();
+                    ((TabControl)tab.TabPage.Parent).SelectedTab = tab.TabPage;
+                    RichTextBox box = tab.RichTextBox;
+                    box.Select(0, 4);
+                    Assert.Equal("bold", box.SelectedText);
+                    Assert.True(box.SelectionFont.Bold);
+                    return 0;
+                });
+            }
+            finally
+            {
+                ui.Ui(() => { next.Dispose(); return 0; });
+            }
+        }
     }
 }
