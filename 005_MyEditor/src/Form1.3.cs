@@ -476,7 +476,7 @@ namespace MyEditor
 				_Current.Text = hold;  // Fallback to plain text
 			}
 
-			Ignore = true;
+			Ignore = false;
 			restoreToolStripMenuItem.Visible = false;
 		}
 		#region numbered prompt

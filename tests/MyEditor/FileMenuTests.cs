@@ -169,6 +169,24 @@ namespace Tests
             Assert.Equal("b text", File.ReadAllText(file));
         }
 
+        // Issue 18: after Restore, typing is auto-saved again.
+        [Fact]
+        public void TypingAfterRestoreAutoSaves()
+        {
+            string file = TextFile("restore.txt", "start");
+            ui.Ui(() =>
+            {
+                ui.Form.SetText7(file);
+                ui.Click("autoBackupToolStripMenuItem1_Click");
+                ui.Click("button99_Click");
+                ui.Click("restoreToolStripMenuItem_Click");
+                Box.AppendText(" typed");
+                ui.Click("autoBackupToolStripMenuItem1_Click");
+                return 0;
+            });
+            Assert.EndsWith(" typed", File.ReadAllText(file));
+        }
+
         [Fact]
         public void ClosingKeepsSettingsAndTabsForTheNextStart()
         {
