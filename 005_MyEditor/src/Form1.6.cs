@@ -839,6 +839,10 @@ namespace MyEditor
                 }
             }
 
+            // Mono's TabControl paints the removed index when it was the rightmost one selected, so
+            // its neighbour is selected first.
+            if (tabControl1.SelectedIndex == tabControl1.TabCount - 1)
+                tabControl1.SelectedIndex--;
             _tabManager.RemoveTab(tabInfo.UniqueId);
             SaveTabsToXml();
         }

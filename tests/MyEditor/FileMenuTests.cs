@@ -187,6 +187,17 @@ namespace Tests
             Assert.EndsWith(" typed", File.ReadAllText(file));
         }
 
+        // Issue 18: Remove Editor on the rightmost tab leaves the others, under Mono too.
+        [Fact]
+        public void RemovingTheRightmostOfThreeTabsLeavesTwo()
+        {
+            var tabs = ui.Field<TabControl>("tabControl1");
+            ui.Ui(() => { ui.Click("newEditorToolStripMenuItem_Click"); return 0; });
+            Answer("New Tab", "button2");
+            ui.Ui(() => { Assert.Equal(2, tabs.SelectedIndex); ui.Click("removeEditorToolStripMenuItem_Click"); return 0; });
+            MyEditorUi.Until(() => ui.Ui(() => { tabs.Refresh(); return tabs.TabCount == 2; }));
+        }
+
         [Fact]
         public void ClosingKeepsSettingsAndTabsForTheNextStart()
         {
