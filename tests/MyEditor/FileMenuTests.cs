@@ -183,6 +183,88 @@ namespace Tests
             MyEditorUi.Until(() => ui.Ui(() => Tab.FilePath == file && Box.Text == "chosen text"));
         }
 
+        Messages Asked(string title) => Application.OpenForms.OfType<Messages>().FirstOrDefault(m => m.Visible && m.Message_1 == title);
+
+        void Answer(string title, string button)
+        {
+            MyEditorUi.Until(() => ui.Ui(() => Asked(title) != null));
+            ui.Ui(() => { ((Button)typeof(Messages).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Asked(title))).PerformClick(); return 0; });
+            MyEditorUi.Until(() => ui.Ui(() => Asked(title) == null));
+        }
+
+        // Issue 18: Save on the Save As page writes folder + name + suffix; Save File then updates that file.
+        [Fact]
+        public void SaveAsWritesTheFileThatSaveFileUpdates()
+        {
+            string file = Path.Combine(Directory.CreateDirectory(ui.Root).FullName, "notes.md");
+            ui.Ui(() =>
+            {
+                Box.Text = "first";
+                ui.Click("saveAsToolStripMenuItem_Click");
+                ui.Click("button69_Click");
+                ui.Field<TextBox>("textBox7").Text = ui.Root;
+                ui.Field<TextBox>("textBox3").Text = "notes";
+                ui.Field<Button>("button121").PerformClick();
+                Assert.Equal("first", File.ReadAllText(file));
+                Assert.Equal(file, Tab.FilePath);
+                Box.AppendText(" more");
+                ui.Click("saveToolStripMenuItem_Click");
+                return 0;
+            });
+            Assert.Equal("first more", File.ReadAllText(file));
+        }
+
+        // Issue 18: a tab with no file saves into no other tab's file.
+        [Fact]
+        public void YesOnANeverSavedTabLeavesAnotherTabsFileAlone()
+        {
+            string file = TextFile("b.md", "b text");
+            var tabs = ui.Field<TabControl>("tabControl1");
+            ui.Ui(() =>
+            {
+                tabs.SelectedIndex = 1;
+                Box.Text = "";
+                ui.Click("newToolStripMenuItem_Click");
+                tabs.SelectedIndex = 0;
+                ui.Form.SetText7(file);
+                tabs.SelectedIndex = 1;
+                Box.Text = "unsaved words";
+                ui.Click("newToolStripMenuItem_Click");
+                return 0;
+            });
+            Answer("Unsaved Content", "button1");
+            Assert.Equal("b text", File.ReadAllText(file));
+        }
+
+        // Issue 18: after Restore, typing is auto-saved again.
+        [Fact]
+        public void TypingAfterRestoreAutoSaves()
+        {
+            string file = TextFile("restore.txt", "start");
+            ui.Ui(() =>
+            {
+                ui.Form.SetText7(file);
+                ui.Click("autoBackupToolStripMenuItem1_Click");
+                ui.Click("button99_Click");
+                ui.Click("restoreToolStripMenuItem_Click");
+                Box.AppendText(" typed");
+                ui.Click("autoBackupToolStripMenuItem1_Click");
+                return 0;
+            });
+            Assert.EndsWith(" typed", File.ReadAllText(file));
+        }
+
+        // Issue 18: Remove Editor on the rightmost tab leaves the others, under Mono too.
+        [Fact]
+        public void RemovingTheRightmostOfThreeTabsLeavesTwo()
+        {
+            var tabs = ui.Field<TabControl>("tabControl1");
+            ui.Ui(() => { ui.Click("newEditorToolStripMenuItem_Click"); return 0; });
+            Answer("New Tab", "button2");
+            ui.Ui(() => { Assert.Equal(2, tabs.SelectedIndex); ui.Click("removeEditorToolStripMenuItem_Click"); return 0; });
+            MyEditorUi.Until(() => ui.Ui(() => { tabs.Refresh(); return tabs.TabCount == 2; }));
+        }
+
         [Fact]
         public void ClosingKeepsSettingsAndTabsForTheNextStart()
         {
@@ -203,6 +285,39 @@ namespace Tests
                     Assert.Equal(ui.Root, ((TextBox)typeof(Form1).GetField("textBox6", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next)).Text);
                     var tabs = ((TabManager)typeof(Form1).GetField("_tabManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next)).GetAllTabs();
                     Assert.Contains(tabs, t => t.FilePath == file && t.RichTextBox.Text == "kept text");
+                    return 0;
+                });
+            }
+            finally
+            {
+                ui.Ui(() => { next.Dispose(); return 0; });
+            }
+        }
+
+        // Issue 18: a restored .rtf tab (not the first, which takes the font setting) shows rich text.
+        [Fact]
+        public void ARestoredRtfTabKeepsItsBold()
+        {
+            string file = TextFile("c.rtf", @"{\rtf1\ansi\b bold\b0}");
+            ui.Ui(() =>
+            {
+                ui.Field<TabControl>("tabControl1").SelectedIndex = 1;
+                ui.Form.SetText7(file);
+                ui.Call("Form1_FormClosing", null, null);
+                return 0;
+            });
+            Form1 next = ui.Ui(() => new Form1());
+            try
+            {
+                ui.Ui(() =>
+                {
+                    TabInfo tab = ((TabManager)typeof(Form1).GetField("_tabManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next)).GetAllTabs().First(t => t.FilePath == file);
+                    next.Show();
+                    ((TabControl)tab.TabPage.Parent).SelectedTab = tab.TabPage;
+                    RichTextBox box = tab.RichTextBox;
+                    box.Select(0, 4);
+                    Assert.Equal("bold", box.SelectedText);
+                    Assert.True(box.SelectionFont.Bold);
                     return 0;
                 });
             }
