@@ -1099,8 +1099,10 @@ namespace MyEditor
             if (int.TryParse(textBox4.Text, out int width) && width > 0)
                 s.width = width;
             s.vi = VI;
-            if (int.TryParse(textBox5.Text, out int viWidth) && viWidth > 0)
-                s.vi_width = viWidth;
+            // Mono writes a setting not assigned in the session as blank, so each is assigned.
+            s.vi_width = int.TryParse(textBox5.Text, out int viWidth) && viWidth > 0 ? viWidth : s.vi_width;
+            s.update_server = s.update_server;
+            s.dictionary_path = s.dictionary_path;
             s.close_transfer = checkBox3.Checked;
             s.URL_detection = uRLDetectionToolStripMenuItem.BackColor == Color.LightGreen;
             s.auto_backup = autoSave;

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -46,6 +47,21 @@ namespace Tests
             string loaded = Settings.Default.menu_color;
             ui.Ui(() => ui.Call("Form1_FormClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false)));
             Assert.Equal(loaded, Settings.Default.menu_color);
+        }
+
+        // Issue 19: closing saves the settings a first start never assigned, so the next start reads them.
+        [Fact]
+        public void ClosingKeepsTheDictionaryAndUpdateServerForTheNextStart()
+        {
+            foreach (string name in new[] { "dictionary_path", "update_server" })
+            {
+                Settings.Default.PropertyValues.Remove(name);
+                Settings.Default.PropertyValues.Add(new SettingsPropertyValue(Settings.Default.Properties[name]));
+            }
+            ui.Ui(() => ui.Call("Form1_FormClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false)));
+            Settings.Default.Reload();
+            Assert.Equal("/usr/share/hunspell/en_US.dic", Settings.Default.dictionary_path);
+            Assert.Equal("http://127.0.0.1:8765/", Settings.Default.update_server);
         }
 
         [Theory]
