@@ -441,6 +441,7 @@ namespace MyEditor
             else
             {
                 this.WindowState = FormWindowState.Normal;
+                this.StartPosition = FormStartPosition.Manual;
                 this.Location = Settings.Default.F_location;
                 this.Size = Settings.Default.F_size;
                 // prevents form from being off-screen when changing displays

@@ -64,6 +64,17 @@ namespace Tests
             Assert.Equal("http://127.0.0.1:8765/", Settings.Default.update_server);
         }
 
+        // Issue 19: the window comes back where it was left.
+        [Fact]
+        public void StartsWhereTheWindowWasLeft()
+        {
+            Settings.Default.F_location = new Point(40, 30);
+            Settings.Default.F_size = new Size(300, 200);
+            ui.Ui(() => ui.Call("Starting_View_chk"));
+            Assert.Equal(FormStartPosition.Manual, ui.Ui(() => ui.Form.StartPosition));
+            Assert.Equal(new Point(40, 30), ui.Ui(() => ui.Form.Location));
+        }
+
         [Theory]
         [InlineData(".txt", "plain text\nsecond line")]
         [InlineData(".rtf", "bold text")]
