@@ -146,6 +146,18 @@ namespace MyEditor {
             button16.BackColor = Color.LightGreen;
             setToggleControls(button16);
         }
+        private void button32_Click(object sender, System.EventArgs e) {
+            button33.BackColor = Color.LightPink;
+            setToggleControlsPink(button33);
+            button32.BackColor = Color.LightGreen;
+            setToggleControls(button32);
+        }
+        private void button33_Click(object sender, System.EventArgs e) {
+            button32.BackColor = Color.LightPink;
+            setToggleControlsPink(button32);
+            button33.BackColor = Color.LightGreen;
+            setToggleControls(button33);
+        }
         private void button71_Click(object sender, System.EventArgs e) {
             textBox9.Focus();
             textBox9.SelectAll();

@@ -47,6 +47,26 @@ namespace Tests
             });
         }
 
+        // Issue 19: Menu Text on the Font Color page, then Apply, colours the menus.
+        [Fact]
+        public void MenuTextThenApplyColoursTheMenus()
+        {
+            ui.Ui(() =>
+            {
+                ui.Field<ToolStripMenuItem>("fontToolStripMenuItem").PerformClick();
+                ui.Field<TabControl>("tabControl2").SelectTab("tabPage9");
+                Button menu = ui.Field<Button>("button32"), fore = ui.Field<Button>("button33");
+                menu.PerformClick();
+                Assert.Equal(Color.LightPink, fore.BackColor);
+                ui.Field<ListBox>("listBox3").SelectedItem = "Blue";
+                ui.Click("button29_Click");
+                Assert.Equal(Color.Blue, ui.Field<MenuStrip>("menuStrip1").ForeColor);
+                fore.PerformClick();
+                Assert.Equal(Color.LightPink, menu.BackColor);
+                return 0;
+            });
+        }
+
         [Fact]
         public void ExpandThenContractReturnsTheSize()
         {
