@@ -18,10 +18,10 @@ namespace MyEditor
         private readonly theme[] themes =
         {
             new theme { Bg = Color.WhiteSmoke, Fg = Color.Black, tBg = Color.White, tFg = Color.Black, mBg = Color.Gainsboro, mFg = Color.Black },
-            new theme { Bg = Color.FromArgb(45, 45, 48), Fg = Color.Gainsboro, tBg = Color.FromArgb(30, 30, 30), tFg = Color.Gainsboro, mBg = Color.FromArgb(62, 62, 66), mFg = Color.White },
+            new theme { Bg = Color.FromArgb(45, 45, 48), Fg = Color.Gainsboro, tBg = Color.White, tFg = Color.Black, mBg = Color.FromArgb(62, 62, 66), mFg = Color.White },
             new theme { Bg = Color.LightSteelBlue, Fg = Color.Black, tBg = Color.AliceBlue, tFg = Color.Navy, mBg = Color.SteelBlue, mFg = Color.White },
             new theme { Bg = Color.Wheat, Fg = Color.SaddleBrown, tBg = Color.OldLace, tFg = Color.FromArgb(60, 40, 20), mBg = Color.Tan, mFg = Color.Black },
-            new theme { Bg = Color.Black, Fg = Color.White, tBg = Color.Black, tFg = Color.White, mBg = Color.Black, mFg = Color.Yellow },
+            new theme { Bg = Color.Black, Fg = Color.White, tBg = Color.White, tFg = Color.Black, mBg = Color.Black, mFg = Color.Yellow },
         };
     }
 }

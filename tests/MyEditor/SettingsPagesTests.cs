@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using MyEditor;
 using Xunit;
 
 namespace Tests
@@ -63,6 +64,26 @@ namespace Tests
                 Assert.Equal(Color.Blue, ui.Field<MenuStrip>("menuStrip1").ForeColor);
                 fore.PerformClick();
                 Assert.Equal(Color.LightPink, menu.BackColor);
+                return 0;
+            });
+        }
+
+        // Issue 19: every theme's editor text reads on the white editor.
+        [Fact]
+        public void EachThemesEditorTextReadsOnWhite()
+        {
+            ui.Ui(() =>
+            {
+                RichTextBox editor = ui.Field<RichTextBoxWithGutter>("Editor").Editor;
+                for (int t = 4; t >= 0; t--)
+                {
+                    editor.Clear();
+                    ui.Call("settingTheme", t);
+                    editor.SelectedText = "typed";
+                    editor.SelectAll();
+                    Assert.Equal(Color.White, editor.BackColor);
+                    Assert.True(editor.SelectionColor.GetBrightness() < 0.5f, "theme " + t);
+                }
                 return 0;
             });
         }
