@@ -88,6 +88,13 @@ namespace Tests
             });
         }
 
+        // Issue 19: no control on a settings page shows its designer name.
+        [Fact]
+        public void NoPageShowsADesignerName()
+        {
+            Assert.Empty(ui.Ui(() => Enumerable.Range(3, 13).SelectMany(i => All(ui.Field<TabPage>("tabPage" + i))).Where(c => c.Text == c.Name).Select(c => c.Name).ToList()));
+        }
+
         [Fact]
         public void ExpandThenContractReturnsTheSize()
         {
