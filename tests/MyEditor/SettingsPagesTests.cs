@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using MyEditor;
 using Xunit;
 
 namespace Tests
@@ -45,6 +46,53 @@ namespace Tests
                 }
                 return 0;
             });
+        }
+
+        // Issue 19: Menu Text on the Font Color page, then Apply, colours the menus.
+        [Fact]
+        public void MenuTextThenApplyColoursTheMenus()
+        {
+            ui.Ui(() =>
+            {
+                ui.Field<ToolStripMenuItem>("fontToolStripMenuItem").PerformClick();
+                ui.Field<TabControl>("tabControl2").SelectTab("tabPage9");
+                Button menu = ui.Field<Button>("button32"), fore = ui.Field<Button>("button33");
+                menu.PerformClick();
+                Assert.Equal(Color.LightPink, fore.BackColor);
+                ui.Field<ListBox>("listBox3").SelectedItem = "Blue";
+                ui.Click("button29_Click");
+                Assert.Equal(Color.Blue, ui.Field<MenuStrip>("menuStrip1").ForeColor);
+                fore.PerformClick();
+                Assert.Equal(Color.LightPink, menu.BackColor);
+                return 0;
+            });
+        }
+
+        // Issue 19: every theme's editor text reads on the white editor.
+        [Fact]
+        public void EachThemesEditorTextReadsOnWhite()
+        {
+            ui.Ui(() =>
+            {
+                RichTextBox editor = ui.Field<RichTextBoxWithGutter>("Editor").Editor;
+                for (int t = 4; t >= 0; t--)
+                {
+                    editor.Clear();
+                    ui.Call("settingTheme", t);
+                    editor.SelectedText = "typed";
+                    editor.SelectAll();
+                    Assert.Equal(Color.White, editor.BackColor);
+                    Assert.True(editor.SelectionColor.GetBrightness() < 0.5f, "theme " + t);
+                }
+                return 0;
+            });
+        }
+
+        // Issue 19: no control on a settings page shows its designer name.
+        [Fact]
+        public void NoPageShowsADesignerName()
+        {
+            Assert.Empty(ui.Ui(() => Enumerable.Range(3, 13).SelectMany(i => All(ui.Field<TabPage>("tabPage" + i))).Where(c => c.Text == c.Name).Select(c => c.Name).ToList()));
         }
 
         [Fact]
