@@ -48,14 +48,8 @@ namespace Tests
         public void NewAsksAboutUnsavedText(string answer, string left)
         {
             ui.Ui(() => { Box.Text = "typed"; ui.Click("newToolStripMenuItem_Click"); return 0; });
-            Func<Messages> ask = () => Application.OpenForms.OfType<Messages>().FirstOrDefault(m => m.Visible && m.Message_1 == "Unsaved Content");
-            MyEditorUi.Until(() => ui.Ui(() => ask() != null));
-            ui.Ui(() =>
-            {
-                ((Button)typeof(Messages).GetField(answer, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ask())).PerformClick();
-                return 0;
-            });
-            MyEditorUi.Until(() => ui.Ui(() => ask() == null && Box.Text == left));
+            Answer("Unsaved Content", answer);
+            MyEditorUi.Until(() => ui.Ui(() => Box.Text == left));
         }
 
         // Issue 23: Save UTF-8, beside Save As, writes the opened file as plain UTF-8 text.
