@@ -859,6 +859,10 @@ Editor.Editor.SelectionColor = c.tFg;
 					Directory.CreateDirectory(Path.GetDirectoryName(UserWordsPath));
 					File.AppendAllText(UserWordsPath, word + Environment.NewLine);
 				}
+				// The selection may hold spaces around the word (Mono's double-click takes the
+				// trailing one); the mark is taken off the word itself.
+				string selected = _Current.SelectedText;
+				_Current.Select(_Current.SelectionStart + selected.Length - selected.TrimStart().Length, word.Length);
 				if (_Current.SelectionColor.ToArgb() == MisspeltColor.ToArgb())
 					_Current.SelectionColor = _Current.ForeColor;
 				toolStripStatusLabel3.Text = "\"" + word + "\" added to the dictionary";

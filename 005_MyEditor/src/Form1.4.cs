@@ -824,7 +824,8 @@ namespace MyEditor
         // Save on the Save As page: the folder in textBox7, the name in textBox3 and File_suffix.
         private async void button121_Click(object sender, EventArgs e)
         {
-            string file = Path.Combine(textBox7.Text, textBox3.Text + File_suffix);
+            // An empty name or folder gives no path, which DoSomeSaving answers as Save File does.
+            string file = string.IsNullOrWhiteSpace(textBox3.Text) || string.IsNullOrWhiteSpace(textBox7.Text) ? "" : Path.Combine(textBox7.Text, textBox3.Text + File_suffix);
             if (await DoSomeSaving(File_suffix == ".rtf" ? _Current!.Rtf : _Current!.Text, file))
                 SetSettingsView(0);
         }

@@ -456,10 +456,11 @@ namespace MyEditor {
             }
             if (button32.BackColor == Color.LightGreen) {
                 try {
-                    menuStrip1.ForeColor = color;
-                    menuStrip2.ForeColor = color;
-                    menuStrip3.ForeColor = color;
-                    menuStrip4.ForeColor = color;
+                    // Each item keeps its own ForeColor from main_color, so the items take it too.
+                    foreach (MenuStrip strip in new[] { menuStrip1, menuStrip2, menuStrip3, menuStrip4 }) {
+                        strip.ForeColor = color;
+                        foreach (ToolStripItem item in strip.Items) item.ForeColor = color;
+                    }
                     statusStrip1.ForeColor = color;
                     menu_color = name;
                     toolStripStatusLabel3.Text = "Applied color '" + name + "' to menus";

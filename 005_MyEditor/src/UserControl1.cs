@@ -68,7 +68,8 @@ namespace Dictation_core
             try
             {
                 int start = r.SelectionStart;
-                int length = r.SelectionLength;
+                // Mono's SelectionLength counts a line break as two; the selected text's length is what Text holds.
+                int length = r.SelectedText.Length;
                 if (length > 0)
                 {
                     string text = convert(r.SelectedText);

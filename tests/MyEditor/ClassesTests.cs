@@ -26,6 +26,8 @@ namespace Tests
         [InlineData("button90_Click", "My Big value", 0, 0, "my_big_value")]
         [InlineData("button90_Click", "x = My Big-value;", 4, 12, "x = my_big_value;")]
         [InlineData("button97_Click", "My Big value", 0, 0, "my-big-value")]
+        // Issue 26: a selection ending in a line break leaves the next line whole.
+        [InlineData("button97_Click", "my big value\nnext line", 0, 13, "my-big-value\nnext line")]
         public void CaseButtonsConvertTheSelectionOrElseTheWholeText(string handler, string text, int start, int length, string expected)
         {
             Assert.Equal(expected, ui.Ui(() => { Box.Text = text; Box.Select(start, length); ui.Click(handler); return Box.Text; }));

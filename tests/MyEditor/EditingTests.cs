@@ -131,7 +131,7 @@ namespace Tests
                 ui.Click("clearToolStripMenuItem_Click");
                 Assert.False(Marked());
                 ui.Click("spellCheckingToolStripMenuItem1_Click");
-                Marked();
+                Box.Select(12, 4); // "teh " with its trailing space, as Mono's double-click selects it (issue 26)
                 ui.Click("addMisspelledToolStripMenuItem_Click");
                 Assert.False(Marked());
                 ui.Click("spellCheckingToolStripMenuItem1_Click");

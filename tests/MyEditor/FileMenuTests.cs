@@ -208,6 +208,25 @@ namespace Tests
             Assert.Equal("first more", File.ReadAllText(file));
         }
 
+        // Issue 26: Save As with the name box emptied writes nothing.
+        [Fact]
+        public void SaveAsWithNoNameWritesNoFile()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(ui.Root, "noname")).FullName;
+            ui.Ui(() =>
+            {
+                Box.Text = "words";
+                ui.Click("saveAsToolStripMenuItem_Click");
+                ui.Field<TextBox>("textBox7").Text = folder;
+                ui.Field<TextBox>("textBox3").Text = "x";
+                ui.Field<TextBox>("textBox3").Text = "";
+                ui.Field<Button>("button121").PerformClick();
+                Assert.Equal("No file name: choose one in Save As", ui.Field<ToolStripStatusLabel>("toolStripStatusLabel3").Text);
+                return 0;
+            });
+            Assert.Empty(Directory.GetFiles(folder));
+        }
+
         // Issue 18: a tab with no file saves into no other tab's file.
         [Fact]
         public void YesOnANeverSavedTabLeavesAnotherTabsFileAlone()

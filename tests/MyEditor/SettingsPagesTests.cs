@@ -48,7 +48,7 @@ namespace Tests
             });
         }
 
-        // Issue 19: Menu Text on the Font Color page, then Apply, colours the menus.
+        // Issues 19 and 26: Menu Text on the Font Color page, then Apply, colours the menus and their items.
         [Fact]
         public void MenuTextThenApplyColoursTheMenus()
         {
@@ -62,6 +62,7 @@ namespace Tests
                 ui.Field<ListBox>("listBox3").SelectedItem = "Blue";
                 ui.Click("button29_Click");
                 Assert.Equal(Color.Blue, ui.Field<MenuStrip>("menuStrip1").ForeColor);
+                Assert.Equal(Color.Blue, ui.Field<ToolStripMenuItem>("fileToolStripMenuItem").ForeColor);
                 fore.PerformClick();
                 Assert.Equal(Color.LightPink, menu.BackColor);
                 return 0;
