@@ -57,7 +57,7 @@ namespace Password_Generator
                     }
                 }
             }
-            catch (FileNotFoundException)
+            catch (Exception e) when (e is FileNotFoundException || e is DirectoryNotFoundException)
             {
                 Console.WriteLine($"Error: File '{filename}' not found.");
             }

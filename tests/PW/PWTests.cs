@@ -50,4 +50,13 @@ public class PWTests
     {
         Assert.Equal(3, new PW("PASSWORD123").result.Item1);
     }
+
+    [Fact]
+    public void Check_WithNoDataFolderFindsNoMatch()
+    {
+        string dir = System.IO.Path.Combine(System.AppContext.BaseDirectory, "data_files");
+        System.IO.Directory.Move(dir, dir + ".away");
+        try { Assert.Equal(3, new PW("password123").result.Item1); }
+        finally { System.IO.Directory.Move(dir + ".away", dir); }
+    }
 }
