@@ -74,9 +74,9 @@ namespace Dictation_speech
             String t = "";
             t = Get_text(r);
             if (say_punctuation)
-                t = t.Replace(Environment.NewLine, "carriage return").Replace(",", "comma").Replace(".", "period").Replace("?", "question mark").Replace("!", "Exclamation mark");
+                t = t.Replace("\n", "carriage return").Replace(",", "comma").Replace(".", "period").Replace("?", "question mark").Replace("!", "Exclamation mark");
             else
-                t = t.Replace(Environment.NewLine, "");
+                t = t.Replace("\n", "");
 
             TextToSpeech(t);
         }
