@@ -27,6 +27,8 @@ namespace MyEditor
         // Undo snapshots (RTF) of box 1 and box 2, and the plain text taken with them.
         private string Hold_text1;
         private string Hold_text2;
+        // The editor that Hold_text1 was taken from.
+        private RichTextBox Hold_editor;
         private string allText;
         private bool URL_detection;
         // Visual wrap width in columns.
@@ -60,7 +62,7 @@ namespace MyEditor
         {
             if (_Current == null) return;
             FontStyle NewStyle;
-            System.Drawing.Font old_font = _Current.SelectionFont!;
+            System.Drawing.Font old_font = _Current.SelectionFont ?? _Current.Font;
 
             if (b == true)
             {   // Apply to selection
@@ -69,23 +71,23 @@ namespace MyEditor
                     case 1:
                         // FontStyle.Regular is zero, so this case rebuilds the font with its
                         // current style.
-                        NewStyle = _Current.SelectionFont.Style | FontStyle.Regular;
+                        NewStyle = old_font.Style | FontStyle.Regular;
                         _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
                         break;
                     case 2:
-                        NewStyle = _Current.SelectionFont.Style | FontStyle.Bold;
+                        NewStyle = old_font.Style | FontStyle.Bold;
                         _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
                         break;
                     case 3:
-                        NewStyle = _Current.SelectionFont.Style | FontStyle.Italic;
+                        NewStyle = old_font.Style | FontStyle.Italic;
                         _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
                         break;
                     case 4:
-                        NewStyle = _Current.SelectionFont.Style | FontStyle.Underline;
+                        NewStyle = old_font.Style | FontStyle.Underline;
                         _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
                         break;
                     case 5:
-                        NewStyle = _Current.SelectionFont.Style | FontStyle.Strikeout;
+                        NewStyle = old_font.Style | FontStyle.Strikeout;
                         _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
                         break;
                 } // end switch
@@ -95,23 +97,23 @@ namespace MyEditor
                 switch (s)
                 {
                     case 1:
-                        NewStyle = _Current.SelectionFont.Style | FontStyle.Regular;
+                        NewStyle = old_font.Style | FontStyle.Regular;
                         _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
                         break;
                     case 2:
-                        NewStyle = _Current.SelectionFont.Style & ~FontStyle.Bold;
+                        NewStyle = old_font.Style & ~FontStyle.Bold;
                         _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
                         break;
                     case 3:
-                        NewStyle = _Current.SelectionFont.Style & ~FontStyle.Italic;
+                        NewStyle = old_font.Style & ~FontStyle.Italic;
                         _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
                         break;
                     case 4:
-                        NewStyle = _Current.SelectionFont.Style & ~FontStyle.Underline;
+                        NewStyle = old_font.Style & ~FontStyle.Underline;
                         _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
                         break;
                     case 5:
-                        NewStyle = _Current.SelectionFont.Style & ~FontStyle.Strikeout;
+                        NewStyle = old_font.Style & ~FontStyle.Strikeout;
                         _Current.SelectionFont = new System.Drawing.Font(old_font.FontFamily, old_font.Size, NewStyle);
                         break;
                 } // end switch
@@ -345,7 +347,7 @@ namespace MyEditor
                         var prev = lines[^2];
                         // Only "N. " with a dot qualifies. "3. milk\n" appends "4. " with the same
                         // indent.
-                        var m = Regex.Match(prev.TrimStart(), @"^(\d+)\.\s");
+                        var m = Regex.Match(prev.TrimStart(), @"^(\d{1,9})\.\s");
                         if (m.Success)
                         {
                             // parse current number and increment
@@ -390,8 +392,8 @@ namespace MyEditor
 
         /// <summary>
         /// Plain text is written with the encoding kept for box 1 when rtb is _Current, otherwise
-        /// with box 2's, falling back to UTF-8. Any failure is ignored and leaves the status and
-        /// the prompt flag unchanged.
+        /// with box 2's, falling back to UTF-8. A failure is shown in the status and leaves the
+        /// prompt flag unchanged.
         /// </summary>
         private async Task AutoSaveNow(RichTextBox rtb, string filePath)
         {
@@ -423,8 +425,9 @@ namespace MyEditor
                 _awaitingFilename = false;
                 toolStripStatusLabel3.Text = $"Auto-saved: {Path.GetFileName(filePath)} at {DateTime.Now:HH:mm:ss}";
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                toolStripStatusLabel3.Text = $"Auto-save failed: {ex.Message}";
             }
         }
 
@@ -656,6 +659,7 @@ namespace MyEditor
             if (_Current == _Current)
             {
                 Hold_text1 = _Current.Rtf;
+                Hold_editor = _Current;
                 allText = _Current.Text;
             }
             else
@@ -1176,7 +1180,7 @@ namespace MyEditor
                 toolStripStatusLabel3.Text = "Ready";
             }
 
-            var installedFonts = new System.Drawing.Text.InstalledFontCollection();
+            using var installedFonts = new System.Drawing.Text.InstalledFontCollection();
             listBox1.Items.Clear();
             foreach (var fontName in installedFonts.Families.Select(f => f.Name).ToArray())
             {

@@ -456,7 +456,7 @@ namespace MyEditor
 
 		private void undoing()
 		{
-			string hold = ReferenceEquals(_Current, _Current) ? Hold_text1 : Hold_text2;
+			string hold = ReferenceEquals(_Current, Hold_editor) ? Hold_text1 : Hold_text2;
 
 			if (string.IsNullOrEmpty(hold))
 			{
@@ -766,7 +766,7 @@ Editor.Editor.SelectionColor = c.tFg;
 				b.BackColor = System.Drawing.Color.LightPink;
 				b.ForeColor = System.Drawing.Color.Black;
 			}
-			Editor.Editor.BackColor = System.Drawing.Color.White;
+			Editor.Editor.BackColor = c.tBg;
 		}
 		#region spell checking
 		// Colour of a word the dictionary does not know.
@@ -1178,14 +1178,14 @@ Editor.Editor.SelectionColor = c.tFg;
 			{
 				size1 = Size;
 				Almost_Max();
-				// The wrap margin is measured here, before the 45-point font is set below.
-				SetVisualWrapColumns(_Current, MyEditor.Properties.Settings.Default.vi_width);
 				button47.BackColor = System.Drawing.Color.LightGreen;
 				setToggleControls(button47);
 				VI = true;
 				Font_size = 45;
 				Current_Font = new Font(_Current.Font.Name, Font_size);
 				_Current.Font = Current_Font;
+				// The wrap margin is measured at the 45-point font just set.
+				SetVisualWrapColumns(_Current, MyEditor.Properties.Settings.Default.vi_width);
 				button47.ForeColor = System.Drawing.Color.Black;
 				MenuFont = new Font(menuStrip1.Font.Name, 30);
 				

@@ -373,6 +373,7 @@ namespace MyEditor
                 // The Rtf is captured before the change; the restore item is shown only when that
                 // snapshot is non-empty.
                 Hold_text1 = _Current.Rtf;
+                Hold_editor = _Current;
                 doCap(_Current, myTI);
                 if (Hold_text1.Length > 0)
                 {
@@ -611,9 +612,10 @@ namespace MyEditor
         {
             var info = _tabManager.GetCurrentTabInfo();
            _Current = info?.RichTextBox;
-            if (_Current == _Current)
+            if (_Current != null)
             {
                 Hold_text1 = _Current.Rtf;
+                Hold_editor = _Current;
                 doNormSentence(_Current);
                 if (Hold_text1 != null && Hold_text1.Length > 0)
                 {
@@ -961,16 +963,16 @@ namespace MyEditor
             textBox8.Focus();
         }
 
-        // Find Next and Find Previous handlers
+        // Find and Find Next handlers
         private void button67_Click(object sender, EventArgs e)
         {
-            // Find Next (from the start of the text)
+            // Find (from the start of the text)
             RunSearch(startFromCaret: false);
         }
 
         private void button68_Click(object sender, EventArgs e)
         {
-            // Find Previous (from the caret)
+            // Find Next (from the caret)
             RunSearch(startFromCaret: true);
         }
 

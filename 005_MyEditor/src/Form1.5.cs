@@ -486,7 +486,7 @@ namespace MyEditor
             processedInsert = ProcessSpecialCommands(insertText, out insertAction);
 
             Current_T.Text = textBefore + processedInsert + textAfter;
-            Current_T.SelectionStart = position + processedInsert.Length;
+            Current_T.SelectionStart = position + processedInsert.Replace(Environment.NewLine, "\n").Length;
             Current_T.SelectionLength = 0;
 
             // Moves from code2 run before moves from the choice template. Both start from the
@@ -594,7 +594,7 @@ namespace MyEditor
             }
 
             Current_T.Text = textBefore + markdownLink + textAfter;
-            Current_T.SelectionStart = position + markdownLink.Length;
+            Current_T.SelectionStart = position + markdownLink.Replace(Environment.NewLine, "\n").Length;
             Current_T.SelectionLength = 0;
             Current_T.Focus();
         }
@@ -641,18 +641,19 @@ namespace MyEditor
         {
             int orderNumber = 1;
             int selectionStart = Current_T.SelectionStart;
+            int selectionEnd = selectionStart + Current_T.SelectionLength;
             int currentPos = 0;
             System.Text.StringBuilder newText = new System.Text.StringBuilder();
 
             foreach (string line in Current_T.Lines)
             {
-                // Line lengths are summed without their line breaks. Every line from the first one
-                // whose running total passes SelectionStart to the end of the text is rewritten,
-                // not only the selected lines. With lines "ab", "cd", "ef" and SelectionStart 3,
-                // the totals are 2, 4, 6, so "cd" and "ef" are processed and numbered 1 and 2.
-                currentPos += line.Length;
+                // Line lengths are summed with their line breaks, and only the lines that the
+                // selection touches are rewritten. With lines "ab", "cd", "ef" and "cd" selected
+                // (3 to 5), only "cd" is processed and numbered 1.
+                int lineStart = currentPos;
+                currentPos += line.Length + 1;
 
-                if (currentPos > selectionStart)
+                if (currentPos > selectionStart && lineStart < selectionEnd)
                 {
                     string processedLine = ProcessLineByChoice(line, code, Choice, orderNumber);
                     // AppendLine adds a line break after every line, the last one included.

@@ -195,7 +195,7 @@ namespace MyEditor {
         }
         private async void button8_Click(object sender, System.EventArgs e) {
             float size;
-            if (!float.TryParse(textBox1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out size) || size <= 0.5f || size > 500f) {
+            if (!float.TryParse(textBox1.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out size) || size <= 0.5f || size > 500f) {
                 MM("Invalid font size", "Please enter a valid number between 0.5 and 500.", 1);
                 return;
             }
@@ -397,7 +397,7 @@ namespace MyEditor {
                 } catch (Exception ex) {
                     MM("Error", "Error applying font: " + ex.Message, 1);
                 }
-                button7.Font = new Font(f1_settings.Name, f1_Size);
+                button7.Font = new Font(f1_settings.Name, f1_settings.Size);
                 Show_fonts();
                 if (_Current != null) {
                     _Current.Invalidate();
@@ -579,7 +579,11 @@ namespace MyEditor {
             Color color = Color.FromName(name);
             try {
                 ApplyBackgroundColorToRichTextBox(color);
-                f1b_color = name;
+                if (Tab_choice == 2) {
+                    f2b_color = name;
+                } else {
+                    f1b_color = name;
+                }
                 tInfo();
             } catch (Exception ex) {
                 MM("Error", "Error applying background color: " + ex.Message, 1);

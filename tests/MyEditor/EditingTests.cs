@@ -78,6 +78,8 @@ namespace Tests
                 Assert.Equal("1. a\n\t1.1. b\n2. c", Box.Text);
                 Box.AppendText("\n");
                 Assert.EndsWith("2. c\n3. ", Box.Text);
+                Box.AppendText("\n12345678901. x\n");
+                Assert.EndsWith(". x\n", Box.Text);
                 ui.Click("numericBulletsToolStripMenuItem_Click");
                 Assert.False(ui.Form.autoNumbering);
             });

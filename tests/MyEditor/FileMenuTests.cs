@@ -267,6 +267,46 @@ namespace Tests
             Assert.EndsWith(" typed", File.ReadAllText(file));
         }
 
+        // Issue 30: an auto-save that cannot write says so.
+        [Fact]
+        public void AutoSaveThatCannotWriteSaysSo()
+        {
+            string file = TextFile("now-a-folder.txt", "start");
+            string status = ui.Ui(() =>
+            {
+                ui.Form.SetText7(file);
+                File.Delete(file);
+                Directory.CreateDirectory(file);
+                ui.Click("autoBackupToolStripMenuItem1_Click");
+                Box.AppendText(" typed");
+                string shown = ui.Field<ToolStripStatusLabel>("toolStripStatusLabel3").Text;
+                ui.Click("autoBackupToolStripMenuItem1_Click");
+                return shown;
+            });
+            Assert.StartsWith("Auto-save failed", status);
+        }
+
+        // Issue 30: Restore puts held text back only into the editor it was taken from.
+        [Fact]
+        public void RestoreLeavesAnotherTabsTextAlone()
+        {
+            var tabs = ui.Field<TabControl>("tabControl1");
+            ui.Ui(() =>
+            {
+                tabs.SelectedIndex = 0;
+                Box.Text = "first";
+                ui.Click("button99_Click");
+                tabs.SelectedIndex = 1;
+                Box.Text = "second";
+                ui.Click("restoreToolStripMenuItem_Click");
+                Assert.Equal("second", Box.Text);
+                tabs.SelectedIndex = 0;
+                ui.Click("restoreToolStripMenuItem_Click");
+                Assert.Equal("first", Box.Text.TrimEnd());
+                return 0;
+            });
+        }
+
         // Issue 18: Remove Editor on the rightmost tab leaves the others, under Mono too.
         [Fact]
         public void RemovingTheRightmostOfThreeTabsLeavesTwo()

@@ -69,9 +69,9 @@ namespace Tests
             });
         }
 
-        // Issue 19: every theme's editor text reads on the white editor.
+        // Issue 19: every theme's editor text reads on its editor background (issue 30: the theme's own).
         [Fact]
-        public void EachThemesEditorTextReadsOnWhite()
+        public void EachThemesEditorTextReadsOnItsBackground()
         {
             ui.Ui(() =>
             {
@@ -82,7 +82,7 @@ namespace Tests
                     ui.Call("settingTheme", t);
                     editor.SelectedText = "typed";
                     editor.SelectAll();
-                    Assert.Equal(Color.White, editor.BackColor);
+                    Assert.Equal(((Form1.theme)ui.Call("GetColors", t)).tBg, editor.BackColor);
                     Assert.True(editor.SelectionColor.GetBrightness() < 0.5f, "theme " + t);
                 }
                 return 0;
@@ -188,6 +188,19 @@ namespace Tests
                 Box.SelectedText = "b";
                 ui.Click("button127_Click");
                 ui.Click("button126_Click");
+                return Box.Text;
+            }));
+        }
+
+        // Issue 30: a line prefix goes before the selected line only.
+        [Fact]
+        public void PrefixGoesBeforeTheSelectedLineOnly()
+        {
+            Assert.Equal("ab\n> cd\nef\n", ui.Ui(() =>
+            {
+                Box.Text = "ab\ncd\nef";
+                Box.Select(3, 2);
+                ui.Call("Processor3", "> ", 0, "");
                 return Box.Text;
             }));
         }
