@@ -75,10 +75,10 @@ namespace MyEditor
                 }
             }
 
-            // 4) Join back with blank lines
-            string outText = string.Join("\n\n", formatted);
+            // 4) Join back line by line; the blank-line markers give the blank lines
+            string outText = string.Join("\n", formatted);
             // Blank-line markers are joined like any other paragraph. Input "A\n\nB" gives ["A",
-            // "", "B"], which becomes "A\n\n\n\nB". Output always uses "\n" whatever the input
+            // "", "B"], which becomes "A\n\nB" again. Output always uses "\n" whatever the input
             // line endings were.
             return outText;
         }
@@ -98,14 +98,16 @@ namespace MyEditor
             {
                 // Basic RTF escaping
                 var sb = new System.Text.StringBuilder();
-                // Only backslash, braces and '\n' are rewritten. Every other character is copied
-                // unchanged.
+                // Backslash, braces, '\n' and non-ASCII characters (as \uN?) are rewritten. Every
+                // other character is copied unchanged.
                 foreach (char ch in s)
                 {
                     if (ch == '\\' || ch == '{' || ch == '}')
                         sb.Append('\\').Append(ch);
                     else if (ch == '\n')
                         sb.Append("\\par ");
+                    else if (ch > 127)
+                        sb.Append("\\u").Append((short)ch).Append('?');
                     else
                         sb.Append(ch);
                 }
@@ -145,7 +147,7 @@ namespace MyEditor
                     var seg = insertedText.Substring(runStart, runEnd - runStart);
 
                     // Use hyperlink instead of color formatting
-                    sb.Append(@"{\field{\*\fldinst{HYPERLINK """ + seg + @"""}}{\fldrslt{""" + seg + @"""}}}");
+                    sb.Append(@"{\field{\*\fldinst{HYPERLINK """ + Esc(seg) + @"""}}{\fldrslt{" + Esc(seg) + @"}}}");
                 }
                 else
                 {
@@ -263,9 +265,9 @@ namespace MyEditor
             if (trimmed.Length == 0 || !char.IsDigit(trimmed, 0)) return false;
             foreach (var c in toks)
             {
-                // Any character of numberedChar anywhere in the text is enough. With "1.", the
-                // text "3 apples." counts as numbered because it contains '.'.
-                if (trimmed.Contains(c)) return true;
+                // The text's leading digits must be followed by numberedChar's mark and a space. With
+                // "1.", the text "3. apples" counts as numbered but "3 apples." does not.
+                if (!char.IsDigit(c)) return Regex.IsMatch(trimmed, @"^\d+" + Regex.Escape(c.ToString()) + @"(\s|$)");
             }
             return false;
         }
@@ -303,11 +305,11 @@ namespace MyEditor
                 }
             }
 
-            // fallback: scan sample for common bullet characters anywhere near list patterns
-            var bulletMatch = Regex.Match(sample, @"[•\-\*\+]");
+            // fallback: scan sample for common bullet characters at the start of any line
+            var bulletMatch = Regex.Match(sample, @"^\s*([•\-\*\+])\s+", RegexOptions.Multiline);
             if (bulletMatch.Success)
             {
-                cfg.BulletChar = bulletMatch.Value;
+                cfg.BulletChar = bulletMatch.Groups[1].Value;
                 cfg.NumberedChar = null;
                 return;
             }
@@ -339,7 +341,7 @@ namespace MyEditor
                 // A word moves to the next line when adding it with its space would pass the
                 // width. Words are never split. At width 10, "aaaa bbbb cc" gives "aaaa bbbb" (9
                 // characters) and "cc".
-                if (test.Length > lineWidth) // greedy pack
+                if (test.Length > lineWidth && !string.IsNullOrEmpty(cur)) // greedy pack
                 {
                     lines.Add(cur);
                     cur = w;

@@ -48,6 +48,28 @@ namespace Tests
             Assert.Equal("Nimbus Roman", ui.Ui(() => { Box.Rtf = rtf; Box.Select(0, 1); return Box.SelectionFont.Name; }));
         }
 
+        // Issue 31: a tagged region's backslash and braces stay text, and its shown text has no added quote marks
+        // (Mono's RichTextBox shows no fields, so the field's result is read in the RTF itself).
+        [Theory]
+        [InlineData("see {x} now", @"\{x\}")]
+        [InlineData(@"see a\b now", @"a\\b")]
+        public void FormatterRtfEscapesTaggedText(string text, string escaped)
+        {
+            string rtf = TextFormatter.FormatTextSelectionInPlaceRtf(text, new System.Collections.Generic.List<(int, int)> { (4, 7) });
+            Assert.Contains(@"{\fldrslt{" + escaped + "}}", rtf);
+        }
+
+        // Issue 31: one blank line stays one, a sentence that starts with a digit is no numbered item, and a hyphen
+        // inside a word does not hide the numbered list below it.
+        [Theory]
+        [InlineData("A\n\nB", "A\n\nB")]
+        [InlineData("1. one\n\n3 apples. and more", "1. one\n\n3 apples.\nand more")]
+        [InlineData("A well-known list:\n1. first item here", "A well-known\nlist:\n1. first\n   item here")]
+        public void FormatterKeepsBlankLinesAndFindsNumberedItems(string input, string expected)
+        {
+            Assert.Equal(expected, TextFormatter.FormatTextDocument(input, new FormatterConfig { LineWidth = 12 }));
+        }
+
         [Fact]
         public void RecentListsAnOpenedFileAndReopensIt()
         {
