@@ -456,7 +456,10 @@ namespace MyEditor
 
 		private void undoing()
 		{
-			string hold = ReferenceEquals(_Current, Hold_editor) ? Hold_text1 : Hold_text2;
+			// The held text goes back only into the editor it was taken from; from another editor
+			// nothing changes and Restore stays offered.
+			if (!ReferenceEquals(_Current, Hold_editor)) return;
+			string hold = Hold_text1;
 
 			if (string.IsNullOrEmpty(hold))
 			{
