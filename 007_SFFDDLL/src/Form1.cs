@@ -552,11 +552,12 @@ namespace SFFD_DLL
             // if their checked-list items still show from a prior session.
             if (options.AllowedExtensions != null && options.AllowedExtensions.Length > 0)
             {
-                // Example: { "TXT", ".Md", " " } gives { ".txt", ".md" }. A null or empty array
-                // leaves the set null, and TreeView1_BeforeExpand then uses the checked list.
+                // Example: { "TXT", ".Md", " " } gives { ".txt", ".md" }, and "*" or "*.*" gives "*",
+                // which lists every file. A null or empty array leaves the set null, and
+                // TreeView1_BeforeExpand then uses the checked list.
                 _allowedExtensionsFromOptions = new HashSet<string>(
                     options.AllowedExtensions.Where(s => !string.IsNullOrWhiteSpace(s))
-                                             .Select(s => s.StartsWith(".", StringComparison.Ordinal) ? s.ToLowerInvariant() : ("." + s.ToLowerInvariant())),
+                                             .Select(s => s == "*" || s == "*.*" ? "*" : s.StartsWith(".", StringComparison.Ordinal) ? s.ToLowerInvariant() : ("." + s.ToLowerInvariant())),
                     StringComparer.OrdinalIgnoreCase);
             }
         }
@@ -725,6 +726,8 @@ namespace SFFD_DLL
 
         private void DriveButton_Click(string drivePath, Button clickedButton)
         {
+            // A caller holding history back, as Previous does, keeps it held back here.
+            bool callerSuppressedHistory = suppressHistory;
             ResetSearchState();
 
             _driveSelected = true;
@@ -778,7 +781,7 @@ namespace SFFD_DLL
                 {
                     HighlightNode(treeView1.SelectedNode);
                 }
-                suppressHistory = false;
+                suppressHistory = callerSuppressedHistory;
                 // Record initial drive selection as first history entry
                 try { if (Directory.Exists(drivePath)) AddToFolderSelectionHistory(drivePath); } catch { }
             }

@@ -99,6 +99,17 @@ namespace Tests
             Close("button7");
         }
 
+        // Issue 32: a wildcard among the allowed extensions lists every file.
+        [Theory]
+        [InlineData("*")]
+        [InlineData("*.*")]
+        public void A_wildcard_in_the_allowed_extensions_lists_every_file(string wildcard)
+        {
+            Open(wildcard);
+            Assert.Equal(new[] { "a.txt", "b.log", "sub" }, Children().OrderBy(n => n));
+            Close("button7");
+        }
+
         [Fact]
         public void Child_lists_a_folder_with_the_files_of_the_checked_types()
         {
@@ -218,6 +229,25 @@ namespace Tests
             Open();
             Assert.Null(Ui(() => typeof(Form1).GetMethod("FindNodeByName", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(f, new object[] { ((TreeView)C("treeView1")).SelectedNode.Nodes, "no such name" })));
+            Close("button7");
+        }
+
+        // Issue 32: Previous onto a folder of another drive keeps the history, so Previous again goes further back.
+        [Fact]
+        public void Previous_across_drives_then_Previous_again_goes_further_back()
+        {
+            Open();
+            var tree = (TreeView)C("treeView1");
+            // A folder under the drive root other than its first child, where Previous to the root lands.
+            Ui(() => tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Last(n => Directory.Exists((string)n.Tag)));
+            string folder = Ui(() => f.GetSelectedFullPath());
+            // Mono reports one drive here, so a folder stands in for a second drive's root.
+            Ui(() => typeof(Form1).GetMethod("DriveButton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { sub, new Button() }));
+            Click("button6");
+            Assert.Equal(folder, Ui(() => f.GetSelectedFullPath()));
+            Click("button6");
+            Assert.Equal(Ui(() => (string)tree.Nodes[0].Nodes[0].Tag), Ui(() => f.GetSelectedFullPath()));
             Close("button7");
         }
 
