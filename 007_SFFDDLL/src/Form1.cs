@@ -277,7 +277,7 @@ namespace SFFD_DLL
                 if (!string.IsNullOrWhiteSpace(suffix1))
                 {
                     string s = suffix1.Trim();
-                    if (s != "*.*" && !s.StartsWith(".")) s = "." + s;
+                    if (s != "*.*" && s != "*" && !s.StartsWith(".")) s = "." + s;
                     existing.Suffix = s;
                 }
 
@@ -297,7 +297,7 @@ namespace SFFD_DLL
             if (!string.IsNullOrWhiteSpace(suffix1))
             {
                 string s = suffix1.Trim();
-                safeSuffix = (s == "*.*") ? "*.*" : (s.StartsWith(".") ? s : "." + s);
+                safeSuffix = (s == "*.*" || s == "*") ? s : (s.StartsWith(".") ? s : "." + s);
             }
 
             var newEntry = new FileTypeEntry
@@ -506,9 +506,11 @@ namespace SFFD_DLL
         /// Get the folder for a specific user ID (10..19). Throws on invalid ID.
         public string GetFolderForId(int id)
         {
-            // An id inside 10..19 still throws when the list has fewer than idx + 1 rows.
+            // An id inside 10..19 still throws when no row carries it. Rows follow the entries in
+            // Id order and ids may skip (the defaults have no 12), so the row is found by its Id.
             int idx = IdToIndex(id);
             if (idx < 0) throw new ArgumentOutOfRangeException(nameof(id));
+            idx = listView1.Items.Cast<ListViewItem>().ToList().FindIndex(it => it.Tag is FileTypeEntry fe ? fe.Id == id : Equals(it.Tag, id));
             return listView1.Items[idx].SubItems[1].Text;
         }
 
@@ -1652,9 +1654,9 @@ namespace SFFD_DLL
             if (!string.IsNullOrEmpty(text))
             {
                 // Properly check if it's a file
-                if (File.Exists(text))
+                if (File.Exists(text.TrimEnd(Path.DirectorySeparatorChar)))
                 {
-                    text = Path.GetDirectoryName(text) ?? text;
+                    text = Path.GetDirectoryName(text.TrimEnd(Path.DirectorySeparatorChar)) ?? text;
                     description = text;
                 }
                 else
