@@ -1,9 +1,9 @@
 // Stands in for the dictation engine's COM type library (DNSTools), which can't be had here.
-// Written from its callers in 001_AxDNSTools and 003_DNSTools: the enums are declared by the names
+// Written from its callers in AxDNSTools and DNSTools: the enums are declared by the names
 // they use and hold no members, because no code names one (their values are the engine's).
 namespace DNSTools
 {
-    // Used by 003_DNSTools (IDgnBar, DragonBar, event methods)
+    // Used by DNSTools (IDgnBar, DragonBar, event methods)
     public enum ShowMessageFlagsConstants { }
     public enum StockMessageConstants { }
     public enum MessageConstants { }
@@ -14,14 +14,14 @@ namespace DNSTools
     public enum DgnDialogConstants { }
     public enum DgnLanguageConstants { }
 
-    // Used by the event interfaces and their argument classes in 001_AxDNSTools
+    // Used by the event interfaces and their argument classes in AxDNSTools
     public enum DgnMicVUConstants { }
     public enum DgnDictationCorrectionReasonConstants { }
     public enum DgnHotKeyHappenedConstants { }
     public enum DgnVDctHiddenBufferStateConstants { }
     public enum DgnRejectionConstants { }
 
-    // Used by the AxHost wrappers in 001_AxDNSTools
+    // Used by the AxHost wrappers in AxDNSTools
     public enum DgnMimicTypeConstants { }
     public enum DgnMimicFormatConstants { }
     public enum DgnTopicDomainConstants { }

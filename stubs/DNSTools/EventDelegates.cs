@@ -1,5 +1,5 @@
 // Stands in for the dictation engine's COM type library (DNSTools), which can't be had here.
-// Written from its callers: the sink helpers and event providers in 003_DNSTools, which store,
+// Written from its callers: the sink helpers and event providers in DNSTools, which store,
 // compare and call these delegates. Each has exactly the parameters of its event method.
 namespace DNSTools
 {

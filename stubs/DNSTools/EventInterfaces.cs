@@ -1,6 +1,6 @@
 // Stands in for the dictation engine's COM type library (DNSTools), which can't be had here.
-// Written from its callers: the sink helpers and event providers in 003_DNSTools and the event
-// multicasters in 001_AxDNSTools. Interface IDs only where that code gives them.
+// Written from its callers: the sink helpers and event providers in DNSTools and the event
+// multicasters in AxDNSTools. Interface IDs only where that code gives them.
 namespace DNSTools
 {
     using System.Runtime.InteropServices;

@@ -1,6 +1,6 @@
 // Stands in for the dictation engine's COM type library (DNSTools), which can't be had here.
-// Written from its callers: the AxHost wrappers in 001_AxDNSTools (each interface holds only the
-// members they call, with the types they pass and take) and 002_Dictationspeech (DgnMicBtn).
+// Written from its callers: the AxHost wrappers in AxDNSTools (each interface holds only the
+// members they call, with the types they pass and take) and Dictationspeech (DgnMicBtn).
 // GUIDs only where that code gives them.
 namespace DNSTools
 {
@@ -234,7 +234,7 @@ namespace DNSTools
     public interface IDgnVoiceMenu { }
 
     /// <summary>
-    /// The microphone object 002 creates from CLSID 9A809F62-4A46-11D1-A48F-00A024A3A678 and casts
+    /// The microphone object Dictationspeech creates from CLSID 9A809F62-4A46-11D1-A48F-00A024A3A678 and casts
     /// to this interface; as a coclass interface it carries the IID of its default interface.
     /// </summary>
     [ComImport, Guid("12212BCA-F242-4168-A982-F083E4F94D86"), CoClass(typeof(DgnMicBtnClass))]
