@@ -162,7 +162,7 @@ namespace DNSTools {
             // provider subscribes to.
             System.Guid ifaceGuid = new System.Guid("F23FBF80-4B4A-11D1-A48F-00A024A3A678");
             m_ConnectionPointContainer.FindConnectionPoint(ref ifaceGuid, out connectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            m_ConnectionPoint = connectionPoint;
             // Init sets the connection point and this list together, and the last remove clears
             // them together.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -492,7 +492,7 @@ namespace DNSTools {
             // on the next add after the last remove.
             System.Guid ifaceGuid = new System.Guid("9FA21240-8C71-11D1-A4AF-00A024A3A678");
             m_ConnectionPointContainer.FindConnectionPoint(ref ifaceGuid, out connectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -21,7 +21,7 @@ namespace DNSTools
 			// Throws through COM interop if the container has no connection point for this ID. In
 			// that case m_ConnectionPoint stays null and no helper list is created.
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out cp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+			m_ConnectionPoint = cp;
 			// A new list each time, because the last removal sets the list to null along with the
 			// connection point.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();

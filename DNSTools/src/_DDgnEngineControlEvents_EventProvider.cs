@@ -21,7 +21,7 @@ namespace DNSTools
             // m_ConnectionPoint is assigned. The field stays null, so the next add runs Init
             // again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP);
+            this.m_ConnectionPoint = pCP;
             // This code sets the list to null only together with m_ConnectionPoint, and Init runs
             // only while m_ConnectionPoint is null, so replacing the list here drops no live
             // helper.
