@@ -105,7 +105,7 @@ namespace DNSTools
                         // same object therefore matches the one that was added. Only the first
                         // match in list order is removed per call. The null test passes over
                         // helpers registered for other events.
-                        if (eventSinkHelper.m_SpeakerChangedDelegate != null && eventSinkHelper.m_SpeakerChangedDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_SpeakerChangedDelegate != null && eventSinkHelper.m_SpeakerChangedDelegate.Equals(handler))
                         {
                             // Every path breaks out of the loop right after this removal, so the
                             // shift of later elements by one position never makes the loop skip an
@@ -192,7 +192,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_TopicChangedDelegate != null && eventSinkHelper.m_TopicChangedDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_TopicChangedDelegate != null && eventSinkHelper.m_TopicChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -266,7 +266,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_DialogClosedDelegate != null && eventSinkHelper.m_DialogClosedDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_DialogClosedDelegate != null && eventSinkHelper.m_DialogClosedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -340,7 +340,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_RecognitionStartingDelegate != null && eventSinkHelper.m_RecognitionStartingDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_RecognitionStartingDelegate != null && eventSinkHelper.m_RecognitionStartingDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -414,7 +414,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_UtteranceBeginDelegate != null && eventSinkHelper.m_UtteranceBeginDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_UtteranceBeginDelegate != null && eventSinkHelper.m_UtteranceBeginDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -488,7 +488,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_UtteranceEndDelegate != null && eventSinkHelper.m_UtteranceEndDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_UtteranceEndDelegate != null && eventSinkHelper.m_UtteranceEndDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -561,7 +561,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_LanguageChangedDelegate != null && eventSinkHelper.m_LanguageChangedDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_LanguageChangedDelegate != null && eventSinkHelper.m_LanguageChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -634,7 +634,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_DragonBarStatusChangedDelegate != null && eventSinkHelper.m_DragonBarStatusChangedDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_DragonBarStatusChangedDelegate != null && eventSinkHelper.m_DragonBarStatusChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -707,7 +707,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_DragonBarCommandTriggeredDelegate != null && eventSinkHelper.m_DragonBarCommandTriggeredDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_DragonBarCommandTriggeredDelegate != null && eventSinkHelper.m_DragonBarCommandTriggeredDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -781,7 +781,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_SpeakerClosingDelegate != null && eventSinkHelper.m_SpeakerClosingDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_SpeakerClosingDelegate != null && eventSinkHelper.m_SpeakerClosingDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -854,7 +854,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_MimicDoneDelegate != null && eventSinkHelper.m_MimicDoneDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_MimicDoneDelegate != null && eventSinkHelper.m_MimicDoneDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -928,7 +928,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_AudioSourceMoreDataRequiredDelegate != null && eventSinkHelper.m_AudioSourceMoreDataRequiredDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_AudioSourceMoreDataRequiredDelegate != null && eventSinkHelper.m_AudioSourceMoreDataRequiredDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1001,7 +1001,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_AudioSourceEndOfDataDelegate != null && eventSinkHelper.m_AudioSourceEndOfDataDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_AudioSourceEndOfDataDelegate != null && eventSinkHelper.m_AudioSourceEndOfDataDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1075,7 +1075,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_TrainingStatusChangedDelegate != null && eventSinkHelper.m_TrainingStatusChangedDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_TrainingStatusChangedDelegate != null && eventSinkHelper.m_TrainingStatusChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1148,7 +1148,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_DragonBarMessageChangedDelegate != null && eventSinkHelper.m_DragonBarMessageChangedDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_DragonBarMessageChangedDelegate != null && eventSinkHelper.m_DragonBarMessageChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1221,7 +1221,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_DragonBarCompatibilityStatusChangedDelegate != null && eventSinkHelper.m_DragonBarCompatibilityStatusChangedDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_DragonBarCompatibilityStatusChangedDelegate != null && eventSinkHelper.m_DragonBarCompatibilityStatusChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1294,7 +1294,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_RecognitionModeChangedDelegate != null && eventSinkHelper.m_RecognitionModeChangedDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_RecognitionModeChangedDelegate != null && eventSinkHelper.m_RecognitionModeChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1368,7 +1368,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_DragonBarDisplayModeChangedDelegate != null && eventSinkHelper.m_DragonBarDisplayModeChangedDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_DragonBarDisplayModeChangedDelegate != null && eventSinkHelper.m_DragonBarDisplayModeChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1442,7 +1442,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_DragonBarStateChangedDelegate != null && eventSinkHelper.m_DragonBarStateChangedDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_DragonBarStateChangedDelegate != null && eventSinkHelper.m_DragonBarStateChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1515,7 +1515,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_SignalQualityDelegate != null && eventSinkHelper.m_SignalQualityDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_SignalQualityDelegate != null && eventSinkHelper.m_SignalQualityDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1588,7 +1588,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_LoginRequestCompleteDelegate != null && eventSinkHelper.m_LoginRequestCompleteDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_LoginRequestCompleteDelegate != null && eventSinkHelper.m_LoginRequestCompleteDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1661,7 +1661,7 @@ namespace DNSTools
                     for (i = 0; i < cnt; i++)
                     {
                         eventSinkHelper = (_DDgnEngineControlEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_LogoutRequestCompleteDelegate != null && eventSinkHelper.m_LogoutRequestCompleteDelegate.Equals(handler) == true)
+                        if (eventSinkHelper.m_LogoutRequestCompleteDelegate != null && eventSinkHelper.m_LogoutRequestCompleteDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
