@@ -76,11 +76,10 @@ namespace MyEditor
             }
 
             // 4) Join back line by line; the blank-line markers give the blank lines
-            string outText = string.Join("\n", formatted);
             // Blank-line markers are joined like any other paragraph. Input "A\n\nB" gives ["A",
             // "", "B"], which becomes "A\n\nB" again. Output always uses "\n" whatever the input
             // line endings were.
-            return outText;
+            return string.Join("\n", formatted);
         }
 
         // Make an RTF snippet where only Tag areas are formatted and everything else is preserved.
@@ -112,7 +111,7 @@ namespace MyEditor
                         sb.Append(ch);
                 }
                 return sb.ToString();
-            };
+            }
 
             // Build a set containing tagged offsets for fast lookup
             var tagged = new bool[insertedText.Length];
@@ -325,7 +324,6 @@ namespace MyEditor
 
             // default
             cfg.BulletChar = cfg.BulletChar ?? "•";
-            cfg.NumberedChar = cfg.NumberedChar ?? null;
         }
 
         // Format a paragraph that belongs to a non-bulleted flow (we do simple greedy wrapping)
