@@ -1,165 +1,181 @@
-using System;
-using System.Windows.Forms;
-using System.Runtime.InteropServices;
-
-namespace AxDNSTools 
+namespace AxDNSTools
 {
-    // event args for some remapping of 'out' parameter event args that
-    // aren't supported by the .NET wrapper
-    public class _DDgnDictEditEvents_PlaybackNowPlayingEvent { 
-        /// <summary>
-        /// A public field rather than a property, so a handler can assign a new value, which the
-        /// multicaster copies back into the ref parameter.
-        /// </summary>
-        public DNSTools.DgnNowPlayingInfos playInfos;
-        public _DDgnDictEditEvents_PlaybackNowPlayingEvent(
-                DNSTools.DgnNowPlayingInfos playInfos) {
-            this.playInfos = playInfos;
-        }
-    }
-
-    public class _DDgnDictEditEvents_PlaybackNoSpeechEvent {
-        public int start;
-        public int numChars;
-        public _DDgnDictEditEvents_PlaybackNoSpeechEvent(int start, int numChars) {
-            this.start = start;
-            this.numChars = numChars;
-        }
-    }
-
-    public class _DDgnDictEditEvents_CorrectionStateChangedEvent {
-        public int flags;
-        public _DDgnDictEditEvents_CorrectionStateChangedEvent(int flags) {
-            this.flags = flags;
-        }
-    }
-
-    public class _DDgnDictEditEvents_DoCorrectionEvent {
-        public Boolean handledCorrection;
-        public DNSTools.DgnDictationCorrectionReasonConstants reason;
-        public _DDgnDictEditEvents_DoCorrectionEvent(Boolean handledCorrection, 
-                DNSTools.DgnDictationCorrectionReasonConstants reason) {
-            this.handledCorrection = handledCorrection;
-            this.reason = reason;
-        }
-    }
-
-    public class _DDgnDictEditEvents_HotKeyHappenedEvent {
-        public DNSTools.DgnHotKeyHappenedConstants hotKey;
-        public Boolean handled;
-        public _DDgnDictEditEvents_HotKeyHappenedEvent(
-                DNSTools.DgnHotKeyHappenedConstants hotKey,
-                Boolean handled) {
-            this.hotKey = hotKey;
-            this.handled = handled;
-        }
-    }
-
-    public class _DDgnDictEditEvents_PhraseHypothesisEvent {
-        public DNSTools.DgnStrings words;
-        public _DDgnDictEditEvents_PhraseHypothesisEvent(DNSTools.DgnStrings words) {
-            this.words = words;
-        }
-    }
+    using System;
+    using System.ComponentModel;
+    using System.Windows.Forms;
 
     /// <summary>
-    /// No class interface is generated, so COM reaches this object only through the
-    /// _DDgnDictEditEvents interface it implements.
+    /// Wrapper of the engine's dictation edit control: raises as .NET events what the control reports
+    /// through its _DDgnDictEditEvents (TextChanged is raised as TextChangedEvent, since Control has its own).
     /// </summary>
-    [ClassInterface(ClassInterfaceType.None)]
-    public class AxDgnDictEditEventMulticaster : DNSTools._DDgnDictEditEvents {
-        private AxDgnDictEdit parent;
+    [DesignTimeVisible(true)]
+    public class AxDgnDictEdit : System.Windows.Forms.AxHost
+    {
+        private AxDgnDictEditEventMulticaster eventMulticaster;
+
+        private AxHost.ConnectionPointCookie cookie;
+
         /// <summary>
-        /// Every event is raised on this parent, which is also passed as the sender.
+        /// The class id of the control is given by the caller; AxHost creates the control from it
+        /// when the handle is created.
         /// </summary>
-        public AxDgnDictEditEventMulticaster(AxDgnDictEdit parent) {
-            this.parent = parent;
+        public AxDgnDictEdit(string clsid) : 
+                base(clsid)
+        {
         }
 
-        public virtual void TextChanged() {
-            EventArgs e = new EventArgs();
-            parent.RaiseOnTextChangedEvent(parent, e);
+        public event EventHandler TextChangedEvent;
+
+        public event EventHandler TextSelChanged;
+
+        public event EventHandler PlaybackBeginning;
+
+        public event EventHandler PlaybackStopped;
+
+        public event _DDgnDictEditEvents_PlaybackNowPlayingEventHandler PlaybackNowPlaying;
+
+        public event _DDgnDictEditEvents_PlaybackNoSpeechEventHandler PlaybackNoSpeech;
+
+        public event EventHandler TranscriptionStopped;
+
+        public event EventHandler RecognitionStarting;
+
+        public event _DDgnDictEditEvents_CorrectionStateChangedEventHandler CorrectionStateChanged;
+
+        public event _DDgnDictEditEvents_DoCorrectionEventHandler DoCorrection;
+
+        public event _DDgnDictEditEvents_HotKeyHappenedEventHandler HotKeyHappened;
+
+        public event _DDgnDictEditEvents_PhraseHypothesisEventHandler PhraseHypothesis;
+
+        /// <summary>
+        /// Connects the multicaster to the control's _DDgnDictEditEvents connection point. Any failure is
+        /// swallowed, as in the sibling wrappers; the events then never fire.
+        /// </summary>
+        protected override void CreateSink()
+        {
+            try
+            {
+                this.eventMulticaster = new AxDgnDictEditEventMulticaster(this);
+                this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.GetOcx(), this.eventMulticaster, typeof(DNSTools._DDgnDictEditEvents));
+            }
+            catch (System.Exception )
+            {
+            }
         }
 
-        public virtual void TextSelChanged() {
-            EventArgs e = new EventArgs();
-            parent.RaiseOnTextSelChanged(parent, e);
+        protected override void DetachSink()
+        {
+            try
+            {
+                this.cookie.Disconnect();
+            }
+            catch (System.Exception )
+            {
+            }
         }
 
-        public virtual void PlaybackBeginning() {
-            EventArgs e = new EventArgs();
-            parent.RaiseOnPlaybackBeginning(parent, e);
+        internal void RaiseOnTextChangedEvent(object sender, System.EventArgs e)
+        {
+            if ((this.TextChangedEvent != null))
+            {
+                this.TextChangedEvent(sender, e);
+            }
         }
 
-        public virtual void PlaybackStopped() {
-            EventArgs e = new EventArgs();
-            parent.RaiseOnPlaybackStopped(parent, e);
+        internal void RaiseOnTextSelChanged(object sender, System.EventArgs e)
+        {
+            if ((this.TextSelChanged != null))
+            {
+                this.TextSelChanged(sender, e);
+            }
         }
 
-        public virtual void PlaybackNowPlaying(ref DNSTools.DgnNowPlayingInfos playInfos) {
-            _DDgnDictEditEvents_PlaybackNowPlayingEvent e = 
-                new _DDgnDictEditEvents_PlaybackNowPlayingEvent(playInfos);
-            parent.RaiseOnPlaybackNowPlaying(parent, e);
-            // Copy the handler's value back so the control sees it. Without this, the ref
-            // parameter keeps the value passed in.
-            playInfos = e.playInfos;
+        internal void RaiseOnPlaybackBeginning(object sender, System.EventArgs e)
+        {
+            if ((this.PlaybackBeginning != null))
+            {
+                this.PlaybackBeginning(sender, e);
+            }
         }
 
-        public virtual void PlaybackNoSpeech(ref int start, ref int numChars) {
-            _DDgnDictEditEvents_PlaybackNoSpeechEvent e = 
-                new _DDgnDictEditEvents_PlaybackNoSpeechEvent(start, numChars);
-            parent.RaiseOnPlaybackNoSpeech(parent, e);
-            // Both values are written back. A handler that changes only one leaves the other as it
-            // was received.
-            start = e.start;
-            numChars = e.numChars;
+        internal void RaiseOnPlaybackStopped(object sender, System.EventArgs e)
+        {
+            if ((this.PlaybackStopped != null))
+            {
+                this.PlaybackStopped(sender, e);
+            }
         }
 
-        public virtual void TranscriptionStopped() {
-            EventArgs e = new EventArgs();
-            parent.RaiseOnTranscriptionStopped(parent, e);
+        internal void RaiseOnPlaybackNowPlaying(object sender, _DDgnDictEditEvents_PlaybackNowPlayingEvent e)
+        {
+            if ((this.PlaybackNowPlaying != null))
+            {
+                this.PlaybackNowPlaying(sender, e);
+            }
         }
 
-        public virtual void RecognitionStarting() {
-            EventArgs e = new EventArgs();
-            parent.RaiseOnRecognitionStarting(parent, e);
+        internal void RaiseOnPlaybackNoSpeech(object sender, _DDgnDictEditEvents_PlaybackNoSpeechEvent e)
+        {
+            if ((this.PlaybackNoSpeech != null))
+            {
+                this.PlaybackNoSpeech(sender, e);
+            }
         }
 
-        public virtual void CorrectionStateChanged(ref int flags) {
-            _DDgnDictEditEvents_CorrectionStateChangedEvent e = 
-                new _DDgnDictEditEvents_CorrectionStateChangedEvent(flags);
-            parent.RaiseOnCorrectionStateChanged(parent, e);
-            // The control gets whatever flags the handler left in the event data.
-            flags = e.flags;
+        internal void RaiseOnTranscriptionStopped(object sender, System.EventArgs e)
+        {
+            if ((this.TranscriptionStopped != null))
+            {
+                this.TranscriptionStopped(sender, e);
+            }
         }
 
-        public virtual void DoCorrection(ref Boolean handledCorrection,
-                ref DNSTools.DgnDictationCorrectionReasonConstants reason) {
-            _DDgnDictEditEvents_DoCorrectionEvent e = 
-                new _DDgnDictEditEvents_DoCorrectionEvent(handledCorrection, reason);
-            parent.RaiseOnDoCorrection(parent, e);
-            // Both values go back to the control, so a handler can mark the correction handled and
-            // change the reason.
-            handledCorrection = e.handledCorrection;
-            reason = e.reason;
+        internal void RaiseOnRecognitionStarting(object sender, System.EventArgs e)
+        {
+            if ((this.RecognitionStarting != null))
+            {
+                this.RecognitionStarting(sender, e);
+            }
         }
 
-        public virtual void HotKeyHappened(DNSTools.DgnHotKeyHappenedConstants hotKey,
-                ref Boolean handled) {
-            _DDgnDictEditEvents_HotKeyHappenedEvent e = 
-                new _DDgnDictEditEvents_HotKeyHappenedEvent(hotKey, handled);
-            parent.RaiseOnHotKeyHappened(parent, e);
-            // hotKey is not passed by ref, so only handled is written back. A change to e.hotKey
-            // is dropped.
-            handled = e.handled;
+        internal void RaiseOnCorrectionStateChanged(object sender, _DDgnDictEditEvents_CorrectionStateChangedEvent e)
+        {
+            if ((this.CorrectionStateChanged != null))
+            {
+                this.CorrectionStateChanged(sender, e);
+            }
         }
 
-        public virtual void PhraseHypothesis(DNSTools.DgnStrings words) {
-            _DDgnDictEditEvents_PhraseHypothesisEvent e = 
-                new _DDgnDictEditEvents_PhraseHypothesisEvent(words);
-            // words is not a ref parameter, so nothing is copied back. Assigning a new e.words has
-            // no effect on the control.
-            parent.RaiseOnPhraseHypothesis(parent, e);
+        internal void RaiseOnDoCorrection(object sender, _DDgnDictEditEvents_DoCorrectionEvent e)
+        {
+            if ((this.DoCorrection != null))
+            {
+                this.DoCorrection(sender, e);
+            }
+        }
+
+        internal void RaiseOnHotKeyHappened(object sender, _DDgnDictEditEvents_HotKeyHappenedEvent e)
+        {
+            if ((this.HotKeyHappened != null))
+            {
+                this.HotKeyHappened(sender, e);
+            }
+        }
+
+        internal void RaiseOnPhraseHypothesis(object sender, _DDgnDictEditEvents_PhraseHypothesisEvent e)
+        {
+            if ((this.PhraseHypothesis != null))
+            {
+                this.PhraseHypothesis(sender, e);
+            }
         }
     }
+
+    public delegate void _DDgnDictEditEvents_PlaybackNowPlayingEventHandler(object sender, _DDgnDictEditEvents_PlaybackNowPlayingEvent e);
+    public delegate void _DDgnDictEditEvents_PlaybackNoSpeechEventHandler(object sender, _DDgnDictEditEvents_PlaybackNoSpeechEvent e);
+    public delegate void _DDgnDictEditEvents_CorrectionStateChangedEventHandler(object sender, _DDgnDictEditEvents_CorrectionStateChangedEvent e);
+    public delegate void _DDgnDictEditEvents_DoCorrectionEventHandler(object sender, _DDgnDictEditEvents_DoCorrectionEvent e);
+    public delegate void _DDgnDictEditEvents_HotKeyHappenedEventHandler(object sender, _DDgnDictEditEvents_HotKeyHappenedEvent e);
+    public delegate void _DDgnDictEditEvents_PhraseHypothesisEventHandler(object sender, _DDgnDictEditEvents_PhraseHypothesisEvent e);
 }
