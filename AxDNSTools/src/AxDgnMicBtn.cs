@@ -65,8 +65,7 @@ namespace AxDNSTools
 		}
 		set {
 			if (ocx==null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MicState", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
-			// The cast is an identity cast, so the value is passed to the control unchanged.
-			ocx.MicState = (DNSTools.DgnMicStateConstants)value;
+			ocx.MicState = value;
 
 		}
 	}
@@ -164,9 +163,9 @@ namespace AxDNSTools
 		if (ocx==null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Register", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 	// This overload passes Missing.Value by reflection so the control sees the optional flags
 	// argument as omitted rather than as a null or default value.
-	object []_temp0 = new object[1];
-	_temp0[0]= (object)System.Reflection.Missing.Value;
-	((System.Reflection.MethodInfo)typeof(DNSTools.IDgnMicBtn).GetMethod("Register")).Invoke(ocx, _temp0);
+	object[] args = new object[1];
+	args[0]= System.Reflection.Missing.Value;
+	typeof(DNSTools.IDgnMicBtn).GetMethod("Register").Invoke(ocx, args);
 	}
 
 
@@ -214,9 +213,7 @@ namespace AxDNSTools
 		if (ocx==null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_Option", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 		// The control's variant comes back as an object, and its runtime type depends on the
 		// option requested.
-		object returned_value;
-		returned_value = ocx.get_Option(option);
-		return (object)returned_value;
+		return ocx.get_Option(option);
 	}
 
 

@@ -275,12 +275,12 @@ public class AxDgnVoiceCmd : AxHost
         // Register and Speak take an optional second COM argument. The one-argument overloads fill
         // it with Missing.Value and call through reflection, so the control sees the argument as
         // omitted and applies its own default, not null or zero.
-        object[] temp0 = new object[2] { site, System.Reflection.Missing.Value};
+        object[] args = new object[2] { site, System.Reflection.Missing.Value};
         System.Reflection.MethodInfo method = typeof(DNSTools.IDgnVoiceCommand).GetMethod("Register");
         // MethodInfo.Invoke wraps any exception the control throws in a TargetInvocationException.
         // Callers of this overload must unwrap InnerException, while the two-argument overload
         // throws the COM exception directly.
-        method.Invoke(ocx, temp0);
+        method.Invoke(ocx, args);
     }
     
     public virtual void Register(string site, object flags)
@@ -302,8 +302,7 @@ public class AxDgnVoiceCmd : AxHost
         {
             throw new AxHost.InvalidActiveXStateException("MenuCreate", AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        DNSTools.IDgnVoiceMenu ret = ocx.MenuCreate(application, state, langID, dialect, flags);
-        return ret;
+        return ocx.MenuCreate(application, state, langID, dialect, flags);
     }
     
     /// <summary>
@@ -316,8 +315,7 @@ public class AxDgnVoiceCmd : AxHost
         {
             throw new AxHost.InvalidActiveXStateException("CheckScript", AxHost.ActiveXInvokeKind.MethodInvoke);
         }
-        int ret = ocx.CheckScript(script, out errString);
-        return ret;
+        return ocx.CheckScript(script, out errString);
     }
     
     /// <summary>

@@ -315,11 +315,11 @@ public class AxDgnVoiceTxt : AxHost
         // As in the voice command Register overload, Missing.Value marks the flags argument as
         // omitted so the control uses its default. Passing null here would send an explicit empty
         // variant instead.
-        object[] temp0 = new object[2] { text, System.Reflection.Missing.Value};
+        object[] args = new object[2] { text, System.Reflection.Missing.Value};
         System.Reflection.MethodInfo method = typeof(DNSTools.IDgnVoiceTxt).GetMethod("Speak");
         // Errors raised by the control reach the caller wrapped in TargetInvocationException,
         // unlike the Speak(text, flags) overload.
-        method.Invoke(ocx, temp0);
+        method.Invoke(ocx, args);
     }
     
     public virtual void Speak(string text, object flags)
