@@ -84,8 +84,7 @@ namespace AxDNSTools
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSpeakerName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The index is zero-based and should be below the speaker count from OpenSnapshot.
-            string retval = this.ocx.GetSpeakerName(iIndex);
-            return retval;
+            return this.ocx.GetSpeakerName(iIndex);
         }
         
         ///<summary>
@@ -145,8 +144,7 @@ namespace AxDNSTools
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetBeginningTime", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The time comes back as an IDgnLongLong object, not a .NET long.
-            DNSTools.IDgnLongLong retval = this.ocx.GetBeginningTime();
-            return retval;
+            return this.ocx.GetBeginningTime();
         }
         
         ///<summary>
@@ -158,8 +156,7 @@ namespace AxDNSTools
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEndingTime", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            DNSTools.IDgnLongLong retval = this.ocx.GetEndingTime();
-            return retval;
+            return this.ocx.GetEndingTime();
         }
         
         ///<summary>
@@ -204,8 +201,7 @@ namespace AxDNSTools
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetRecognizedWord", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retval = this.ocx.GetRecognizedWord(iWordIndex);
-            return retval;
+            return this.ocx.GetRecognizedWord(iWordIndex);
         }
         
         /// <summary>

@@ -338,8 +338,7 @@ namespace AxDNSTools
             }
             // The returned value is the index that WasProcessed, GetProcessingResult and the path
             // getters expect.
-            int retval = this.ocx.AddFilePair(recordingFileName, transcriptFileName);
-            return retval;
+            return this.ocx.AddFilePair(recordingFileName, transcriptFileName);
         }
         
         ///<summary>
@@ -395,8 +394,7 @@ namespace AxDNSTools
             }
             // Use the index returned by AddFilePair. This wrapper does not check the range of the
             // index.
-            bool retval = this.ocx.WasProcessed(index);
-            return retval;
+            return this.ocx.WasProcessed(index);
         }
         
         ///<summary>
@@ -411,8 +409,7 @@ namespace AxDNSTools
             }
             // The result is an HRESULT. Per the summary, success is S_OK and cancellation is
             // E_ABORT, so compare it against those codes rather than treating it as a count.
-            int retval = this.ocx.GetProcessingResult(index);
-            return retval;
+            return this.ocx.GetProcessingResult(index);
         }
         
         ///<summary>
@@ -425,8 +422,7 @@ namespace AxDNSTools
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetRecordingPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retval = this.ocx.GetRecordingPath(index);
-            return retval;
+            return this.ocx.GetRecordingPath(index);
         }
         
         ///<summary>
@@ -439,8 +435,7 @@ namespace AxDNSTools
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTranscriptPath", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retval = this.ocx.GetTranscriptPath(index);
-            return retval;
+            return this.ocx.GetTranscriptPath(index);
         }
         
         ///<summary>
@@ -454,8 +449,7 @@ namespace AxDNSTools
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetRecordingDuration", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // Per the summary, this value is in seconds, not milliseconds.
-            int retval = this.ocx.GetRecordingDuration(index);
-            return retval;
+            return this.ocx.GetRecordingDuration(index);
         }
         
         ///<summary>
@@ -469,8 +463,7 @@ namespace AxDNSTools
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetText", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retval = this.ocx.GetText(index, type);
-            return retval;
+            return this.ocx.GetText(index, type);
         }
         
         ///<summary>
@@ -484,8 +477,7 @@ namespace AxDNSTools
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCounter", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retval = this.ocx.GetCounter(index, type);
-            return retval;
+            return this.ocx.GetCounter(index, type);
         }
         
         /// <summary>
