@@ -734,11 +734,10 @@ namespace AxDNSTools
             // unique there.
             Type targ = typeof(DNSTools.IDgnEngine);
             System.Reflection.MethodInfo methInfo = targ.GetMethod("RecognitionMimic");
-            object retval;
             // The result is discarded because the method is void. Any failure inside the engine
             // surfaces wrapped in TargetInvocationException, not as the COM exception a direct
             // call would throw.
-            retval =  methInfo.Invoke(this.ocx, paramsArray);
+            methInfo.Invoke(this.ocx, paramsArray);
         }
 
         /// <summary>
@@ -850,8 +849,7 @@ namespace AxDNSTools
                     Type.Missing};
             Type targ = typeof(DNSTools.IDgnEngine);
             System.Reflection.MethodInfo methInfo = targ.GetMethod("DictationSourceCreateEx");
-            object retval;
-            retval =  methInfo.Invoke(this.ocx, paramsArray);
+            methInfo.Invoke(this.ocx, paramsArray);
         }
 
         /// <summary>
@@ -1084,8 +1082,7 @@ namespace AxDNSTools
                     Type.Missing};
             Type targ = typeof(DNSTools.IDgnEngine);
             System.Reflection.MethodInfo methInfo = targ.GetMethod("RecognitionMimicEx");
-            object retval;
-            retval =  methInfo.Invoke(this.ocx, paramsArray);
+            methInfo.Invoke(this.ocx, paramsArray);
         }
 
         /// <summary>
@@ -1135,9 +1132,7 @@ namespace AxDNSTools
                 throw new AxHost.InvalidActiveXStateException("GetWaveFileSNR", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             double retval;
-            // The engine's value is converted to double before it is returned. If it is already a
-            // double, the cast changes nothing.
-            retval =  ((double)(this.ocx.GetWaveFileSNR(waveFile)));
+            retval =  this.ocx.GetWaveFileSNR(waveFile);
             return retval;
         }
 
@@ -1331,8 +1326,7 @@ namespace AxDNSTools
                     Type.Missing};
             Type targ = typeof(DNSTools.IDgnEngine);
             System.Reflection.MethodInfo methInfo = targ.GetMethod("SpeakerForceClose");
-            object retval;
-            retval =  methInfo.Invoke(this.ocx, paramsArray);
+            methInfo.Invoke(this.ocx, paramsArray);
         }
 
         /// <summary>
@@ -1422,8 +1416,7 @@ namespace AxDNSTools
                     Type.Missing};
             Type targ = typeof(DNSTools.IDgnEngine);
             System.Reflection.MethodInfo methInfo = targ.GetMethod("DictationSourceCreateWithDeviceName");
-            object retval;
-            retval =  methInfo.Invoke(this.ocx, paramsArray);
+            methInfo.Invoke(this.ocx, paramsArray);
         }
 
         /// <summary>
@@ -1495,8 +1488,7 @@ namespace AxDNSTools
                     Type.Missing};
             Type targ = typeof(DNSTools.IDgnEngine);
             System.Reflection.MethodInfo methInfo = targ.GetMethod("Register");
-            object retval;
-            retval =  methInfo.Invoke(this.ocx, paramsArray);
+            methInfo.Invoke(this.ocx, paramsArray);
         }
 
         /// <summary>
@@ -1545,8 +1537,7 @@ namespace AxDNSTools
                     Type.Missing};
             Type targ = typeof(DNSTools.IDgnEngine);
             System.Reflection.MethodInfo methInfo = targ.GetMethod("SpeakerCreate");
-            object retval;
-            retval =  methInfo.Invoke(this.ocx, paramsArray);
+            methInfo.Invoke(this.ocx, paramsArray);
         }
 
         /// <summary>
@@ -1735,8 +1726,7 @@ namespace AxDNSTools
                     enable};
             Type targ = typeof(DNSTools.IDgnEngine);
             System.Reflection.MethodInfo methInfo = targ.GetMethod("set_GlobalDictation");
-            object retval;
-            retval =  methInfo.Invoke(this.ocx, paramsArray);
+            methInfo.Invoke(this.ocx, paramsArray);
         }
 
         /// <summary>
@@ -2008,8 +1998,7 @@ namespace AxDNSTools
                     Type.Missing};
             Type targ = typeof(DNSTools.IDgnEngine);
             System.Reflection.MethodInfo methInfo = targ.GetMethod("DlgShow");
-            object retval;
-            retval =  methInfo.Invoke(this.ocx, paramsArray);
+            methInfo.Invoke(this.ocx, paramsArray);
         }
 
         /// <summary>
@@ -2173,8 +2162,7 @@ namespace AxDNSTools
                     Type.Missing};
             Type targ = typeof(DNSTools.IDgnEngine);
             System.Reflection.MethodInfo methInfo = targ.GetMethod("SpeakerExport");
-            object retval;
-            retval =  methInfo.Invoke(this.ocx, paramsArray);
+            methInfo.Invoke(this.ocx, paramsArray);
         }
 
         /// <summary>
@@ -2279,8 +2267,7 @@ namespace AxDNSTools
                     Type.Missing};
             Type targ = typeof(DNSTools.IDgnEngine);
             System.Reflection.MethodInfo methInfo = targ.GetMethod("DictationSourceCreate");
-            object retval;
-            retval =  methInfo.Invoke(this.ocx, paramsArray);
+            methInfo.Invoke(this.ocx, paramsArray);
         }
 
         /// <summary>
@@ -2317,8 +2304,7 @@ namespace AxDNSTools
                     Type.Missing};
             Type targ = typeof(DNSTools.IDgnEngine);
             System.Reflection.MethodInfo methInfo = targ.GetMethod("DictationSourceDelete");
-            object retval;
-            retval =  methInfo.Invoke(this.ocx, paramsArray);
+            methInfo.Invoke(this.ocx, paramsArray);
         }
 
         /// <summary>
