@@ -176,22 +176,22 @@ namespace AxDNSTools
             // and the field is swapped only if nobody changed it in between.
             add
             {
-                _DDgnEFTEvents_ProgressEventHandler expected_progress = this.progressHandler;
-                _DDgnEFTEvents_ProgressEventHandler already_progress;
+                _DDgnEFTEvents_ProgressEventHandler handler = this.progressHandler;
+                _DDgnEFTEvents_ProgressEventHandler prevHandler;
                 bool success;
                 do
                 {
-                    already_progress = expected_progress;
+                    prevHandler = handler;
                     // Delegate.Combine with a null list returns just the new handler, so the first
                     // subscription needs no special case.
-                    _DDgnEFTEvents_ProgressEventHandler combined_progress = ((_DDgnEFTEvents_ProgressEventHandler)(Delegate.Combine(already_progress, value)));
+                    _DDgnEFTEvents_ProgressEventHandler newHandler = ((_DDgnEFTEvents_ProgressEventHandler)(Delegate.Combine(prevHandler, value)));
                     // CompareExchange returns the value the field held. If that is not the list
                     // this thread combined from, another thread got in first.
-                    expected_progress = System.Threading.Interlocked.CompareExchange(ref this.progressHandler, combined_progress, already_progress);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.progressHandler, newHandler, prevHandler);
                     // For example, if two threads both read an empty list and thread A swaps in
                     // {a} first, thread B's exchange fails and returns {a}. B then retries and
                     // builds {a, b}, so no handler is lost.
-                    success = Object.ReferenceEquals(expected_progress, already_progress);
+                    success = Object.ReferenceEquals(handler, prevHandler);
                 }
                 while ((success == false));
             }
@@ -199,17 +199,17 @@ namespace AxDNSTools
             // Combine.
             remove
             {
-                _DDgnEFTEvents_ProgressEventHandler expected_progress = this.progressHandler;
-                _DDgnEFTEvents_ProgressEventHandler already_progress;
+                _DDgnEFTEvents_ProgressEventHandler handler = this.progressHandler;
+                _DDgnEFTEvents_ProgressEventHandler prevHandler;
                 bool success;
                 do
                 {
-                    already_progress = expected_progress;
+                    prevHandler = handler;
                     // Delegate.Remove returns the list unchanged if the handler is not in it, and
                     // returns null when the last handler is removed.
-                    _DDgnEFTEvents_ProgressEventHandler reduced_progress = ((_DDgnEFTEvents_ProgressEventHandler)(Delegate.Remove(already_progress, value)));
-                    expected_progress = System.Threading.Interlocked.CompareExchange(ref this.progressHandler, reduced_progress, already_progress);
-                    success = Object.ReferenceEquals(expected_progress, already_progress);
+                    _DDgnEFTEvents_ProgressEventHandler newHandler = ((_DDgnEFTEvents_ProgressEventHandler)(Delegate.Remove(prevHandler, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.progressHandler, newHandler, prevHandler);
+                    success = Object.ReferenceEquals(handler, prevHandler);
                 }
                 while ((success == false));
             }
@@ -224,29 +224,29 @@ namespace AxDNSTools
             // still holds the list that was read.
             add
             {
-                EventHandler expected_done = this.processingDoneHandler;
-                EventHandler already_done;
+                EventHandler handler = this.processingDoneHandler;
+                EventHandler prevHandler;
                 bool success;
                 do
                 {
-                    already_done = expected_done;
-                    EventHandler combined_done = ((EventHandler)(Delegate.Combine(already_done, value)));
-                    expected_done = System.Threading.Interlocked.CompareExchange(ref this.processingDoneHandler, combined_done, already_done);
-                    success = Object.ReferenceEquals(expected_done, already_done);
+                    prevHandler = handler;
+                    EventHandler newHandler = ((EventHandler)(Delegate.Combine(prevHandler, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.processingDoneHandler, newHandler, prevHandler);
+                    success = Object.ReferenceEquals(handler, prevHandler);
                 }
                 while ((success == false));
             }
             remove
             {
-                EventHandler expected_done = this.processingDoneHandler;
-                EventHandler already_done;
+                EventHandler handler = this.processingDoneHandler;
+                EventHandler prevHandler;
                 bool success;
                 do
                 {
-                    already_done = expected_done;
-                    EventHandler reduced_done = ((EventHandler)(Delegate.Remove(already_done, value)));
-                    expected_done = System.Threading.Interlocked.CompareExchange(ref this.processingDoneHandler, reduced_done, already_done);
-                    success = Object.ReferenceEquals(expected_done, already_done);
+                    prevHandler = handler;
+                    EventHandler newHandler = ((EventHandler)(Delegate.Remove(prevHandler, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.processingDoneHandler, newHandler, prevHandler);
+                    success = Object.ReferenceEquals(handler, prevHandler);
                 }
                 while ((success == false));
             }
@@ -261,29 +261,29 @@ namespace AxDNSTools
             // subscribers do not overwrite each other.
             add
             {
-                _DDgnEFTEvents_ProcessingFailedEventHandler expected_failed = this.processingFailedHandler;
-                _DDgnEFTEvents_ProcessingFailedEventHandler already_failed;
+                _DDgnEFTEvents_ProcessingFailedEventHandler handler = this.processingFailedHandler;
+                _DDgnEFTEvents_ProcessingFailedEventHandler prevHandler;
                 bool success;
                 do
                 {
-                    already_failed = expected_failed;
-                    _DDgnEFTEvents_ProcessingFailedEventHandler combined_failed = ((_DDgnEFTEvents_ProcessingFailedEventHandler)(Delegate.Combine(already_failed, value)));
-                    expected_failed = System.Threading.Interlocked.CompareExchange(ref this.processingFailedHandler, combined_failed, already_failed);
-                    success = Object.ReferenceEquals(expected_failed, already_failed);
+                    prevHandler = handler;
+                    _DDgnEFTEvents_ProcessingFailedEventHandler newHandler = ((_DDgnEFTEvents_ProcessingFailedEventHandler)(Delegate.Combine(prevHandler, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.processingFailedHandler, newHandler, prevHandler);
+                    success = Object.ReferenceEquals(handler, prevHandler);
                 }
                 while ((success == false));
             }
             remove
             {
-                _DDgnEFTEvents_ProcessingFailedEventHandler expected_failed = this.processingFailedHandler;
-                _DDgnEFTEvents_ProcessingFailedEventHandler already_failed;
+                _DDgnEFTEvents_ProcessingFailedEventHandler handler = this.processingFailedHandler;
+                _DDgnEFTEvents_ProcessingFailedEventHandler prevHandler;
                 bool success;
                 do
                 {
-                    already_failed = expected_failed;
-                    _DDgnEFTEvents_ProcessingFailedEventHandler reduced_failed = ((_DDgnEFTEvents_ProcessingFailedEventHandler)(Delegate.Remove(already_failed, value)));
-                    expected_failed = System.Threading.Interlocked.CompareExchange(ref this.processingFailedHandler, reduced_failed, already_failed);
-                    success = Object.ReferenceEquals(expected_failed, already_failed);
+                    prevHandler = handler;
+                    _DDgnEFTEvents_ProcessingFailedEventHandler newHandler = ((_DDgnEFTEvents_ProcessingFailedEventHandler)(Delegate.Remove(prevHandler, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.processingFailedHandler, newHandler, prevHandler);
+                    success = Object.ReferenceEquals(handler, prevHandler);
                 }
                 while ((success == false));
             }
@@ -297,29 +297,29 @@ namespace AxDNSTools
             // This uses the same compare-and-swap subscription as Progress.
             add
             {
-                _DDgnEFTEvents_OnWarningEventHandler expected_warning = this.onWarningHandler;
-                _DDgnEFTEvents_OnWarningEventHandler already_warning;
+                _DDgnEFTEvents_OnWarningEventHandler handler = this.onWarningHandler;
+                _DDgnEFTEvents_OnWarningEventHandler prevHandler;
                 bool success;
                 do
                 {
-                    already_warning = expected_warning;
-                    _DDgnEFTEvents_OnWarningEventHandler combined_warning = ((_DDgnEFTEvents_OnWarningEventHandler)(Delegate.Combine(already_warning, value)));
-                    expected_warning = System.Threading.Interlocked.CompareExchange(ref this.onWarningHandler, combined_warning, already_warning);
-                    success = Object.ReferenceEquals(expected_warning, already_warning);
+                    prevHandler = handler;
+                    _DDgnEFTEvents_OnWarningEventHandler newHandler = ((_DDgnEFTEvents_OnWarningEventHandler)(Delegate.Combine(prevHandler, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.onWarningHandler, newHandler, prevHandler);
+                    success = Object.ReferenceEquals(handler, prevHandler);
                 }
                 while ((success == false));
             }
             remove
             {
-                _DDgnEFTEvents_OnWarningEventHandler expected_warning = this.onWarningHandler;
-                _DDgnEFTEvents_OnWarningEventHandler already_warning;
+                _DDgnEFTEvents_OnWarningEventHandler handler = this.onWarningHandler;
+                _DDgnEFTEvents_OnWarningEventHandler prevHandler;
                 bool success;
                 do
                 {
-                    already_warning = expected_warning;
-                    _DDgnEFTEvents_OnWarningEventHandler reduced_warning = ((_DDgnEFTEvents_OnWarningEventHandler)(Delegate.Remove(already_warning, value)));
-                    expected_warning = System.Threading.Interlocked.CompareExchange(ref this.onWarningHandler, reduced_warning, already_warning);
-                    success = Object.ReferenceEquals(expected_warning, already_warning);
+                    prevHandler = handler;
+                    _DDgnEFTEvents_OnWarningEventHandler newHandler = ((_DDgnEFTEvents_OnWarningEventHandler)(Delegate.Remove(prevHandler, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.onWarningHandler, newHandler, prevHandler);
+                    success = Object.ReferenceEquals(handler, prevHandler);
                 }
                 while ((success == false));
             }
