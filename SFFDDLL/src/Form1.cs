@@ -29,7 +29,7 @@ namespace SFFD_DLL
         string _originalFormText = "";
 
         public string MM_return {get; private set;}
-        string FN = "";
+        string _fileName = "";
         int _searchMatchIndex = -1; // -1 = no traversal in progress
         // Replace simple index tracking with an enumerator:
         private IEnumerator<TreeNode> _button14Enumerator = null;
@@ -138,7 +138,7 @@ namespace SFFD_DLL
             treeView1.Enabled = false;
         }
 
-        public async void MM(string t, string m, int type=1)
+        public async void MM(string title, string message, int type=1)
         {
             // Being async void, MM cannot be awaited. MM_return is reset to empty on entry and
             // holds the lower-cased response only once ShowAsync has completed. A type other than
@@ -154,8 +154,8 @@ namespace SFFD_DLL
                 mm1.setup(Messages.type.yes_no_cancel);
             }
             
-            mm1.set_Message_1(t);
-            mm1.set_Message_2(m);
+            mm1.set_Message_1(title);
+            mm1.set_Message_2(message);
             Messages.response ret = await mm1.ShowAsync();
             MM_return = ret.ToString().ToLower();
             return;
@@ -262,7 +262,7 @@ namespace SFFD_DLL
             SelectListViewItemForEntry(newEntry);
         }
 
-        private void FindOrAddTagSfxAdd(string tag, string suffix1)
+        private void FindOrAddTagWithSuffix(string tag, string suffix)
         {
             if (string.IsNullOrWhiteSpace(tag)) return;
             tag = tag.Trim();
@@ -274,9 +274,9 @@ namespace SFFD_DLL
             if (existing != null)
             {
                 // If caller provided a suffix, update existing item's Suffix
-                if (!string.IsNullOrWhiteSpace(suffix1))
+                if (!string.IsNullOrWhiteSpace(suffix))
                 {
-                    string s = suffix1.Trim();
+                    string s = suffix.Trim();
                     if (s != "*.*" && s != "*" && !s.StartsWith(".")) s = "." + s;
                     existing.Suffix = s;
                 }
@@ -294,9 +294,9 @@ namespace SFFD_DLL
             int nextId = _fileTypeEntries.Count == 0 ? 10 : _fileTypeEntries.Max(x => x.Id) + 1;
 
             string safeSuffix = string.Empty;
-            if (!string.IsNullOrWhiteSpace(suffix1))
+            if (!string.IsNullOrWhiteSpace(suffix))
             {
-                string s = suffix1.Trim();
+                string s = suffix.Trim();
                 safeSuffix = (s == "*.*" || s == "*") ? s : (s.StartsWith(".") ? s : "." + s);
             }
 
@@ -532,7 +532,7 @@ namespace SFFD_DLL
             // textBox2 = optional display name (kept as option)
             if (!string.IsNullOrEmpty(options.FileN))
             {
-                FN = options.FileN;
+                _fileName = options.FileN;
                 textBox2.Text = options.FileN;
             }
 
@@ -856,8 +856,8 @@ namespace SFFD_DLL
             else
             {
                 textBox2.Text = "";
-                // For folders, textBox2 shows the caller's FN.
-                textBox2.Text = FN;
+                // For folders, textBox2 shows the caller's file name.
+                textBox2.Text = _fileName;
             }
 
             if (!suppressHistory && e.Node != null && e.Node.Tag != null)
@@ -1288,8 +1288,8 @@ namespace SFFD_DLL
                 // Collapse the departing folder node (visual + expanded state)
                 if (current.Nodes.Count > 0)
                 {
-                    string? current_path = current.Tag?.ToString() ?? string.Empty;
-                    if (Directory.Exists(current_path)) current.Collapse();
+                    string currentPath = current.Tag?.ToString() ?? string.Empty;
+                    if (Directory.Exists(currentPath)) current.Collapse();
                 }
 
                 suppressHistory = true;
@@ -1648,26 +1648,26 @@ namespace SFFD_DLL
             // OK is made visible here only in folder mode.
             if (textBox1.TextLength > 0 && Folder)
                button2.Visible = true;
-            string text = textBox1.Text?.Trim() + Path.DirectorySeparatorChar;
-            string description = string.Empty;
+            string path = textBox1.Text?.Trim() + Path.DirectorySeparatorChar;
+            string titleFolder = string.Empty;
 
-            if (!string.IsNullOrEmpty(text))
+            if (!string.IsNullOrEmpty(path))
             {
                 // Properly check if it's a file
-                if (File.Exists(text.TrimEnd(Path.DirectorySeparatorChar)))
+                if (File.Exists(path.TrimEnd(Path.DirectorySeparatorChar)))
                 {
-                    text = Path.GetDirectoryName(text.TrimEnd(Path.DirectorySeparatorChar)) ?? text;
-                    description = text;
+                    path = Path.GetDirectoryName(path.TrimEnd(Path.DirectorySeparatorChar)) ?? path;
+                    titleFolder = path;
                 }
                 else
                 {
-                    description = text;
+                    titleFolder = path;
                 }
             }
 
-            // Example: textBox1 C:\Data with FN out.txt gives "Speech Friendly File Dialogue:
+            // Example: textBox1 C:\Data with file name out.txt gives "Speech Friendly File Dialogue:
             // C:\Data\\out.txt", because the appended separator is followed by another one.
-            this.Text = "Speech Friendly File Dialogue:   " + description + Path.DirectorySeparatorChar + FN;
+            this.Text = "Speech Friendly File Dialogue:   " + titleFolder + Path.DirectorySeparatorChar + _fileName;
         }
 
         // Reset find text
@@ -1798,7 +1798,7 @@ namespace SFFD_DLL
                 e.SuppressKeyPress = true;
                 // Uses the tag typed in textBox3 with the suffix from textBox4. A blank tag does
                 // nothing.
-                FindOrAddTagSfxAdd(textBox3.Text, textBox4.Text);
+                FindOrAddTagWithSuffix(textBox3.Text, textBox4.Text);
             }
         }
 
@@ -2026,10 +2026,10 @@ namespace SFFD_DLL
             // A node with neither an existing path nor children, such as an access-error marker,
             // counts as a file candidate. A non-file node with children counts as a folder even
             // when its path no longer exists.
-            bool removeFile = !isKnownFile && !isKnownDir && !hasChildren;
+            bool isUnknownLeaf = !isKnownFile && !isKnownDir && !hasChildren;
 
             bool isFolderCandidate = isKnownDir || (!isKnownFile && hasChildren);
-            bool isFileCandidate = isKnownFile || removeFile;
+            bool isFileCandidate = isKnownFile || isUnknownLeaf;
 
             // Mode gate
             if (!searchFiles)
@@ -2148,10 +2148,10 @@ namespace SFFD_DLL
                 // A node whose path contains Recycle.Bin is skipped together with everything below
                 // it. DepthFirst differs: it yields that node and skips only its children.
                 if (!visited.Add(node)) continue;
-                var t = node.Tag?.ToString() ?? "";
-                if (!string.IsNullOrEmpty(t) &&
-                    (t.IndexOf("$Recycle.Bin", StringComparison.OrdinalIgnoreCase) >= 0 ||
-                     t.IndexOf("Recycle.Bin", StringComparison.OrdinalIgnoreCase) >= 0))
+                var nodePath = node.Tag?.ToString() ?? "";
+                if (!string.IsNullOrEmpty(nodePath) &&
+                    (nodePath.IndexOf("$Recycle.Bin", StringComparison.OrdinalIgnoreCase) >= 0 ||
+                     nodePath.IndexOf("Recycle.Bin", StringComparison.OrdinalIgnoreCase) >= 0))
                     continue;
 
                 // Skip phantom nodes
@@ -2264,15 +2264,15 @@ namespace SFFD_DLL
                             string[] entries;
                             try { entries = Directory.GetFileSystemEntries(pending.Dequeue()); }
                             catch (Exception ex) when (ex is UnauthorizedAccessException || ex is IOException) { continue; }
-                            foreach (string fsKnown in entries)
+                            foreach (string entryPath in entries)
                             {
                                 if (_stopSearch) break;
-                                if (Directory.Exists(fsKnown) && (File.GetAttributes(fsKnown) & FileAttributes.ReparsePoint) == 0)
-                                    pending.Enqueue(fsKnown);
+                                if (Directory.Exists(entryPath) && (File.GetAttributes(entryPath) & FileAttributes.ReparsePoint) == 0)
+                                    pending.Enqueue(entryPath);
                                 // With the File box unchecked, both files and folders qualify.
-                                if (filesOnly && Directory.Exists(fsKnown)) continue;   // files mode → skip folders
-                                if (Path.GetFileName(fsKnown).IndexOf(term, StringComparison.OrdinalIgnoreCase) >= 0)
-                                    matches.Add(fsKnown);
+                                if (filesOnly && Directory.Exists(entryPath)) continue;   // files mode → skip folders
+                                if (Path.GetFileName(entryPath).IndexOf(term, StringComparison.OrdinalIgnoreCase) >= 0)
+                                    matches.Add(entryPath);
                             }
                         }
                     }
@@ -2509,8 +2509,8 @@ namespace SFFD_DLL
                 // Collapse the departing folder node
                 if (current.Nodes.Count > 0)
                 {
-                    string? current_path = current.Tag?.ToString() ?? string.Empty;
-                    if (Directory.Exists(current_path)) current.Collapse();
+                    string currentPath = current.Tag?.ToString() ?? string.Empty;
+                    if (Directory.Exists(currentPath)) current.Collapse();
                 }
 
                 suppressHistory = true;
@@ -2539,10 +2539,10 @@ namespace SFFD_DLL
         // Reset search if user changes search text
         private void textBox5_TextChanged(object sender, EventArgs e)
         {
-            string t = (textBox5.Text ?? "").Trim().TrimEnd('.', '!', '?');
+            string typed = (textBox5.Text ?? "").Trim().TrimEnd('.', '!', '?');
             // As in Button14SearchAndSelectNext, any text starting with these words counts as a
             // command.
-            if (t.StartsWith("stop", StringComparison.OrdinalIgnoreCase) || t.StartsWith("cancel", StringComparison.OrdinalIgnoreCase))
+            if (typed.StartsWith("stop", StringComparison.OrdinalIgnoreCase) || typed.StartsWith("cancel", StringComparison.OrdinalIgnoreCase))
             {
                 _stopSearch = true;
                 _button14Enumerator = null;
