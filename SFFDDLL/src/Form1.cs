@@ -20,8 +20,8 @@ namespace SFFD_DLL
         /// The settings file lives under the roaming application-data folder. Both LoadFilesConfig
         /// and SaveFilesConfig create its folder on demand.
         /// </summary>
-        readonly string FilesPath = System.IO.Path.Combine(System.Environment.GetFolderPath(
-        System.Environment.SpecialFolder.ApplicationData), "MELLALOR", "SFFD", "files.xml");
+        readonly string FilesPath = Path.Combine(Environment.GetFolderPath(
+        Environment.SpecialFolder.ApplicationData), "MELLALOR", "SFFD", "files.xml");
 
         string _lastButton14SearchText = "";
         List<TreeNode> _button14Candidates = new List<TreeNode>();
@@ -92,7 +92,7 @@ namespace SFFD_DLL
             // ensure textBox6 always has a valid count before any search
             textBox6.Text = "1";
             RefreshFileTypeControls();
-            label1.Text = $"Select a drive or folder:";
+            label1.Text = "Select a drive or folder:";
             treeView1.BeforeExpand += TreeView1_BeforeExpand;
             treeView1.AfterSelect += TreeView1_AfterSelect;
             button17.Enabled = false;
@@ -158,7 +158,6 @@ namespace SFFD_DLL
             mm1.set_Message_2(message);
             Messages.response ret = await mm1.ShowAsync();
             MM_return = ret.ToString().ToLower();
-            return;
         }
 
         private void TreeView1_BeforeSelect(object? sender, TreeViewCancelEventArgs e)
@@ -586,7 +585,7 @@ namespace SFFD_DLL
             if (Have_initial && !string.IsNullOrWhiteSpace(textBox1.Text))
             {
                 string fullPath = textBox1.Text;
-                string driveRoot = System.IO.Path.GetPathRoot(fullPath) ?? "";
+                string driveRoot = Path.GetPathRoot(fullPath) ?? "";
 
                 var driveBtn = driveButtons.FirstOrDefault(b =>
                     string.Equals(b.Tag?.ToString(), driveRoot, StringComparison.OrdinalIgnoreCase));
@@ -1027,8 +1026,7 @@ namespace SFFD_DLL
                 for (int i = 0; i < checkedListBox1.Items.Count; i++)
                 {
                     if (!checkedListBox1.GetItemChecked(i)) continue;
-                    var item = checkedListBox1.Items[i];
-                    string? tag = item as string;
+                    string? tag = checkedListBox1.Items[i] as string;
 
                     if (String.IsNullOrWhiteSpace(tag)) continue;
                     var fe = _fileTypeEntries.FirstOrDefault(b =>
@@ -1109,16 +1107,14 @@ namespace SFFD_DLL
                 // without trailing separators. C:\Data\notes.txt stays C:\Data\notes.txt, and
                 // C:\Data\ becomes C:\Data.
                 string typed = textBox1.Text?.Trim() + Path.DirectorySeparatorChar;
-                string description = string.Empty;
 
                 if (!string.IsNullOrEmpty(typed))
                 {
                     typed = Path.GetDirectoryName(typed) ?? typed;
-                    description = typed;
 
                     // Suppress Textbox1's TextChanged so we don't re-trigger searches
                     textBox1.TextChanged -= TextBox1_TextChanged;
-                    textBox1.Text = description;  // leave textBox1 showing the canonical directory
+                    textBox1.Text = typed;  // leave textBox1 showing the canonical directory
                 }
             }
             catch
@@ -1330,7 +1326,7 @@ namespace SFFD_DLL
             // DriveButton_Click leaves only one drive in the tree, so an entry on another drive is
             // found only after its drive is loaded through the matching button. GetPathRoot of
             // C:\A\B is C:\, which is the button's Tag.
-            var root = System.IO.Path.GetPathRoot(driveCandidate) ?? driveCandidate;
+            var root = Path.GetPathRoot(driveCandidate) ?? driveCandidate;
             // find a drive button matching this root and simulate click
             foreach (var btn in driveButtons)
             {
@@ -1490,7 +1486,7 @@ namespace SFFD_DLL
             if (string.IsNullOrEmpty(path)) return;
             if (suppressHistory) return;
             // Ignore non-folder paths (e.g., files)
-            if (!System.IO.Directory.Exists(path)) return;
+            if (!Directory.Exists(path)) return;
 
             // Recording after going back drops the forward entries. Example: [A, B, C] with index
             // 0 after two Previous clicks, then selecting D, gives [A, D] with index 1. Paths
@@ -1870,7 +1866,7 @@ namespace SFFD_DLL
         private TreeNode? FindDriveRootNode(string pathOrDrive)
         {
             if (string.IsNullOrWhiteSpace(pathOrDrive)) return null;
-            var driveRoot = System.IO.Path.GetPathRoot(pathOrDrive) ?? pathOrDrive;
+            var driveRoot = Path.GetPathRoot(pathOrDrive) ?? pathOrDrive;
             return treeView1.Nodes.Cast<TreeNode>()
                 .FirstOrDefault(n => string.Equals(n.Tag?.ToString(), driveRoot, StringComparison.OrdinalIgnoreCase));
         }
@@ -2015,12 +2011,12 @@ namespace SFFD_DLL
 
             // Resolve a human-facing name: prefer file/folder name; fall back to node text
             string fileOrFolder = n.Tag?.ToString() ?? "";
-            string name = System.IO.Path.GetFileName(fileOrFolder);
+            string name = Path.GetFileName(fileOrFolder);
             if (string.IsNullOrEmpty(name)) name = n.Text ?? "";
 
             bool isFs = !string.IsNullOrEmpty(fileOrFolder);
-            bool isKnownFile = isFs && System.IO.File.Exists(fileOrFolder);
-            bool isKnownDir = isFs && System.IO.Directory.Exists(fileOrFolder);
+            bool isKnownFile = isFs && File.Exists(fileOrFolder);
+            bool isKnownDir = isFs && Directory.Exists(fileOrFolder);
 
             bool hasChildren = n.Nodes.Count > 0;
             // A node with neither an existing path nor children, such as an access-error marker,
@@ -2043,8 +2039,6 @@ namespace SFFD_DLL
                 if (!isFileCandidate) return false;
             }
 
-            const RegexOptions ic = RegexOptions.IgnoreCase;
-
             // Plain search: contains on name OR full path
             if (!term.Contains('*'))
             {
@@ -2062,7 +2056,7 @@ namespace SFFD_DLL
 
             // The pattern must match the whole name. "rep*" becomes ^rep.*$, which matches
             // report.txt but not myreport.txt, and "?" stands for exactly one character.
-            bool nameMatched = Regex.IsMatch(name, pattern, ic);
+            bool nameMatched = Regex.IsMatch(name, pattern, RegexOptions.IgnoreCase);
             if (!nameMatched) return false;
 
             // Files mode: filter by allowed extensions (the file types you pass/checked)
@@ -2093,14 +2087,14 @@ namespace SFFD_DLL
             EnsureAllDriveRootsPresent();
 
             // Determine the starting drive
-            string startDrive = System.IO.Path.GetPathRoot(startNode.Tag?.ToString() ?? "") ?? "";
+            string startDrive = Path.GetPathRoot(startNode.Tag?.ToString() ?? "") ?? "";
 
             // Get order: starting drive first, then the others
             var drives = treeView1.Nodes.Cast<TreeNode>().ToList();
             // FindIndex gives -1 when no drive matches, and Math.Max turns that into 0. Example:
             // with drives C, D and E and a start on D, startIdx is 1 and the order is D, E, C.
             int startIdx = Math.Max(0, drives.FindIndex(d =>
-                string.Equals(System.IO.Path.GetPathRoot(d.Tag?.ToString() ?? ""), startDrive, StringComparison.OrdinalIgnoreCase)));
+                string.Equals(Path.GetPathRoot(d.Tag?.ToString() ?? ""), startDrive, StringComparison.OrdinalIgnoreCase)));
 
             var orderedDrives = drives.Skip(startIdx).Concat(drives.Take(startIdx)).ToList();
 
@@ -2207,10 +2201,10 @@ namespace SFFD_DLL
         /// The delay is awaited on the UI context, so the colour is restored on the UI thread.
         /// Overlapping calls each reset the button to original when their own delay ends.
         /// </summary>
-        private async System.Threading.Tasks.Task FlashButtonGreenAsync(System.Windows.Forms.Button btn)
+        private async Task FlashButtonGreenAsync(Button btn)
         {
             btn.BackColor = Color.LightGreen;
-            await System.Threading.Tasks.Task.Delay(1500);
+            await Task.Delay(1500);
             btn.BackColor = original;
         }
 
@@ -2375,7 +2369,7 @@ namespace SFFD_DLL
             // Only a top-level node whose Tag equals the root exactly is used. A path on a drive
             // missing from the tree, such as a UNC path or a drive that is not ready, returns
             // null.
-            string root = System.IO.Path.GetPathRoot(fullPath) ?? "";
+            string root = Path.GetPathRoot(fullPath) ?? "";
             TreeNode? current = treeView1.Nodes.Cast<TreeNode>()
                 .FirstOrDefault(n => string.Equals(n.Tag?.ToString(), root, StringComparison.OrdinalIgnoreCase));
             if (current == null) return null;
@@ -2387,9 +2381,9 @@ namespace SFFD_DLL
             // A and B.txt, visited as C:\A then C:\A\B.txt. A missing C:\A is added with a
             // placeholder because it exists as a directory, and B.txt is added without one.
             foreach (string part in fullPath.Substring(root.Length)
-                .Split(new[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
+                .Split(new[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
             {
-                cur = System.IO.Path.Combine(cur, part);
+                cur = Path.Combine(cur, part);
                 TreeNode? child = null;
                 foreach (TreeNode n in current.Nodes)
                     if (string.Equals(n.Tag?.ToString(), cur, StringComparison.OrdinalIgnoreCase))
@@ -2403,7 +2397,7 @@ namespace SFFD_DLL
                     if (current.Nodes.Count == 1 && string.IsNullOrEmpty(current.Nodes[0].Text))
                         current.Nodes.Clear();
                     child = new TreeNode(part) { Tag = cur };
-                    if (System.IO.Directory.Exists(cur)) child.Nodes.Add("");
+                    if (Directory.Exists(cur)) child.Nodes.Add("");
                     current.Nodes.Add(child);
                 }
 
@@ -2416,7 +2410,7 @@ namespace SFFD_DLL
         /// way; nothing is expanded or selected.
         private TreeNode? ExpandPathInTreeSilent(string fullPath)
         {
-            string root = System.IO.Path.GetPathRoot(fullPath) ?? "";
+            string root = Path.GetPathRoot(fullPath) ?? "";
             TreeNode? current = treeView1.Nodes.Cast<TreeNode>()
                 .FirstOrDefault(n => string.Equals(n.Tag?.ToString(), root, StringComparison.OrdinalIgnoreCase));
             if (current == null) return null;
@@ -2424,9 +2418,9 @@ namespace SFFD_DLL
 
             string cur = root;
             foreach (string part in fullPath.Substring(root.Length)
-                .Split(new[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
+                .Split(new[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
             {
-                cur = System.IO.Path.Combine(cur, part);
+                cur = Path.Combine(cur, part);
                 TreeNode? child = current.Nodes.Cast<TreeNode>()
                     .FirstOrDefault(n => string.Equals(n.Tag?.ToString(), cur, StringComparison.OrdinalIgnoreCase));
                 if (child == null)
@@ -2434,7 +2428,7 @@ namespace SFFD_DLL
                     if (current.Nodes.Count == 1 && current.Nodes[0].Text == "")
                         current.Nodes.Clear();
                     child = new TreeNode(part) { Tag = cur };
-                    if (System.IO.Directory.Exists(cur)) child.Nodes.Add("");
+                    if (Directory.Exists(cur)) child.Nodes.Add("");
                     current.Nodes.Add(child);
                 }
                 current = child;
@@ -2572,8 +2566,7 @@ namespace SFFD_DLL
             int sel = checkedListBox1.SelectedIndex;
             if (sel < 0) return;
 
-            object item = checkedListBox1.Items[sel];
-            string label = item as string;
+            string label = checkedListBox1.Items[sel] as string;
             if (label is null || string.IsNullOrWhiteSpace(label)) return;
 
             // 1) flip CheckedListBox state
