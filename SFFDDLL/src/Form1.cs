@@ -23,16 +23,16 @@ namespace SFFD_DLL
         readonly string FilesPath = Path.Combine(Environment.GetFolderPath(
         Environment.SpecialFolder.ApplicationData), "MELLALOR", "SFFD", "files.xml");
 
-        string _lastButton14SearchText = "";
-        List<TreeNode> _button14Candidates = new List<TreeNode>();
-        int _button14CandidateIndex = -1;
+        string _lastFindText = "";
+        List<TreeNode> _findCandidates = new List<TreeNode>();
+        int _findCandidateIndex = -1;
         string _originalFormText = "";
 
         public string MM_return {get; private set;}
         string _fileName = "";
         int _searchMatchIndex = -1; // -1 = no traversal in progress
         // Replace simple index tracking with an enumerator:
-        private IEnumerator<TreeNode> _button14Enumerator = null;
+        private IEnumerator<TreeNode> _findEnumerator = null;
 
         // Data model
         private sealed class FileTypeEntry
@@ -76,10 +76,10 @@ namespace SFFD_DLL
         /// is highlighted.
         /// </summary>
         private TreeNode _lastHighlightedNode;
-        string _button14Term = "";
+        string _findTerm = "";
 
-        private List<TreeNode> _button14Traversal = new List<TreeNode>();
-        private int _button14TraversalIndex = -1;
+        private List<TreeNode> _findTraversal = new List<TreeNode>();
+        private int _findTraversalIndex = -1;
 
         public Form1()
         {
@@ -1543,7 +1543,7 @@ namespace SFFD_DLL
             // before Close, so after Cancel GetTextBox1Text returns an empty string.
             _stopSearch = true;
             _isSearching = false;
-            _button14Enumerator = null;   // destroys traversal state
+            _findEnumerator = null;   // destroys traversal state
             button17.Enabled = false;
             searchTimer?.Stop();
             textBox1.Text = "";
@@ -1893,7 +1893,7 @@ namespace SFFD_DLL
             }
         }
 
-        private void Button14SearchAndSelectNext(string term)
+        private void FindNextInTraversal(string term)
         {
             // Trim trailing punctuation that Whisper often appends and extract voice-command keywords
             string pureKeyword = term.Trim().TrimEnd('.', '!', '?');
@@ -1910,11 +1910,11 @@ namespace SFFD_DLL
 
             // A term that differs only in case reuses the current traversal. Any other change
             // rebuilds it.
-            if (_button14Enumerator == null || string.Compare(term, _button14Term, true) != 0)
+            if (_findEnumerator == null || string.Compare(term, _findTerm, true) != 0)
             {
-                _button14Term = term;
+                _findTerm = term;
                 _stopSearch = false;
-                _button14Enumerator = null;
+                _findEnumerator = null;
                 _lastFoundPath = null;
 
                 // "*" only expands the top-level nodes and leaves the enumerator null, so the next
@@ -1931,8 +1931,8 @@ namespace SFFD_DLL
 
                 // DepthFirst expands every folder it passes, so building the list reads the whole
                 // of every drive in the tree.
-                _button14Traversal.Clear();
-                _button14TraversalIndex = -1;
+                _findTraversal.Clear();
+                _findTraversalIndex = -1;
 
                 var seenNodes = new HashSet<TreeNode>();
 
@@ -1941,20 +1941,20 @@ namespace SFFD_DLL
                 {
                     foreach (TreeNode node in DepthFirst(rootNode, seenNodes))
                     {
-                        if (!_button14Traversal.Contains(node))
-                            _button14Traversal.Add(node);
+                        if (!_findTraversal.Contains(node))
+                            _findTraversal.Add(node);
                     }
                 }
-                if (_button14Traversal.Count > 0)
+                if (_findTraversal.Count > 0)
                 {
-                    _button14Enumerator = _button14Traversal.GetEnumerator();
+                    _findEnumerator = _findTraversal.GetEnumerator();
                 }
             }
 
             // Advance to the next real node from the enumerator
-            if (_button14Enumerator != null && _button14Enumerator.MoveNext())
+            if (_findEnumerator != null && _findEnumerator.MoveNext())
             {
-                TreeNode n = _button14Enumerator.Current;
+                TreeNode n = _findEnumerator.Current;
                 // Select without recording history
                 try
                 {
@@ -1969,10 +1969,10 @@ namespace SFFD_DLL
             }
 
             // Wrap around to beginning
-            if (_button14Traversal.Count > 0)
+            if (_findTraversal.Count > 0)
             {
-                _button14Enumerator = _button14Traversal.GetEnumerator();
-                _button14Enumerator.MoveNext();
+                _findEnumerator = _findTraversal.GetEnumerator();
+                _findEnumerator.MoveNext();
             }
         }
 
@@ -2459,11 +2459,11 @@ namespace SFFD_DLL
         private void ResetSearchState()
         {
             // Clear previous find state
-            _lastButton14SearchText = "";
-            _button14Candidates.Clear();
-            _button14CandidateIndex = -1;
-            _button14Enumerator = null;
-            _button14Term = "";
+            _lastFindText = "";
+            _findCandidates.Clear();
+            _findCandidateIndex = -1;
+            _findEnumerator = null;
+            _findTerm = "";
             _stopSearch = false;
             lastSearchedText = "";
 
@@ -2526,7 +2526,7 @@ namespace SFFD_DLL
             // button14_Click sees the flag and discards the partial list.
             _stopSearch = true;
             _isSearching = false;
-            _button14Enumerator = null;
+            _findEnumerator = null;
             button17.Enabled = false;
         }
 
@@ -2534,12 +2534,12 @@ namespace SFFD_DLL
         private void textBox5_TextChanged(object sender, EventArgs e)
         {
             string typed = (textBox5.Text ?? "").Trim().TrimEnd('.', '!', '?');
-            // As in Button14SearchAndSelectNext, any text starting with these words counts as a
+            // As in FindNextInTraversal, any text starting with these words counts as a
             // command.
             if (typed.StartsWith("stop", StringComparison.OrdinalIgnoreCase) || typed.StartsWith("cancel", StringComparison.OrdinalIgnoreCase))
             {
                 _stopSearch = true;
-                _button14Enumerator = null;
+                _findEnumerator = null;
                 button17.Enabled = true;
                 return;
             }
@@ -2548,7 +2548,7 @@ namespace SFFD_DLL
             if (!_isSearching)
             {
                 _stopSearch = false;
-                _button14Enumerator = null;
+                _findEnumerator = null;
                 _lastFoundPath = null;
                 _searchScopePath = null;
                 _searchMatches = null;          // ← dropped set is rescanned on next Find
