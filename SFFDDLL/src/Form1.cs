@@ -31,14 +31,14 @@ namespace SFFD_DLL
         public string MM_return {get; private set;}
         string _fileName = "";
         int _searchMatchIndex = -1; // -1 = no traversal in progress
-        // Replace simple index tracking with an enumerator:
+        // Where FindNextInTraversal stands in _findTraversal:
         private IEnumerator<TreeNode> _findEnumerator = null;
 
         // Data model
         private sealed class FileTypeEntry
         {
             public int Id { get; set; }            // 10..19
-            public string Tag { get; set; } = "";   // User-entered suffix/tag
+            public string Tag { get; set; } = "";   // User-entered tag
             public string Suffix { get; set; } = "";   // User-entered suffix/tag
             public bool Default { get; set; }       // Whether included by default
         }
@@ -186,7 +186,7 @@ namespace SFFD_DLL
             {
                 if (n.Level == targetLevel)
                     count++;
-                // If you ever need deep traversal beyond root:
+                // Loaded children are counted too:
                 if (n.Nodes.Count > 0)
                     count += CountNodesAtLevel(n.Nodes, targetLevel);
             }
@@ -1071,7 +1071,7 @@ namespace SFFD_DLL
             if (_savePendingOnHandleCreated) { SaveFilesConfig(); _savePendingOnHandleCreated = false; }
         }
 
-        // Back/Forward a level
+        // Parent: up a level
         private void button1_Click(object sender, EventArgs e)
         {
             if (treeView1.SelectedNode == null)
@@ -1098,7 +1098,7 @@ namespace SFFD_DLL
             }
         }
 
-        // Save Button
+        // OK
         private void button2_Click(object sender, EventArgs e)
         {
             try
@@ -1249,7 +1249,7 @@ namespace SFFD_DLL
             }
         }
 
-        // Down/Up a level
+        // Down: the next sibling, or as many as the count says
         private void button5_Click(object sender, EventArgs e)
         {
             var current = treeView1.SelectedNode;
@@ -2609,7 +2609,7 @@ namespace SFFD_DLL
             string input = textBox6.Text?.Trim() ?? "";
 
             // Empty text is allowed while typing — the steppers treat blank/invalid
-            // counts as 1, so deleting the digit no longer snaps the box back to 1.
+            // counts as 1, so the digit can be deleted without the box snapping back to 1.
             if (string.IsNullOrEmpty(input))
             {
                 textBox6.BackColor = SystemColors.Window;
