@@ -362,7 +362,7 @@ namespace SFFD_DLL
                                 int.TryParse((string)fe.Element("Id"), out var id);
                                 string tag = ((string)fe.Element("Tag"))?.Trim() ?? "";
                                 string suffix = ((string)fe.Element("Suffix"))?.Trim() ?? "";
-                                bool.TryParse((string)fe.Element("Default"), out var d);
+                                bool.TryParse((string)fe.Element("Default"), out var isDefault);
                                 // "*.*" and "*" both mean any file
                                 if (suffix == "*.*" || suffix == "*")
                                     suffix = ".";
@@ -373,7 +373,7 @@ namespace SFFD_DLL
                                     Id = id,
                                     Tag = tag,
                                     Suffix = suffix,
-                                    Default = d
+                                    Default = isDefault
                                 };
                             })
                             .Where(e => !string.IsNullOrEmpty(e.Tag))
@@ -1028,7 +1028,7 @@ namespace SFFD_DLL
                     if (!checkedListBox1.GetItemChecked(i)) continue;
                     string? tag = checkedListBox1.Items[i] as string;
 
-                    if (String.IsNullOrWhiteSpace(tag)) continue;
+                    if (string.IsNullOrWhiteSpace(tag)) continue;
                     var fe = _fileTypeEntries.FirstOrDefault(b =>
                         string.Equals(b.Tag, tag, StringComparison.OrdinalIgnoreCase));
                     if (fe == null || string.IsNullOrEmpty(fe.Suffix)) continue;
