@@ -20,25 +20,25 @@ namespace SFFD_DLL
         /// The settings file lives under the roaming application-data folder. Both LoadFilesConfig
         /// and SaveFilesConfig create its folder on demand.
         /// </summary>
-        readonly string FilesPath = System.IO.Path.Combine(System.Environment.GetFolderPath(
-        System.Environment.SpecialFolder.ApplicationData), "MELLALOR", "SFFD", "files.xml");
+        readonly string FilesPath = Path.Combine(Environment.GetFolderPath(
+        Environment.SpecialFolder.ApplicationData), "MELLALOR", "SFFD", "files.xml");
 
-        string _lastButton14SearchText = "";
-        List<TreeNode> _button14Candidates = new List<TreeNode>();
-        int _button14CandidateIndex = -1;
+        string _lastFindText = "";
+        List<TreeNode> _findCandidates = new List<TreeNode>();
+        int _findCandidateIndex = -1;
         string _originalFormText = "";
 
         public string MM_return {get; private set;}
-        string FN = "";
+        string _fileName = "";
         int _searchMatchIndex = -1; // -1 = no traversal in progress
-        // Replace simple index tracking with an enumerator:
-        private IEnumerator<TreeNode> _button14Enumerator = null;
+        // Where FindNextInTraversal stands in _findTraversal:
+        private IEnumerator<TreeNode> _findEnumerator = null;
 
         // Data model
         private sealed class FileTypeEntry
         {
             public int Id { get; set; }            // 10..19
-            public string Tag { get; set; } = "";   // User-entered suffix/tag
+            public string Tag { get; set; } = "";   // User-entered tag
             public string Suffix { get; set; } = "";   // User-entered suffix/tag
             public bool Default { get; set; }       // Whether included by default
         }
@@ -76,10 +76,10 @@ namespace SFFD_DLL
         /// is highlighted.
         /// </summary>
         private TreeNode _lastHighlightedNode;
-        string _button14Term = "";
+        string _findTerm = "";
 
-        private List<TreeNode> _button14Traversal = new List<TreeNode>();
-        private int _button14TraversalIndex = -1;
+        private List<TreeNode> _findTraversal = new List<TreeNode>();
+        private int _findTraversalIndex = -1;
 
         public Form1()
         {
@@ -92,7 +92,7 @@ namespace SFFD_DLL
             // ensure textBox6 always has a valid count before any search
             textBox6.Text = "1";
             RefreshFileTypeControls();
-            label1.Text = $"Select a drive or folder:";
+            label1.Text = "Select a drive or folder:";
             treeView1.BeforeExpand += TreeView1_BeforeExpand;
             treeView1.AfterSelect += TreeView1_AfterSelect;
             button17.Enabled = false;
@@ -138,7 +138,7 @@ namespace SFFD_DLL
             treeView1.Enabled = false;
         }
 
-        public async void MM(string t, string m, int type=1)
+        public async void MM(string title, string message, int type=1)
         {
             // Being async void, MM cannot be awaited. MM_return is reset to empty on entry and
             // holds the lower-cased response only once ShowAsync has completed. A type other than
@@ -154,11 +154,10 @@ namespace SFFD_DLL
                 mm1.setup(Messages.type.yes_no_cancel);
             }
             
-            mm1.set_Message_1(t);
-            mm1.set_Message_2(m);
+            mm1.set_Message_1(title);
+            mm1.set_Message_2(message);
             Messages.response ret = await mm1.ShowAsync();
             MM_return = ret.ToString().ToLower();
-            return;
         }
 
         private void TreeView1_BeforeSelect(object? sender, TreeViewCancelEventArgs e)
@@ -187,7 +186,7 @@ namespace SFFD_DLL
             {
                 if (n.Level == targetLevel)
                     count++;
-                // If you ever need deep traversal beyond root:
+                // Loaded children are counted too:
                 if (n.Nodes.Count > 0)
                     count += CountNodesAtLevel(n.Nodes, targetLevel);
             }
@@ -262,7 +261,7 @@ namespace SFFD_DLL
             SelectListViewItemForEntry(newEntry);
         }
 
-        private void FindOrAddTagSfxAdd(string tag, string suffix1)
+        private void FindOrAddTagWithSuffix(string tag, string suffix)
         {
             if (string.IsNullOrWhiteSpace(tag)) return;
             tag = tag.Trim();
@@ -274,9 +273,9 @@ namespace SFFD_DLL
             if (existing != null)
             {
                 // If caller provided a suffix, update existing item's Suffix
-                if (!string.IsNullOrWhiteSpace(suffix1))
+                if (!string.IsNullOrWhiteSpace(suffix))
                 {
-                    string s = suffix1.Trim();
+                    string s = suffix.Trim();
                     if (s != "*.*" && s != "*" && !s.StartsWith(".")) s = "." + s;
                     existing.Suffix = s;
                 }
@@ -294,9 +293,9 @@ namespace SFFD_DLL
             int nextId = _fileTypeEntries.Count == 0 ? 10 : _fileTypeEntries.Max(x => x.Id) + 1;
 
             string safeSuffix = string.Empty;
-            if (!string.IsNullOrWhiteSpace(suffix1))
+            if (!string.IsNullOrWhiteSpace(suffix))
             {
-                string s = suffix1.Trim();
+                string s = suffix.Trim();
                 safeSuffix = (s == "*.*" || s == "*") ? s : (s.StartsWith(".") ? s : "." + s);
             }
 
@@ -363,7 +362,7 @@ namespace SFFD_DLL
                                 int.TryParse((string)fe.Element("Id"), out var id);
                                 string tag = ((string)fe.Element("Tag"))?.Trim() ?? "";
                                 string suffix = ((string)fe.Element("Suffix"))?.Trim() ?? "";
-                                bool.TryParse((string)fe.Element("Default"), out var d);
+                                bool.TryParse((string)fe.Element("Default"), out var isDefault);
                                 // "*.*" and "*" both mean any file
                                 if (suffix == "*.*" || suffix == "*")
                                     suffix = ".";
@@ -374,7 +373,7 @@ namespace SFFD_DLL
                                     Id = id,
                                     Tag = tag,
                                     Suffix = suffix,
-                                    Default = d
+                                    Default = isDefault
                                 };
                             })
                             .Where(e => !string.IsNullOrEmpty(e.Tag))
@@ -532,7 +531,7 @@ namespace SFFD_DLL
             // textBox2 = optional display name (kept as option)
             if (!string.IsNullOrEmpty(options.FileN))
             {
-                FN = options.FileN;
+                _fileName = options.FileN;
                 textBox2.Text = options.FileN;
             }
 
@@ -586,7 +585,7 @@ namespace SFFD_DLL
             if (Have_initial && !string.IsNullOrWhiteSpace(textBox1.Text))
             {
                 string fullPath = textBox1.Text;
-                string driveRoot = System.IO.Path.GetPathRoot(fullPath) ?? "";
+                string driveRoot = Path.GetPathRoot(fullPath) ?? "";
 
                 var driveBtn = driveButtons.FirstOrDefault(b =>
                     string.Equals(b.Tag?.ToString(), driveRoot, StringComparison.OrdinalIgnoreCase));
@@ -856,8 +855,8 @@ namespace SFFD_DLL
             else
             {
                 textBox2.Text = "";
-                // For folders, textBox2 shows the caller's FN.
-                textBox2.Text = FN;
+                // For folders, textBox2 shows the caller's file name.
+                textBox2.Text = _fileName;
             }
 
             if (!suppressHistory && e.Node != null && e.Node.Tag != null)
@@ -1027,10 +1026,9 @@ namespace SFFD_DLL
                 for (int i = 0; i < checkedListBox1.Items.Count; i++)
                 {
                     if (!checkedListBox1.GetItemChecked(i)) continue;
-                    var item = checkedListBox1.Items[i];
-                    string? tag = item as string;
+                    string? tag = checkedListBox1.Items[i] as string;
 
-                    if (String.IsNullOrWhiteSpace(tag)) continue;
+                    if (string.IsNullOrWhiteSpace(tag)) continue;
                     var fe = _fileTypeEntries.FirstOrDefault(b =>
                         string.Equals(b.Tag, tag, StringComparison.OrdinalIgnoreCase));
                     if (fe == null || string.IsNullOrEmpty(fe.Suffix)) continue;
@@ -1073,7 +1071,7 @@ namespace SFFD_DLL
             if (_savePendingOnHandleCreated) { SaveFilesConfig(); _savePendingOnHandleCreated = false; }
         }
 
-        // Back/Forward a level
+        // Parent: up a level
         private void button1_Click(object sender, EventArgs e)
         {
             if (treeView1.SelectedNode == null)
@@ -1100,7 +1098,7 @@ namespace SFFD_DLL
             }
         }
 
-        // Save Button
+        // OK
         private void button2_Click(object sender, EventArgs e)
         {
             try
@@ -1109,16 +1107,14 @@ namespace SFFD_DLL
                 // without trailing separators. C:\Data\notes.txt stays C:\Data\notes.txt, and
                 // C:\Data\ becomes C:\Data.
                 string typed = textBox1.Text?.Trim() + Path.DirectorySeparatorChar;
-                string description = string.Empty;
 
                 if (!string.IsNullOrEmpty(typed))
                 {
                     typed = Path.GetDirectoryName(typed) ?? typed;
-                    description = typed;
 
                     // Suppress Textbox1's TextChanged so we don't re-trigger searches
                     textBox1.TextChanged -= TextBox1_TextChanged;
-                    textBox1.Text = description;  // leave textBox1 showing the canonical directory
+                    textBox1.Text = typed;  // leave textBox1 showing the canonical directory
                 }
             }
             catch
@@ -1253,7 +1249,7 @@ namespace SFFD_DLL
             }
         }
 
-        // Down/Up a level
+        // Down: the next sibling, or as many as the count says
         private void button5_Click(object sender, EventArgs e)
         {
             var current = treeView1.SelectedNode;
@@ -1288,8 +1284,8 @@ namespace SFFD_DLL
                 // Collapse the departing folder node (visual + expanded state)
                 if (current.Nodes.Count > 0)
                 {
-                    string? current_path = current.Tag?.ToString() ?? string.Empty;
-                    if (Directory.Exists(current_path)) current.Collapse();
+                    string currentPath = current.Tag?.ToString() ?? string.Empty;
+                    if (Directory.Exists(currentPath)) current.Collapse();
                 }
 
                 suppressHistory = true;
@@ -1330,7 +1326,7 @@ namespace SFFD_DLL
             // DriveButton_Click leaves only one drive in the tree, so an entry on another drive is
             // found only after its drive is loaded through the matching button. GetPathRoot of
             // C:\A\B is C:\, which is the button's Tag.
-            var root = System.IO.Path.GetPathRoot(driveCandidate) ?? driveCandidate;
+            var root = Path.GetPathRoot(driveCandidate) ?? driveCandidate;
             // find a drive button matching this root and simulate click
             foreach (var btn in driveButtons)
             {
@@ -1490,7 +1486,7 @@ namespace SFFD_DLL
             if (string.IsNullOrEmpty(path)) return;
             if (suppressHistory) return;
             // Ignore non-folder paths (e.g., files)
-            if (!System.IO.Directory.Exists(path)) return;
+            if (!Directory.Exists(path)) return;
 
             // Recording after going back drops the forward entries. Example: [A, B, C] with index
             // 0 after two Previous clicks, then selecting D, gives [A, D] with index 1. Paths
@@ -1547,7 +1543,7 @@ namespace SFFD_DLL
             // before Close, so after Cancel GetTextBox1Text returns an empty string.
             _stopSearch = true;
             _isSearching = false;
-            _button14Enumerator = null;   // destroys traversal state
+            _findEnumerator = null;   // destroys traversal state
             button17.Enabled = false;
             searchTimer?.Stop();
             textBox1.Text = "";
@@ -1648,26 +1644,26 @@ namespace SFFD_DLL
             // OK is made visible here only in folder mode.
             if (textBox1.TextLength > 0 && Folder)
                button2.Visible = true;
-            string text = textBox1.Text?.Trim() + Path.DirectorySeparatorChar;
-            string description = string.Empty;
+            string path = textBox1.Text?.Trim() + Path.DirectorySeparatorChar;
+            string titleFolder = string.Empty;
 
-            if (!string.IsNullOrEmpty(text))
+            if (!string.IsNullOrEmpty(path))
             {
                 // Properly check if it's a file
-                if (File.Exists(text.TrimEnd(Path.DirectorySeparatorChar)))
+                if (File.Exists(path.TrimEnd(Path.DirectorySeparatorChar)))
                 {
-                    text = Path.GetDirectoryName(text.TrimEnd(Path.DirectorySeparatorChar)) ?? text;
-                    description = text;
+                    path = Path.GetDirectoryName(path.TrimEnd(Path.DirectorySeparatorChar)) ?? path;
+                    titleFolder = path;
                 }
                 else
                 {
-                    description = text;
+                    titleFolder = path;
                 }
             }
 
-            // Example: textBox1 C:\Data with FN out.txt gives "Speech Friendly File Dialogue:
+            // Example: textBox1 C:\Data with file name out.txt gives "Speech Friendly File Dialogue:
             // C:\Data\\out.txt", because the appended separator is followed by another one.
-            this.Text = "Speech Friendly File Dialogue:   " + description + Path.DirectorySeparatorChar + FN;
+            this.Text = "Speech Friendly File Dialogue:   " + titleFolder + Path.DirectorySeparatorChar + _fileName;
         }
 
         // Reset find text
@@ -1798,7 +1794,7 @@ namespace SFFD_DLL
                 e.SuppressKeyPress = true;
                 // Uses the tag typed in textBox3 with the suffix from textBox4. A blank tag does
                 // nothing.
-                FindOrAddTagSfxAdd(textBox3.Text, textBox4.Text);
+                FindOrAddTagWithSuffix(textBox3.Text, textBox4.Text);
             }
         }
 
@@ -1870,7 +1866,7 @@ namespace SFFD_DLL
         private TreeNode? FindDriveRootNode(string pathOrDrive)
         {
             if (string.IsNullOrWhiteSpace(pathOrDrive)) return null;
-            var driveRoot = System.IO.Path.GetPathRoot(pathOrDrive) ?? pathOrDrive;
+            var driveRoot = Path.GetPathRoot(pathOrDrive) ?? pathOrDrive;
             return treeView1.Nodes.Cast<TreeNode>()
                 .FirstOrDefault(n => string.Equals(n.Tag?.ToString(), driveRoot, StringComparison.OrdinalIgnoreCase));
         }
@@ -1897,7 +1893,7 @@ namespace SFFD_DLL
             }
         }
 
-        private void Button14SearchAndSelectNext(string term)
+        private void FindNextInTraversal(string term)
         {
             // Trim trailing punctuation that Whisper often appends and extract voice-command keywords
             string pureKeyword = term.Trim().TrimEnd('.', '!', '?');
@@ -1914,11 +1910,11 @@ namespace SFFD_DLL
 
             // A term that differs only in case reuses the current traversal. Any other change
             // rebuilds it.
-            if (_button14Enumerator == null || string.Compare(term, _button14Term, true) != 0)
+            if (_findEnumerator == null || string.Compare(term, _findTerm, true) != 0)
             {
-                _button14Term = term;
+                _findTerm = term;
                 _stopSearch = false;
-                _button14Enumerator = null;
+                _findEnumerator = null;
                 _lastFoundPath = null;
 
                 // "*" only expands the top-level nodes and leaves the enumerator null, so the next
@@ -1935,8 +1931,8 @@ namespace SFFD_DLL
 
                 // DepthFirst expands every folder it passes, so building the list reads the whole
                 // of every drive in the tree.
-                _button14Traversal.Clear();
-                _button14TraversalIndex = -1;
+                _findTraversal.Clear();
+                _findTraversalIndex = -1;
 
                 var seenNodes = new HashSet<TreeNode>();
 
@@ -1945,20 +1941,20 @@ namespace SFFD_DLL
                 {
                     foreach (TreeNode node in DepthFirst(rootNode, seenNodes))
                     {
-                        if (!_button14Traversal.Contains(node))
-                            _button14Traversal.Add(node);
+                        if (!_findTraversal.Contains(node))
+                            _findTraversal.Add(node);
                     }
                 }
-                if (_button14Traversal.Count > 0)
+                if (_findTraversal.Count > 0)
                 {
-                    _button14Enumerator = _button14Traversal.GetEnumerator();
+                    _findEnumerator = _findTraversal.GetEnumerator();
                 }
             }
 
             // Advance to the next real node from the enumerator
-            if (_button14Enumerator != null && _button14Enumerator.MoveNext())
+            if (_findEnumerator != null && _findEnumerator.MoveNext())
             {
-                TreeNode n = _button14Enumerator.Current;
+                TreeNode n = _findEnumerator.Current;
                 // Select without recording history
                 try
                 {
@@ -1973,10 +1969,10 @@ namespace SFFD_DLL
             }
 
             // Wrap around to beginning
-            if (_button14Traversal.Count > 0)
+            if (_findTraversal.Count > 0)
             {
-                _button14Enumerator = _button14Traversal.GetEnumerator();
-                _button14Enumerator.MoveNext();
+                _findEnumerator = _findTraversal.GetEnumerator();
+                _findEnumerator.MoveNext();
             }
         }
 
@@ -2015,21 +2011,21 @@ namespace SFFD_DLL
 
             // Resolve a human-facing name: prefer file/folder name; fall back to node text
             string fileOrFolder = n.Tag?.ToString() ?? "";
-            string name = System.IO.Path.GetFileName(fileOrFolder);
+            string name = Path.GetFileName(fileOrFolder);
             if (string.IsNullOrEmpty(name)) name = n.Text ?? "";
 
             bool isFs = !string.IsNullOrEmpty(fileOrFolder);
-            bool isKnownFile = isFs && System.IO.File.Exists(fileOrFolder);
-            bool isKnownDir = isFs && System.IO.Directory.Exists(fileOrFolder);
+            bool isKnownFile = isFs && File.Exists(fileOrFolder);
+            bool isKnownDir = isFs && Directory.Exists(fileOrFolder);
 
             bool hasChildren = n.Nodes.Count > 0;
             // A node with neither an existing path nor children, such as an access-error marker,
             // counts as a file candidate. A non-file node with children counts as a folder even
             // when its path no longer exists.
-            bool removeFile = !isKnownFile && !isKnownDir && !hasChildren;
+            bool isUnknownLeaf = !isKnownFile && !isKnownDir && !hasChildren;
 
             bool isFolderCandidate = isKnownDir || (!isKnownFile && hasChildren);
-            bool isFileCandidate = isKnownFile || removeFile;
+            bool isFileCandidate = isKnownFile || isUnknownLeaf;
 
             // Mode gate
             if (!searchFiles)
@@ -2042,8 +2038,6 @@ namespace SFFD_DLL
                 // Files only
                 if (!isFileCandidate) return false;
             }
-
-            const RegexOptions ic = RegexOptions.IgnoreCase;
 
             // Plain search: contains on name OR full path
             if (!term.Contains('*'))
@@ -2062,7 +2056,7 @@ namespace SFFD_DLL
 
             // The pattern must match the whole name. "rep*" becomes ^rep.*$, which matches
             // report.txt but not myreport.txt, and "?" stands for exactly one character.
-            bool nameMatched = Regex.IsMatch(name, pattern, ic);
+            bool nameMatched = Regex.IsMatch(name, pattern, RegexOptions.IgnoreCase);
             if (!nameMatched) return false;
 
             // Files mode: filter by allowed extensions (the file types you pass/checked)
@@ -2093,14 +2087,14 @@ namespace SFFD_DLL
             EnsureAllDriveRootsPresent();
 
             // Determine the starting drive
-            string startDrive = System.IO.Path.GetPathRoot(startNode.Tag?.ToString() ?? "") ?? "";
+            string startDrive = Path.GetPathRoot(startNode.Tag?.ToString() ?? "") ?? "";
 
             // Get order: starting drive first, then the others
             var drives = treeView1.Nodes.Cast<TreeNode>().ToList();
             // FindIndex gives -1 when no drive matches, and Math.Max turns that into 0. Example:
             // with drives C, D and E and a start on D, startIdx is 1 and the order is D, E, C.
             int startIdx = Math.Max(0, drives.FindIndex(d =>
-                string.Equals(System.IO.Path.GetPathRoot(d.Tag?.ToString() ?? ""), startDrive, StringComparison.OrdinalIgnoreCase)));
+                string.Equals(Path.GetPathRoot(d.Tag?.ToString() ?? ""), startDrive, StringComparison.OrdinalIgnoreCase)));
 
             var orderedDrives = drives.Skip(startIdx).Concat(drives.Take(startIdx)).ToList();
 
@@ -2148,10 +2142,10 @@ namespace SFFD_DLL
                 // A node whose path contains Recycle.Bin is skipped together with everything below
                 // it. DepthFirst differs: it yields that node and skips only its children.
                 if (!visited.Add(node)) continue;
-                var t = node.Tag?.ToString() ?? "";
-                if (!string.IsNullOrEmpty(t) &&
-                    (t.IndexOf("$Recycle.Bin", StringComparison.OrdinalIgnoreCase) >= 0 ||
-                     t.IndexOf("Recycle.Bin", StringComparison.OrdinalIgnoreCase) >= 0))
+                var nodePath = node.Tag?.ToString() ?? "";
+                if (!string.IsNullOrEmpty(nodePath) &&
+                    (nodePath.IndexOf("$Recycle.Bin", StringComparison.OrdinalIgnoreCase) >= 0 ||
+                     nodePath.IndexOf("Recycle.Bin", StringComparison.OrdinalIgnoreCase) >= 0))
                     continue;
 
                 // Skip phantom nodes
@@ -2207,10 +2201,10 @@ namespace SFFD_DLL
         /// The delay is awaited on the UI context, so the colour is restored on the UI thread.
         /// Overlapping calls each reset the button to original when their own delay ends.
         /// </summary>
-        private async System.Threading.Tasks.Task FlashButtonGreenAsync(System.Windows.Forms.Button btn)
+        private async Task FlashButtonGreenAsync(Button btn)
         {
             btn.BackColor = Color.LightGreen;
-            await System.Threading.Tasks.Task.Delay(1500);
+            await Task.Delay(1500);
             btn.BackColor = original;
         }
 
@@ -2264,15 +2258,15 @@ namespace SFFD_DLL
                             string[] entries;
                             try { entries = Directory.GetFileSystemEntries(pending.Dequeue()); }
                             catch (Exception ex) when (ex is UnauthorizedAccessException || ex is IOException) { continue; }
-                            foreach (string fsKnown in entries)
+                            foreach (string entryPath in entries)
                             {
                                 if (_stopSearch) break;
-                                if (Directory.Exists(fsKnown) && (File.GetAttributes(fsKnown) & FileAttributes.ReparsePoint) == 0)
-                                    pending.Enqueue(fsKnown);
+                                if (Directory.Exists(entryPath) && (File.GetAttributes(entryPath) & FileAttributes.ReparsePoint) == 0)
+                                    pending.Enqueue(entryPath);
                                 // With the File box unchecked, both files and folders qualify.
-                                if (filesOnly && Directory.Exists(fsKnown)) continue;   // files mode → skip folders
-                                if (Path.GetFileName(fsKnown).IndexOf(term, StringComparison.OrdinalIgnoreCase) >= 0)
-                                    matches.Add(fsKnown);
+                                if (filesOnly && Directory.Exists(entryPath)) continue;   // files mode → skip folders
+                                if (Path.GetFileName(entryPath).IndexOf(term, StringComparison.OrdinalIgnoreCase) >= 0)
+                                    matches.Add(entryPath);
                             }
                         }
                     }
@@ -2375,7 +2369,7 @@ namespace SFFD_DLL
             // Only a top-level node whose Tag equals the root exactly is used. A path on a drive
             // missing from the tree, such as a UNC path or a drive that is not ready, returns
             // null.
-            string root = System.IO.Path.GetPathRoot(fullPath) ?? "";
+            string root = Path.GetPathRoot(fullPath) ?? "";
             TreeNode? current = treeView1.Nodes.Cast<TreeNode>()
                 .FirstOrDefault(n => string.Equals(n.Tag?.ToString(), root, StringComparison.OrdinalIgnoreCase));
             if (current == null) return null;
@@ -2387,9 +2381,9 @@ namespace SFFD_DLL
             // A and B.txt, visited as C:\A then C:\A\B.txt. A missing C:\A is added with a
             // placeholder because it exists as a directory, and B.txt is added without one.
             foreach (string part in fullPath.Substring(root.Length)
-                .Split(new[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
+                .Split(new[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
             {
-                cur = System.IO.Path.Combine(cur, part);
+                cur = Path.Combine(cur, part);
                 TreeNode? child = null;
                 foreach (TreeNode n in current.Nodes)
                     if (string.Equals(n.Tag?.ToString(), cur, StringComparison.OrdinalIgnoreCase))
@@ -2403,7 +2397,7 @@ namespace SFFD_DLL
                     if (current.Nodes.Count == 1 && string.IsNullOrEmpty(current.Nodes[0].Text))
                         current.Nodes.Clear();
                     child = new TreeNode(part) { Tag = cur };
-                    if (System.IO.Directory.Exists(cur)) child.Nodes.Add("");
+                    if (Directory.Exists(cur)) child.Nodes.Add("");
                     current.Nodes.Add(child);
                 }
 
@@ -2416,7 +2410,7 @@ namespace SFFD_DLL
         /// way; nothing is expanded or selected.
         private TreeNode? ExpandPathInTreeSilent(string fullPath)
         {
-            string root = System.IO.Path.GetPathRoot(fullPath) ?? "";
+            string root = Path.GetPathRoot(fullPath) ?? "";
             TreeNode? current = treeView1.Nodes.Cast<TreeNode>()
                 .FirstOrDefault(n => string.Equals(n.Tag?.ToString(), root, StringComparison.OrdinalIgnoreCase));
             if (current == null) return null;
@@ -2424,9 +2418,9 @@ namespace SFFD_DLL
 
             string cur = root;
             foreach (string part in fullPath.Substring(root.Length)
-                .Split(new[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
+                .Split(new[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
             {
-                cur = System.IO.Path.Combine(cur, part);
+                cur = Path.Combine(cur, part);
                 TreeNode? child = current.Nodes.Cast<TreeNode>()
                     .FirstOrDefault(n => string.Equals(n.Tag?.ToString(), cur, StringComparison.OrdinalIgnoreCase));
                 if (child == null)
@@ -2434,7 +2428,7 @@ namespace SFFD_DLL
                     if (current.Nodes.Count == 1 && current.Nodes[0].Text == "")
                         current.Nodes.Clear();
                     child = new TreeNode(part) { Tag = cur };
-                    if (System.IO.Directory.Exists(cur)) child.Nodes.Add("");
+                    if (Directory.Exists(cur)) child.Nodes.Add("");
                     current.Nodes.Add(child);
                 }
                 current = child;
@@ -2465,11 +2459,11 @@ namespace SFFD_DLL
         private void ResetSearchState()
         {
             // Clear previous find state
-            _lastButton14SearchText = "";
-            _button14Candidates.Clear();
-            _button14CandidateIndex = -1;
-            _button14Enumerator = null;
-            _button14Term = "";
+            _lastFindText = "";
+            _findCandidates.Clear();
+            _findCandidateIndex = -1;
+            _findEnumerator = null;
+            _findTerm = "";
             _stopSearch = false;
             lastSearchedText = "";
 
@@ -2509,8 +2503,8 @@ namespace SFFD_DLL
                 // Collapse the departing folder node
                 if (current.Nodes.Count > 0)
                 {
-                    string? current_path = current.Tag?.ToString() ?? string.Empty;
-                    if (Directory.Exists(current_path)) current.Collapse();
+                    string currentPath = current.Tag?.ToString() ?? string.Empty;
+                    if (Directory.Exists(currentPath)) current.Collapse();
                 }
 
                 suppressHistory = true;
@@ -2532,20 +2526,20 @@ namespace SFFD_DLL
             // button14_Click sees the flag and discards the partial list.
             _stopSearch = true;
             _isSearching = false;
-            _button14Enumerator = null;
+            _findEnumerator = null;
             button17.Enabled = false;
         }
 
         // Reset search if user changes search text
         private void textBox5_TextChanged(object sender, EventArgs e)
         {
-            string t = (textBox5.Text ?? "").Trim().TrimEnd('.', '!', '?');
-            // As in Button14SearchAndSelectNext, any text starting with these words counts as a
+            string typed = (textBox5.Text ?? "").Trim().TrimEnd('.', '!', '?');
+            // As in FindNextInTraversal, any text starting with these words counts as a
             // command.
-            if (t.StartsWith("stop", StringComparison.OrdinalIgnoreCase) || t.StartsWith("cancel", StringComparison.OrdinalIgnoreCase))
+            if (typed.StartsWith("stop", StringComparison.OrdinalIgnoreCase) || typed.StartsWith("cancel", StringComparison.OrdinalIgnoreCase))
             {
                 _stopSearch = true;
-                _button14Enumerator = null;
+                _findEnumerator = null;
                 button17.Enabled = true;
                 return;
             }
@@ -2554,7 +2548,7 @@ namespace SFFD_DLL
             if (!_isSearching)
             {
                 _stopSearch = false;
-                _button14Enumerator = null;
+                _findEnumerator = null;
                 _lastFoundPath = null;
                 _searchScopePath = null;
                 _searchMatches = null;          // ← dropped set is rescanned on next Find
@@ -2572,8 +2566,7 @@ namespace SFFD_DLL
             int sel = checkedListBox1.SelectedIndex;
             if (sel < 0) return;
 
-            object item = checkedListBox1.Items[sel];
-            string label = item as string;
+            string label = checkedListBox1.Items[sel] as string;
             if (label is null || string.IsNullOrWhiteSpace(label)) return;
 
             // 1) flip CheckedListBox state
@@ -2616,7 +2609,7 @@ namespace SFFD_DLL
             string input = textBox6.Text?.Trim() ?? "";
 
             // Empty text is allowed while typing — the steppers treat blank/invalid
-            // counts as 1, so deleting the digit no longer snaps the box back to 1.
+            // counts as 1, so the digit can be deleted without the box snapping back to 1.
             if (string.IsNullOrEmpty(input))
             {
                 textBox6.BackColor = SystemColors.Window;
