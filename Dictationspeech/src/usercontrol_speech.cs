@@ -58,12 +58,12 @@ namespace Dictation_speech
         }
 
         /// <summary>
-        /// rt is passed to SpeechSynthesizer.Rate, which accepts only -10 to 10.
+        /// rate is passed to SpeechSynthesizer.Rate, which accepts only -10 to 10.
         /// </summary>
-        public void Read_all(RichTextBox r, Boolean say_punct, int v, int rt)
+        public void Read_all(RichTextBox r, Boolean say_punct, int voice, int rate)
         {
-            Voice = v;
-            Rate = rt;
+            Voice = voice;
+            Rate = rate;
             say_punctuation = say_punct;
             doTTS(r);
 
@@ -71,14 +71,13 @@ namespace Dictation_speech
 
         private void doTTS(RichTextBox r)
         {
-            String t = "";
-            t = Get_text(r);
+            String text = Get_text(r);
             if (say_punctuation)
-                t = t.Replace("\n", "carriage return").Replace(",", "comma").Replace(".", "period").Replace("?", "question mark").Replace("!", "Exclamation mark");
+                text = text.Replace("\n", "carriage return").Replace(",", "comma").Replace(".", "period").Replace("?", "question mark").Replace("!", "Exclamation mark");
             else
-                t = t.Replace("\n", "");
+                text = text.Replace("\n", "");
 
-            TextToSpeech(t);
+            TextToSpeech(text);
         }
 
         private async void TextToSpeech(string pSpeakThis)
@@ -167,13 +166,13 @@ namespace Dictation_speech
             }
         }
 
-        private static void TimeMsg(string v1, string v2)
+        private static void TimeMsg(string message, string caption)
         {
-            async_TimedMessage(v1, v2);
+            async_TimedMessage(message, caption);
         }
 
 
-        private static async Task async_TimedMessage(string v1, string v2)
+        private static async Task async_TimedMessage(string message, string caption)
         {
             await Task.Delay(1500);
         }
