@@ -9,9 +9,9 @@ namespace Configure2
     {
         private Configure parent;
 
-        public ControlsModify(Configure d)
+        public ControlsModify(Configure form)
         {
-            parent = d;
+            parent = form;
         }
 
         public void Change_text_Click(string pth)
@@ -21,16 +21,16 @@ namespace Configure2
 
             int count = 0;
             var texts = new Dictionary<string, string>();
-            var folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            var filePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             try
             {
                 // pth is appended as is, so it must start with a directory separator to land
                 // inside the documents folder.
-                folder += pth;
-                if (!File.Exists(folder))
+                filePath += pth;
+                if (!File.Exists(filePath))
                 {
-                    string[] pathParts = folder.Substring(Path.GetPathRoot(folder).Length).Split(Path.DirectorySeparatorChar);
-                    string currentPath = Path.GetPathRoot(folder);
+                    string[] pathParts = filePath.Substring(Path.GetPathRoot(filePath).Length).Split(Path.DirectorySeparatorChar);
+                    string currentPath = Path.GetPathRoot(filePath);
 
                     foreach (var part in pathParts)
                     {
@@ -60,10 +60,10 @@ namespace Configure2
                     }
                 }
 
-                if (File.Exists(folder))
+                if (File.Exists(filePath))
                 {
-                    var atext = new StreamReader(folder);
-                    while ((line = atext.ReadLine()) != null)
+                    var reader = new StreamReader(filePath);
+                    while ((line = reader.ReadLine()) != null)
                     {
                         if (line.Trim().Length > 0 && line.Contains(":"))
                         {
@@ -76,7 +76,7 @@ namespace Configure2
                             count++;
                         }
                     }
-                    atext.Close();
+                    reader.Close();
 
                     // With no usable pairs, no control text is changed.
                     if (count == 0)
@@ -122,26 +122,26 @@ namespace Configure2
             {
                 foreach (var item in dropDownItems)
                 {
-                    if (item is ToolStripMenuItem ms)
+                    if (item is ToolStripMenuItem menuItem)
                     {
-                        if (ms.HasDropDownItems)
+                        if (menuItem.HasDropDownItems)
                         {
                             foreach (var text in translate)
                             {
-                                if (ms.Text == text.Key)
+                                if (menuItem.Text == text.Key)
                                 {
-                                    ms.Text = text.Value;
+                                    menuItem.Text = text.Value;
                                 }
                             }
-                            SetTSItems(ms.DropDownItems, translate);
+                            SetTSItems(menuItem.DropDownItems, translate);
                         }
                         else
                         {
                             foreach (var text in translate)
                             {
-                                if (ms.Text == text.Key)
+                                if (menuItem.Text == text.Key)
                                 {
-                                    ms.Text = text.Value;
+                                    menuItem.Text = text.Value;
                                 }
                             }
                         }
