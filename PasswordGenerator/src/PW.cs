@@ -158,7 +158,7 @@ namespace Password_Generator
         }
         public string GenerateStrongPassword(int length = 16)
         {
-            char[] allsChars = LOWER.Concat(UPPER).Concat(DIGITS).Concat(SPECIAL).ToArray();
+            char[] allChars = LOWER.Concat(UPPER).Concat(DIGITS).Concat(SPECIAL).ToArray();
             string newPassword;
             do
             {
@@ -173,7 +173,7 @@ namespace Password_Generator
                 {
                     // Each random byte picks index byte % 93 in the combined set; for example,
                     // byte 200 gives index 14, which is 'o'.
-                    chars[i] = allsChars[byteList[i] % allsChars.Length];
+                    chars[i] = allChars[byteList[i] % allChars.Length];
                 }
 
                 newPassword = new string(chars);
@@ -182,17 +182,16 @@ namespace Password_Generator
             return newPassword;
         }
 
-        public string ProcessPasswordCheck(string passwordt)
+        public string ProcessPasswordCheck(string password)
         {
             // The password must not be null. Spaces are removed before scoring, and the cleaned
             // value is what gets stored.
-            passwordt = passwordt.Trim().Replace(" ", "");
-            result = GetDetailedStrength(passwordt, 10, 16);
+            password = password.Trim().Replace(" ", "");
+            result = GetDetailedStrength(password, 10, 16);
             var strength = result.Item1;
-            var feedback = result.Item2;
 
             Console.WriteLine($"Password strength: {strength}/5");
-            return passwordt;
+            return password;
         }
     }
 }
