@@ -151,28 +151,14 @@ namespace MyEditor
                         pfn = Path.Combine(textBox7.Text, textBox3.Text + File_suffix);
                     }
 
-                    if (_Current == _Current)
+                    // Uses pfn path
+                    if (File_suffix != ".rtf")
                     {
-                        // Uses pfn path
-                        if (File_suffix != ".rtf")
-                        {
-                            await DoSomeSaving(_Current!.Text, pfn);
-                            return;
-                        }
-                        await DoSomeSaving(_Current!.Rtf, pfn);
+                        await DoSomeSaving(_Current!.Text, pfn);
                         return;
                     }
-                    else
-                    {
-                        // Uses sfn path
-                        if (File_suffix != ".rtf")
-                        {
-                            await DoSomeSaving(_Current!.Text, sfn);
-                            return;
-                        }
-                        await DoSomeSaving(_Current!.Rtf, sfn);
-                        return;
-                    }
+                    await DoSomeSaving(_Current!.Rtf, pfn);
+                    return;
                 } // end if chages        
             }
             catch (Exception ex)
@@ -656,17 +642,9 @@ namespace MyEditor
         /// </summary>
         private void Hold_text()
         {
-            if (_Current == _Current)
-            {
-                Hold_text1 = _Current.Rtf;
-                Hold_editor = _Current;
-                allText = _Current.Text;
-            }
-            else
-            {
-                Hold_text2 = _Current.Rtf;
-                allText = _Current.Text;
-            }
+            Hold_text1 = _Current.Rtf;
+            Hold_editor = _Current;
+            allText = _Current.Text;
             restoreToolStripMenuItem!.Visible = true;
         } // end of Hold text
 
@@ -936,7 +914,6 @@ namespace MyEditor
         {
             this.Shown -= Form1_Shown;
             EnableDragDrop();
-            _Current = _Current;
             OnFormLoadComplete();
         } // end of Form load 2024 
 
@@ -944,9 +921,6 @@ namespace MyEditor
         {
             try
             {
-                if (_Current != null)
-                    _Current.AllowDrop = true;
-
                 if (_Current != null)
                     _Current.AllowDrop = true;
 
@@ -971,7 +945,7 @@ namespace MyEditor
                 // only the selection, never the text.
                 BeginInvoke(new Action(() =>
                 {
-                    var target = _Current ?? _Current;
+                    var target = _Current;
                     if (target != null && target.CanFocus)
                     {
                         target.Focus();

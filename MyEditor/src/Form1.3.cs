@@ -662,8 +662,6 @@ void main_color(int thm)
 			
     Editor.Editor.BackColor = c.tBg;
 Editor.Editor.SelectionColor = c.tFg;
-Editor.Editor.BackColor = c.tBg;
-Editor.Editor.SelectionColor = c.tFg;
      
 			menuStrip1.BackColor = c.mBg;
 			foreach (Control panelControl in this.tableLayoutPanel1.Controls)

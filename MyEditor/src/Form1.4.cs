@@ -314,16 +314,8 @@ namespace MyEditor
         {
             Mark_undo();
             Dictation_core.UserControl1 uc = new Dictation_core.UserControl1(this);
-            if (_Current == _Current)
-            {
-                Hold_text1 = _Current.Rtf;
-                uc.Do_Lower(_Current, Hold_text1);
-            }
-            else
-            {
-                Hold_text2 = _Current.Rtf;
-                uc.Do_Lower(_Current, Hold_text2);
-            }
+            Hold_text1 = _Current.Rtf;
+            uc.Do_Lower(_Current, Hold_text1);
 
 
         }
@@ -332,17 +324,8 @@ namespace MyEditor
         {
             Mark_undo();
             Dictation_core.UserControl1 uc = new Dictation_core.UserControl1(this);
-            if (_Current == _Current)
-            {
-                Hold_text1 = _Current.Rtf;
-                uc.Do_Upper(_Current, Hold_text1);
-            }
-            else
-            {
-                Hold_text2 = _Current.Rtf;
-                uc.Do_Upper(_Current, Hold_text2);
-
-            }
+            Hold_text1 = _Current.Rtf;
+            uc.Do_Upper(_Current, Hold_text1);
         }
 
         /// <summary>
@@ -368,26 +351,14 @@ namespace MyEditor
         {
             // The current thread culture decides the casing rules used by ToTitleCase.
             TextInfo myTI = Thread.CurrentThread.CurrentCulture.TextInfo;
-            if (_Current == _Current)
+            // The Rtf is captured before the change; the restore item is shown only when that
+            // snapshot is non-empty.
+            Hold_text1 = _Current.Rtf;
+            Hold_editor = _Current;
+            doCap(_Current, myTI);
+            if (Hold_text1.Length > 0)
             {
-                // The Rtf is captured before the change; the restore item is shown only when that
-                // snapshot is non-empty.
-                Hold_text1 = _Current.Rtf;
-                Hold_editor = _Current;
-                doCap(_Current, myTI);
-                if (Hold_text1.Length > 0)
-                {
-                    restoreToolStripMenuItem.Visible = true;
-                }
-            }
-            else
-            {
-                Hold_text2 = _Current.Rtf;
-                doCap(_Current, myTI);
-                if (Hold_text2.Length > 0)
-                {
-                    restoreToolStripMenuItem.Visible = true;
-                }
+                restoreToolStripMenuItem.Visible = true;
             }
         }
 
@@ -459,15 +430,7 @@ namespace MyEditor
         private void do_snake()
         {
             Dictation_core.UserControl1 uc = new Dictation_core.UserControl1(this);
-            if (_Current == _Current)
-            {
-                uc.Do_snake(_Current, last_character_nl, Hold_text1, snake);
-            }
-            else
-            {
-                uc.Do_snake(_Current, last_character_nl, Hold_text2, snake);
-
-            }
+            uc.Do_snake(_Current, last_character_nl, Hold_text1, snake);
 
         }
 
@@ -475,28 +438,14 @@ namespace MyEditor
         {
             Mark_undo();
             Dictation_core.UserControl1 uc = new Dictation_core.UserControl1(this);
-            if (_Current == _Current)
-            {
-                uc.Do_camel(_Current, last_character_nl, Hold_text1, false);
-            }
-            else
-            {
-                uc.Do_camel(_Current, last_character_nl, Hold_text2, false);
-            }
+            uc.Do_camel(_Current, last_character_nl, Hold_text1, false);
         }
 
         private void button98_Click(object sender, EventArgs e)
         {
             Mark_undo();
             Dictation_core.UserControl1 uc = new Dictation_core.UserControl1(this);
-            if (_Current == _Current)
-            {
-                uc.Do_camel(_Current, last_character_nl, Hold_text1, true);
-            }
-            else
-            {
-                uc.Do_camel(_Current, last_character_nl, Hold_text2, true);
-            }
+            uc.Do_camel(_Current, last_character_nl, Hold_text1, true);
         }
 
 
@@ -655,49 +604,23 @@ namespace MyEditor
         private void button93_Click(object sender, EventArgs e)
         {
             Mark_undo();
-            if (_Current == _Current)
-            {
-                doHTML_Format(_Current);
-            }
-            else
-            {
-                doHTML_Format(_Current);
-            }
+            doHTML_Format(_Current);
         }
 
         private void button94_Click(object sender, EventArgs e)
         {
             Mark_undo();
-            string function;
-            if (_Current == _Current)
-            {
-                function = _Current.Text.Trim();
-            }
-            else
-            {
-                function = _Current.Text.Trim();
-            }
+            string function = _Current.Text.Trim();
 
             // The whole trimmed editor text becomes the name, e.g. "Foo" gives "private void
             // Foo()", "{", a tab line and "}"; the caret lands just after the tab.
             string fcn = $"private void {function}()" + Environment.NewLine + "{" + Environment.NewLine +"\t"+ Environment.NewLine + "}";
-            if (_Current == _Current)
-            {
-                _Current.Text = fcn;
-                _Current.SelectionStart = fcn.IndexOf("\t")+1;
-                _Current.SelectionLength = 0;
-                _Current.Focus();
-                _Current.ScrollToCaret();
+            _Current.Text = fcn;
+            _Current.SelectionStart = fcn.IndexOf("\t")+1;
+            _Current.SelectionLength = 0;
+            _Current.Focus();
+            _Current.ScrollToCaret();
 
-            }
-            else
-            {
-                _Current.Text = fcn;
-                _Current.SelectionStart = fcn.IndexOf("\t")+1;
-                _Current.SelectionLength = 0;
-                _Current.Focus();
-                _Current.ScrollToCaret();
-            }
 
             // SendWait types into whatever has focus, so the Focus call above must come first; the
             // caret moves up one line and four spaces are typed there.
@@ -708,34 +631,15 @@ namespace MyEditor
         private void button92_Click(object sender, EventArgs e)
         {
             Mark_undo();
-            string function;
-            if (_Current == _Current)
-            {
-                function = _Current.Text.Trim();
-            }
-            else
-            {
-                function = _Current.Text.Trim();
-            }
+            string function = _Current.Text.Trim();
 
             // The caret is placed at the very end, after the indenting tab.
             string fcn = $"def {function}():" + Environment.NewLine + "\t";
-            if (_Current == _Current)
-            {
-                _Current.Text = fcn;
-                _Current.SelectionStart = _Current.Text.Length;
-                _Current.SelectionLength = 0;
-                _Current.Focus();
-                _Current.ScrollToCaret();
-            }
-            else
-            {
-                _Current.Text = fcn;
-                _Current.SelectionStart = _Current.Text.Length;
-                _Current.SelectionLength = 0;
-                _Current.Focus();
-                _Current.ScrollToCaret();
-            }
+            _Current.Text = fcn;
+            _Current.SelectionStart = _Current.Text.Length;
+            _Current.SelectionLength = 0;
+            _Current.Focus();
+            _Current.ScrollToCaret();
         }
 
 
@@ -840,7 +744,7 @@ namespace MyEditor
                 return;
 
             // pick target (locked target has priority)
-            RichTextBox? target = _lockedTarget ?? _Current ?? _Current;
+            RichTextBox? target = _lockedTarget ?? _Current;
 
             // textBox7 gets the file's folder and textBox3 no name, so Save File saves it back there.
             textBox7.Text = Path.GetDirectoryName(_text) ?? "";
@@ -924,7 +828,7 @@ namespace MyEditor
             }
 
             // The lock stays set for as long as the non-modal Recent window is open.
-            _lockedTarget = target ?? _Current ?? _Current;
+            _lockedTarget = target ?? _Current;
             _lockCurrentTextBox = true;
 
 
@@ -978,7 +882,7 @@ namespace MyEditor
 
         private void RunSearch(bool startFromCaret)
         {
-            RichTextBox target = _Current ?? _Current;
+            RichTextBox target = _Current;
             string searchTerm = textBox8.Text;
             if (target == null || string.IsNullOrEmpty(searchTerm)) return;
 
