@@ -163,7 +163,7 @@ namespace MyEditor
             }
             catch (Exception ex)
             {
-                MM("Error", ex.Message.ToString(), 1);
+                MM("Error", ex.Message, 1);
             }
         } // end of method
 
@@ -582,7 +582,6 @@ namespace MyEditor
                 // With no selection, every non-blank line from the caret onward is changed, and a
                 // line break is put between its indent and the marker. Yes_bullets calls this only
                 // when there is a selection.
-                string beforeLine = r.Text.Substring(0, originalStart);
                 string currentLine = r.Text.Substring(originalStart);
                 if (!string.IsNullOrWhiteSpace(currentLine))
                 {
@@ -753,7 +752,6 @@ namespace MyEditor
             }
             else
             {
-                string beforeLine = r.Text.Substring(0, originalStart);
                 string currentLine = r.Text.Substring(originalStart);
                 if (!string.IsNullOrWhiteSpace(currentLine))
                 {

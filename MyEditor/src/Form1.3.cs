@@ -747,9 +747,8 @@ Editor.Editor.SelectionColor = c.tFg;
 			// visible in every theme.
 			foreach (Button b in GetToggleControlsB())
 			{
-				Control c_ = b as Control;
-				c_.BackColor = System.Drawing.Color.LightGreen;
-				c_.ForeColor = System.Drawing.Color.Black;
+				b.BackColor = System.Drawing.Color.LightGreen;
+				b.ForeColor = System.Drawing.Color.Black;
 			}
 			foreach (ToolStripMenuItem b in GetToggleControlsM())
 			{
@@ -758,9 +757,8 @@ Editor.Editor.SelectionColor = c.tFg;
 			}
 			foreach (Button b in GetToggleControlsBPink())
 			{
-				Control c_ = b as Control;
-				c_.BackColor = System.Drawing.Color.LightPink;
-				c_.ForeColor = System.Drawing.Color.Black;
+				b.BackColor = System.Drawing.Color.LightPink;
+				b.ForeColor = System.Drawing.Color.Black;
 			}
 			foreach (ToolStripMenuItem b in GetToggleControlsMPink())
 			{

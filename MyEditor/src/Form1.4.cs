@@ -107,7 +107,7 @@ namespace MyEditor
                     var desired = Math.Max(4, newHeight);
                     // Stored height never drops below 4 and is only updated when at least one
                     // valid row was resized.
-                    start_menu_height = (int)desired;
+                    start_menu_height = desired;
                 }
             }
         }
@@ -367,9 +367,7 @@ namespace MyEditor
             // The dialog runs modally on this UI thread; its result is its path box after it closes.
             using var getFile = new SFFD_DLL.Form1();
             getFile.ShowDialog(this);
-            var result = getFile.GetTextBox1Text();
-
-            string source = result.ToString();
+            string source = getFile.GetTextBox1Text();
             // An empty result leaves textBox6 unchanged.
             if (source.Length > 0)
             {
@@ -385,9 +383,7 @@ namespace MyEditor
         {
             using var getFile = new SFFD_DLL.Form1(new DialogOptions { InitialDirectory = textBox6.Text });
             getFile.ShowDialog(this);
-            var result = getFile.GetTextBox1Text();
-
-            string source = result.ToString();
+            string source = getFile.GetTextBox1Text();
             if (source.Length > 0)
             {
                 SetText7(source);

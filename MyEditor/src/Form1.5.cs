@@ -163,10 +163,9 @@ namespace MyEditor
                 }
                 else
                 {
-                    string result = "";
                     // Markdown nesting uses four spaces for each level past the first. Level 3,
                     // item 5 gives eight spaces, then "5. ".
-                    result = string.Concat(Enumerable.Repeat(" ", 4 * (List_level - 1)));
+                    string result = string.Concat(Enumerable.Repeat(" ", 4 * (List_level - 1)));
                     result += Start_Number.ToString();
                     if (!Check_list)
                         Processor(result + ". ", "", "");
@@ -460,8 +459,7 @@ namespace MyEditor
         {
             if (Current_T == null) return;
 
-            Action<RichTextBox> postInsertAction;
-            string processedCode2 = ProcessSpecialCommands(code2, out postInsertAction);
+            string processedCode2 = ProcessSpecialCommands(code2, out Action<RichTextBox> postInsertAction);
 
             // Choices 8 and 10 never take this shortcut. They always insert their own template,
             // even when code2 is given.
@@ -481,9 +479,7 @@ namespace MyEditor
             string textAfter = Current_T.Text.Substring(position);
             string insertText = GetInsertTextForChoice(code, Choice);
 
-            string processedInsert;
-            Action<RichTextBox> insertAction;
-            processedInsert = ProcessSpecialCommands(insertText, out insertAction);
+            string processedInsert = ProcessSpecialCommands(insertText, out Action<RichTextBox> insertAction);
 
             Current_T.Text = textBefore + processedInsert + textAfter;
             Current_T.SelectionStart = position + processedInsert.Replace(Environment.NewLine, "\n").Length;

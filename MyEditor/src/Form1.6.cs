@@ -462,7 +462,7 @@ namespace MyEditor
                     {
                         // The window is restored first so that a minimized window actually appears
                         // when brought to the foreground.
-                        ShowWindow(proc.MainWindowHandle, 9); // SW_RESTORE
+                        ShowWindow(proc.MainWindowHandle, SW_RESTORE);
                         SetForegroundWindow(proc.MainWindowHandle);
                     }
                 }
@@ -523,8 +523,7 @@ namespace MyEditor
                     {
                         // An empty value name reads the key's default value, which holds the
                         // executable path.
-                        object val = key.GetValue("");
-                        string path = val as string;
+                        string path = key.GetValue("") as string;
                         if (!string.IsNullOrEmpty(path) && File.Exists(path))
                         {
                             return path;
@@ -543,8 +542,7 @@ namespace MyEditor
                 {
                     if (key != null)
                     {
-                        object val = key.GetValue("");
-                        string path = val as string;
+                        string path = key.GetValue("") as string;
                         if (!string.IsNullOrEmpty(path) && File.Exists(path))
                         {
                             return path;
@@ -924,17 +922,12 @@ namespace MyEditor
         private void GoToLineTimer_Tick(object sender, EventArgs e)
         {
             _goToLineTimer.Stop();
-            string originalText = textBox13.Text;
             int originalPosition = textBox13.SelectionStart;
-            bool wasModified = false;
             // Thousands separators are stripped, so "1,234" is read as line 1234.
-            (string sanitized, bool modified) check = NumberCheck.Validate(originalText, originalPosition, wasModified);
-            var (sanitized, modified) = check;
-            originalText = sanitized;
-            wasModified = modified;
-            if (wasModified)
+            var (sanitized, modified) = NumberCheck.Validate(textBox13.Text, originalPosition, false);
+            if (modified)
             {
-                textBox13.Text = originalText;
+                textBox13.Text = sanitized;
                 // After sanitizing, the caret goes back to where the user was typing instead of
                 // jumping to the start.
                 textBox13.SelectionStart = originalPosition;

@@ -74,8 +74,7 @@ namespace MyEditor {
             b.BackColor = old;
         }
         private void button3_Click(object sender, System.EventArgs e) {
-            int step;
-            if (!int.TryParse(textBox9.Text, out step) || step <= 0) {
+            if (!int.TryParse(textBox9.Text, out int step) || step <= 0) {
                 step = 5;
                 textBox9.Text = "5";
             }
@@ -86,8 +85,7 @@ namespace MyEditor {
             listBox1.SelectedIndex = 0;
         }
         private void button4_Click(object sender, System.EventArgs e) {
-            int step;
-            if (!int.TryParse(textBox9.Text, out step) || step <= 0) {
+            if (!int.TryParse(textBox9.Text, out int step) || step <= 0) {
                 step = 5;
                 textBox9.Text = "5";
             }
@@ -194,8 +192,7 @@ namespace MyEditor {
             }
         }
         private async void button8_Click(object sender, System.EventArgs e) {
-            float size;
-            if (!float.TryParse(textBox1.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out size) || size <= 0.5f || size > 500f) {
+            if (!float.TryParse(textBox1.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out float size) || size <= 0.5f || size > 500f) {
                 MM("Invalid font size", "Please enter a valid number between 0.5 and 500.", 1);
                 return;
             }
@@ -408,13 +405,11 @@ namespace MyEditor {
             }
             foreach (TabPage page in tabControl2.TabPages) {
                 foreach (Control control in page.Controls) {
-                    Button button = control as Button;
-                    if (button != null) {
+                    if (control is Button button) {
                         button.ForeColor = Color.Black;
                     } else if (control != null) {
                         foreach (Control child in control.Controls) {
-                            Button childButton = child as Button;
-                            if (childButton != null) {
+                            if (child is Button childButton) {
                                 childButton.ForeColor = Color.Black;
                             }
                         }
@@ -492,8 +487,7 @@ namespace MyEditor {
             }
         }
         private System.Windows.Forms.RichTextBox GetActiveEditor() {
-            RichTextBox active = ActiveControl as RichTextBox;
-            if (active != null) {
+            if (ActiveControl is RichTextBox active) {
                 return active;
             }
             if (_Current != null && !_Current.IsDisposed) {
@@ -596,8 +590,7 @@ namespace MyEditor {
             }
         }
         private void button31_Click_1(object sender, System.EventArgs e) {
-            int step;
-            if (!int.TryParse(textBox10.Text, out step) || step <= 0) {
+            if (!int.TryParse(textBox10.Text, out int step) || step <= 0) {
                 step = 5;
                 textBox10.Text = "5";
             }
