@@ -32,7 +32,7 @@ namespace MyEditor
         private string allText;
         private bool URL_detection;
         // Visual wrap width in columns.
-        private int uwValue;
+        private int wrapColumns;
         private string currentFile_Box1;
         private string currentFile_Box2;
 
@@ -148,16 +148,16 @@ namespace MyEditor
                     {
                         // The folder, the name and the suffix, as the Save As page's Save joins them;
                         // both boxes must be non-empty.
-                        pfn = Path.Combine(textBox7.Text, textBox3.Text + File_suffix);
+                        savePath = Path.Combine(textBox7.Text, textBox3.Text + File_suffix);
                     }
 
-                    // Uses pfn path
+                    // Uses savePath path
                     if (File_suffix != ".rtf")
                     {
-                        await DoSomeSaving(_Current!.Text, pfn);
+                        await DoSomeSaving(_Current!.Text, savePath);
                         return;
                     }
-                    await DoSomeSaving(_Current!.Rtf, pfn);
+                    await DoSomeSaving(_Current!.Rtf, savePath);
                     return;
                 } // end if chages        
             }
@@ -236,7 +236,7 @@ namespace MyEditor
                 tab.IsModified = false;
                 _tabManager.RenameTab(tab.UniqueId, Path.GetFileName(path));
             }
-            pfn = path;
+            savePath = path;
             currentFile_Box1 = path;
             fileNameKnown = true;
             Text = U4D_title + path;
@@ -1113,19 +1113,19 @@ namespace MyEditor
             if (Properties.Settings.Default.use_width == true)
             {
                 button60.BackColor = Color.LightGreen;
-                uwValue = Properties.Settings.Default.width;
+                wrapColumns = Properties.Settings.Default.width;
                 // Visual word wrap only editing persisted value not what is written out   
-                SetVisualWrapColumns(_Current!, uwValue);
-                textBox4.Text = uwValue.ToString();
+                SetVisualWrapColumns(_Current!, wrapColumns);
+                textBox4.Text = wrapColumns.ToString();
             }
             VI = Properties.Settings.Default.vi;
             // When vi is on, its width replaces the use_width value and the visual wrap is set
             // again.
             if (VI == true)
             {
-                uwValue = Properties.Settings.Default.vi_width;
-                textBox5.Text = uwValue.ToString();
-                SetVisualWrapColumns(_Current!, uwValue);
+                wrapColumns = Properties.Settings.Default.vi_width;
+                textBox5.Text = wrapColumns.ToString();
+                SetVisualWrapColumns(_Current!, wrapColumns);
             }
 
 

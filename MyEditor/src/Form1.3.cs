@@ -371,12 +371,12 @@ namespace MyEditor
 				return;
 			}
 			if (int.TryParse(textBox4.Text, out int width) && width > 0)
-				uwValue = width;
+				wrapColumns = width;
 			useWidth = true;
 			wordwrapToolStripMenuItem.BackColor = Color.LightGreen;
 			setToggleControls(wordwrapToolStripMenuItem);
-			SetVisualWrapColumns(_Current, uwValue);
-			toolStripStatusLabel3.Text = $"Word wrap enabled at {uwValue} columns";
+			SetVisualWrapColumns(_Current, wrapColumns);
+			toolStripStatusLabel3.Text = $"Word wrap enabled at {wrapColumns} columns";
 		}
 
 		private void ReflowDocument(RichTextBox rtb, int maxCols)
@@ -645,7 +645,7 @@ namespace MyEditor
 			// t must be a valid index into themes.
 			return themes[t];
 		}
-        void sreset_colors_control(Panel p, Color bcl, Color fcl)
+        void SetPanelColors(Panel p, Color bcl, Color fcl)
         {
             foreach (Control panelControl in p.Controls)
             {
@@ -658,7 +658,7 @@ namespace MyEditor
 void main_color(int thm)
 		{
 			var c = GetColors(thm);
-			sreset_colors_control(this.tableLayoutPanel1,c.Bg,c.Fg);
+			SetPanelColors(this.tableLayoutPanel1,c.Bg,c.Fg);
 			
     Editor.Editor.BackColor = c.tBg;
 Editor.Editor.SelectionColor = c.tFg;
@@ -1145,7 +1145,7 @@ Editor.Editor.SelectionColor = c.tFg;
 			Opacity = o > 1 ? 1 : o;
 		}
 		// The window size to go back to when large-print mode is turned off.
-		private Size size1;
+		private Size sizeBeforeLargeFont;
 		void Almost_Max()
 		{
 			// 25 pixels smaller than the primary screen's working area in each direction, then
@@ -1158,14 +1158,14 @@ Editor.Editor.SelectionColor = c.tFg;
 		private void button47_Click(object sender, EventArgs e)
 		{
 			// The button colour holds the mode: green means large-font mode is on. On sets font 45
-			// and menu font 30. Off restores size1, font 12 and menu font 10.
+			// and menu font 30. Off restores sizeBeforeLargeFont, font 12 and menu font 10.
 			if (button47.BackColor == Color.LightGreen)
 
 			{
 				VI = false;
 				button47.BackColor = System.Drawing.Color.LightPink;
 				setToggleControlsPink(button47);
-				Size = size1;
+				Size = sizeBeforeLargeFont;
 				Font_size = 12;
 				Current_Font = new Font(_Current.Font.Name, Font_size);
 				_Current.Font = Current_Font;
@@ -1175,7 +1175,7 @@ Editor.Editor.SelectionColor = c.tFg;
 			}
 			else
 			{
-				size1 = Size;
+				sizeBeforeLargeFont = Size;
 				Almost_Max();
 				button47.BackColor = System.Drawing.Color.LightGreen;
 				setToggleControls(button47);

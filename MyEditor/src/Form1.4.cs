@@ -461,18 +461,18 @@ namespace MyEditor
         }
 
 
-        private string Normalize(string MyS)
+        private string Normalize(string text)
         {
             try
             {
                 // Collapse runs of two or more non-newline whitespace characters to one space
                 // while keeping line breaks, e.g. "a  \t b\r\nc" becomes "a b\r\nc".
-                MyS = Regex.Replace(MyS, @"[^\S\r\n]{2,}", " ");
+                text = Regex.Replace(text, @"[^\S\r\n]{2,}", " ");
 
                 // Everything is lowercased first and capitals are re-added only at sentence
                 // starts, paragraph starts and for "i", so "HELLO world. NEW" becomes "Hello
                 // world. New".
-                var lower = MyS.ToLower();
+                var lower = text.ToLower();
                 if (!string.IsNullOrEmpty(lower) && char.IsLower(lower[0]))
                 {
                     char ch = char.ToUpper(lower[0]);
@@ -482,7 +482,7 @@ namespace MyEditor
                 // First pass: handle sentences on the same line
                 var pattern = @"([\.\?!])(\s+)([a-z])";
                 // A match taking over one second throws RegexMatchTimeoutException, which the
-                // catch below absorbs; the method then returns MyS, which already has its
+                // catch below absorbs; the method then returns text, which already has its
                 // whitespace collapsed but keeps its original case.
                 var regex = new Regex(pattern, RegexOptions.Compiled, TimeSpan.FromMilliseconds(1000));
                 textWithTempMarkers = regex.Replace(lower, match =>
@@ -512,7 +512,7 @@ namespace MyEditor
             {
 
             }
-            return MyS;
+            return text;
 
 
         }
@@ -792,7 +792,7 @@ namespace MyEditor
                     tab.FilePath = path;
                     _tabManager.RenameTab(tab.UniqueId, Path.GetFileName(path));
                 }
-                pfn = path;
+                savePath = path;
                 currentFile_Box1 = path;
                 fileNameKnown = true;
                 Text = U4D_title + path;
@@ -1012,7 +1012,7 @@ namespace MyEditor
             System.Drawing.Font f = _Current.Font;
             float size = mode == 1 ? f.Size + 3f : Math.Max(3f, f.Size - 3f);
             _Current.Font = new System.Drawing.Font(f.FontFamily, size, f.Style);
-            tInfo();
+            ShowFontInfo();
         }
 
         private void DecreaseFontSizeInAllTabs(float pointsToDecrease, float minSize = 3f)

@@ -97,7 +97,7 @@ namespace MyEditor
         {
         }
 
-        private void ForderedToolStripMenuItem_Click()
+        private void Add_list_item()
         {
             Which_Dictionary();
             // A start number typed by the user is stored one lower, because the increment below
@@ -728,7 +728,7 @@ namespace MyEditor
                 // and closing text.
                 if (last_c != null && last_c.command == "__Special1__")
                 {
-                    ForderedToolStripMenuItem_Click();
+                    Add_list_item();
                     return;
                 }
                 else if (last_c != null && last_c.command == "__Special2__")
@@ -738,7 +738,7 @@ namespace MyEditor
                 }
                 else if (Last_command == "__Special4__")
                 {
-                    ForderedToolStripMenuItem_Click();
+                    Add_list_item();
                     return;
                 }
                 else
@@ -792,7 +792,7 @@ namespace MyEditor
 
         private void button126_Click(object sender, EventArgs e)
         {
-            ForderedToolStripMenuItem_Click();
+            Add_list_item();
         }
 
         private void button135_Click(object sender, EventArgs e)

@@ -672,7 +672,7 @@ namespace MyEditor
 
                 if (r == Messages.response.yes)
                 {
-                    string file = tabInfo?.FilePath ?? pfn;
+                    string file = tabInfo?.FilePath ?? savePath;
                     bool saved;
                     if (File_suffix != ".rtf")
                         saved = await DoSomeSaving(rtb.Text, file);
@@ -696,7 +696,7 @@ namespace MyEditor
             }
             currentFile_Box1 = "";
             currentFileEncoding_Box1 = null;
-            pfn = "";
+            savePath = "";
             initialContentsLength1 = 0;
             initial_contents1 = null;
             something_written1 = false;
@@ -720,17 +720,17 @@ namespace MyEditor
 
             _Current = tab.RichTextBox;
             Tab_choice = tabControl1.SelectedIndex + 1;
-            // pfn and File_suffix follow this tab's file, and a Save As name typed for another tab
+            // savePath and File_suffix follow this tab's file, and a Save As name typed for another tab
             // is dropped, so no tab saves into another tab's file.
-            pfn = tab.FilePath ?? "";
-            File_suffix = pfn == "" ? ".txt" : Path.GetExtension(pfn).ToLower();
+            savePath = tab.FilePath ?? "";
+            File_suffix = savePath == "" ? ".txt" : Path.GetExtension(savePath).ToLower();
             textBox3.Text = "";
             if (string.IsNullOrWhiteSpace(tab.FilePath))
                 this.Text = "My Editor  —  " + tab.TabName + "  [unsaved]";
             else
                 this.Text = U4D_title + tab.FilePath;
             toolStripStatusLabel3.Text = tab.TabName;
-            tInfo();
+            ShowFontInfo();
             _Current.Focus();
         }
 
@@ -758,7 +758,7 @@ namespace MyEditor
 
                     if (r == Messages.response.yes)
                     {
-                        string file = tabInfo.FilePath ?? pfn;
+                        string file = tabInfo.FilePath ?? savePath;
                         bool saved;
                         // File_suffix, which follows the selected tab's file, decides whether the
                         // text is saved as plain text or as RTF.
@@ -787,7 +787,7 @@ namespace MyEditor
                 // file.
                 currentFile_Box1 = "";
                 currentFileEncoding_Box1 = null;
-                pfn = "";
+                savePath = "";
                 initialContentsLength1 = 0;
                 initial_contents1 = null;
                 something_written1 = false;
@@ -825,7 +825,7 @@ namespace MyEditor
 
                 if (r == Messages.response.yes)
                 {
-                    string file = tabInfo.FilePath ?? pfn;
+                    string file = tabInfo.FilePath ?? savePath;
                     bool saved;
                     if (File_suffix != ".rtf")
                         saved = await DoSomeSaving(rtb.Text, file);
@@ -853,7 +853,7 @@ namespace MyEditor
             {
                 try
                 {
-                    uwValue = width;
+                    wrapColumns = width;
                     if (_Current != null)
                     {
                         toolStripStatusLabel3.Text = $"Set wrap width: {width}";

@@ -62,7 +62,7 @@ namespace MyEditor {
         private void setDisplayVerify() {
             label2.Font = _Current.Font;
             label3.Font = _Current.Font;
-            tInfo();
+            ShowFontInfo();
         }
         /// <summary>
         /// Shows the button LightGreen for a moment, then gives it its colour back.
@@ -217,7 +217,7 @@ namespace MyEditor {
                     _Current = tab?.RichTextBox;
                     ApplyFontSizeToRichTextBox(_Current, size);
                     f1_Size = size;
-                    tInfo();
+                    ShowFontInfo();
                 } catch (Exception ex) {
                     MM("Error", "Error applying font size: " + ex.Message, 1);
                 }
@@ -475,7 +475,7 @@ namespace MyEditor {
                     } else {
                         f1f_color = name;
                     }
-                    tInfo();
+                    ShowFontInfo();
                 } catch (Exception ex) {
                     MM("Error", "Error applying color: " + ex.Message, 1);
                 }
@@ -556,7 +556,7 @@ namespace MyEditor {
                 rtb.Focus();
             }
         }
-        private void tInfo() {
+        private void ShowFontInfo() {
             toolStripStatusLabel4.Text = $"FN={_Current.Font.Name} FS={_Current.Font.Size} FC={_Current.ForeColor.Name} BC={_Current.BackColor.Name}  ";
             toolStripStatusLabel4.BackColor = Color.White;
             toolStripStatusLabel4.ForeColor = Color.Black;
@@ -578,7 +578,7 @@ namespace MyEditor {
                 } else {
                     f1b_color = name;
                 }
-                tInfo();
+                ShowFontInfo();
             } catch (Exception ex) {
                 MM("Error", "Error applying background color: " + ex.Message, 1);
             }

@@ -60,7 +60,7 @@ namespace MyEditor
         public bool something_written2 { get; private set; }
         public int initialContentsLength1 { get; private set; }
         public object initial_contents1 { get; private set; }
-        public string pfn { get; private set; }
+        public string savePath { get; private set; }
 
         public bool autoBulleting { get; private set; }
         public bool autoNumbering { get; private set; }
