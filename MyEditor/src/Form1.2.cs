@@ -55,18 +55,18 @@ namespace MyEditor
         } // End of Method bold toggle 
 
         /// <summary>
-        /// s selects the style: 1 regular, 2 bold, 3 italic, 4 underline, 5 strikeout. b adds the
-        /// flag when true and removes it when false. Any other s changes nothing.
+        /// style selects the style: 1 regular, 2 bold, 3 italic, 4 underline, 5 strikeout. on adds
+        /// the flag when true and removes it when false. Any other style changes nothing.
         /// </summary>
-        public void New_style(int s, bool b)
+        public void New_style(int style, bool on)
         {
             if (_Current == null) return;
             FontStyle NewStyle;
             System.Drawing.Font old_font = _Current.SelectionFont ?? _Current.Font;
 
-            if (b == true)
+            if (on == true)
             {   // Apply to selection
-                switch (s)
+                switch (style)
                 {
                     case 1:
                         // FontStyle.Regular is zero, so this case rebuilds the font with its
@@ -94,7 +94,7 @@ namespace MyEditor
             }
             else
             {
-                switch (s)
+                switch (style)
                 {
                     case 1:
                         NewStyle = old_font.Style | FontStyle.Regular;

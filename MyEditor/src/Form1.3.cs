@@ -645,15 +645,15 @@ namespace MyEditor
 			// t must be a valid index into themes.
 			return themes[t];
 		}
-        void SetPanelColors(Panel p, Color bcl, Color fcl)
+        void SetPanelColors(Panel p, Color back, Color fore)
         {
             foreach (Control panelControl in p.Controls)
             {
-                panelControl.BackColor = bcl;
-                panelControl.ForeColor = fcl;
+                panelControl.BackColor = back;
+                panelControl.ForeColor = fore;
             }
             
-            p.BackColor = bcl;
+            p.BackColor = back;
         }
 void main_color(int thm)
 		{

@@ -82,12 +82,12 @@ namespace MyEditor
         }
 
 
-        private void Adjust_height(List<int> l, int newHeight)
+        private void Adjust_height(List<int> rows, int newHeight)
         {
             if (tableLayoutPanel1 == null)
                 return;
 
-            foreach (int row in l)
+            foreach (int row in rows)
             {
                 if (row >= 0 && row < tableLayoutPanel1.RowStyles.Count)
                 {
@@ -187,11 +187,11 @@ namespace MyEditor
 
             // Color.FromName does not throw for an unknown name; errors from assigning the colour
             // are reported by the catch below.
-            Color oFontColor = Color.FromName(t_bg_color);
+            Color color = Color.FromName(t_bg_color);
             try
             {
-                richTextBox3.BackColor = oFontColor;
-                richTextBox6.SelectionColor = oFontColor;
+                richTextBox3.BackColor = color;
+                richTextBox6.SelectionColor = color;
             }
             catch (Exception ex)
             {
@@ -408,7 +408,7 @@ namespace MyEditor
 
             // A zero width or height means no saved size exists, so a default of 1250 x 1000 is
             // used and the form is centred.
-            if (Settings.Default.F_size.Width == 0 || Settings.Default.F_size.Height == 0) {; this.Size = new System.Drawing.Size(1250, 1000); this.WindowState = FormWindowState.Normal; this.CenterToScreen(); }
+            if (Settings.Default.F_size.Width == 0 || Settings.Default.F_size.Height == 0) { this.Size = new System.Drawing.Size(1250, 1000); this.WindowState = FormWindowState.Normal; this.CenterToScreen(); }
             else
             {
                 this.WindowState = FormWindowState.Normal;

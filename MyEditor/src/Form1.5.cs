@@ -248,7 +248,7 @@ namespace MyEditor
                 Processor("```\n", "\n```", "");
         }
 
-        private void Processor3(string code, int Choice, string code2 = "")
+        private void ProcessChoice(string code, int Choice, string code2 = "")
         {
             Which_box();
             if (Current_T == null)
@@ -708,7 +708,7 @@ namespace MyEditor
 
         private void button131_Click(object sender, EventArgs e)
         {
-            Processor3("[", 8);
+            ProcessChoice("[", 8);
             Move_down = false;
         }
 

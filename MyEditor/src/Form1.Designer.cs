@@ -171,11 +171,11 @@ namespace MyEditor {
         private void button9_Click(object sender, System.EventArgs e) {
             textBox1.Focus();
         }
-        private void setLbFontSize(System.Windows.Forms.Label lb, string nm, float size, string c) {
+        private void setLbFontSize(System.Windows.Forms.Label label, string fontName, float size, string c) {
             try {
-                lb.Font = new Font(nm, size);
+                label.Font = new Font(fontName, size);
                 if (!string.IsNullOrWhiteSpace(f1f_color)) {
-                    lb.ForeColor = Color.FromName(f1f_color);
+                    label.ForeColor = Color.FromName(f1f_color);
                 }
             } catch {
             }

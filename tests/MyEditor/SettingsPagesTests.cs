@@ -200,7 +200,7 @@ namespace Tests
             {
                 Box.Text = "ab\ncd\nef";
                 Box.Select(3, 2);
-                ui.Call("Processor3", "> ", 0, "");
+                ui.Call("ProcessChoice", "> ", 0, "");
                 return Box.Text;
             }));
         }
