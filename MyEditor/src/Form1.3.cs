@@ -1048,9 +1048,6 @@ Editor.Editor.SelectionColor = c.tFg;
 			// current back colour.
 			this.TransparencyKey = this.BackColor;
 			_Current.BackColor = this.BackColor;
-
-			// Also make sure any background areas of your controls use this color
-			_Current.BackColor = this.BackColor;
 		}
 		/// <summary>
 		/// remembers the opacity and reapplies the current theme colours
