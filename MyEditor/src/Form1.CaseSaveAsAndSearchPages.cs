@@ -82,12 +82,12 @@ namespace MyEditor
         }
 
 
-        private void Adjust_height(List<int> l, int newHeight)
+        private void Adjust_height(List<int> rows, int newHeight)
         {
             if (tableLayoutPanel1 == null)
                 return;
 
-            foreach (int row in l)
+            foreach (int row in rows)
             {
                 if (row >= 0 && row < tableLayoutPanel1.RowStyles.Count)
                 {
@@ -107,7 +107,7 @@ namespace MyEditor
                     var desired = Math.Max(4, newHeight);
                     // Stored height never drops below 4 and is only updated when at least one
                     // valid row was resized.
-                    start_menu_height = (int)desired;
+                    start_menu_height = desired;
                 }
             }
         }
@@ -187,11 +187,11 @@ namespace MyEditor
 
             // Color.FromName does not throw for an unknown name; errors from assigning the colour
             // are reported by the catch below.
-            Color oFontColor = Color.FromName(t_bg_color);
+            Color color = Color.FromName(t_bg_color);
             try
             {
-                richTextBox3.BackColor = oFontColor;
-                richTextBox6.SelectionColor = oFontColor;
+                richTextBox3.BackColor = color;
+                richTextBox6.SelectionColor = color;
             }
             catch (Exception ex)
             {
@@ -314,16 +314,8 @@ namespace MyEditor
         {
             Mark_undo();
             Dictation_core.UserControl1 uc = new Dictation_core.UserControl1(this);
-            if (_Current == _Current)
-            {
-                Hold_text1 = _Current.Rtf;
-                uc.Do_Lower(_Current, Hold_text1);
-            }
-            else
-            {
-                Hold_text2 = _Current.Rtf;
-                uc.Do_Lower(_Current, Hold_text2);
-            }
+            Hold_text1 = _Current.Rtf;
+            uc.Do_Lower(_Current, Hold_text1);
 
 
         }
@@ -332,17 +324,8 @@ namespace MyEditor
         {
             Mark_undo();
             Dictation_core.UserControl1 uc = new Dictation_core.UserControl1(this);
-            if (_Current == _Current)
-            {
-                Hold_text1 = _Current.Rtf;
-                uc.Do_Upper(_Current, Hold_text1);
-            }
-            else
-            {
-                Hold_text2 = _Current.Rtf;
-                uc.Do_Upper(_Current, Hold_text2);
-
-            }
+            Hold_text1 = _Current.Rtf;
+            uc.Do_Upper(_Current, Hold_text1);
         }
 
         /// <summary>
@@ -368,26 +351,14 @@ namespace MyEditor
         {
             // The current thread culture decides the casing rules used by ToTitleCase.
             TextInfo myTI = Thread.CurrentThread.CurrentCulture.TextInfo;
-            if (_Current == _Current)
+            // The Rtf is captured before the change; the restore item is shown only when that
+            // snapshot is non-empty.
+            Hold_text1 = _Current.Rtf;
+            Hold_editor = _Current;
+            doCap(_Current, myTI);
+            if (Hold_text1.Length > 0)
             {
-                // The Rtf is captured before the change; the restore item is shown only when that
-                // snapshot is non-empty.
-                Hold_text1 = _Current.Rtf;
-                Hold_editor = _Current;
-                doCap(_Current, myTI);
-                if (Hold_text1.Length > 0)
-                {
-                    restoreToolStripMenuItem.Visible = true;
-                }
-            }
-            else
-            {
-                Hold_text2 = _Current.Rtf;
-                doCap(_Current, myTI);
-                if (Hold_text2.Length > 0)
-                {
-                    restoreToolStripMenuItem.Visible = true;
-                }
+                restoreToolStripMenuItem.Visible = true;
             }
         }
 
@@ -396,9 +367,7 @@ namespace MyEditor
             // The dialog runs modally on this UI thread; its result is its path box after it closes.
             using var getFile = new SFFD_DLL.Form1();
             getFile.ShowDialog(this);
-            var result = getFile.GetTextBox1Text();
-
-            string source = result.ToString();
+            string source = getFile.GetTextBox1Text();
             // An empty result leaves textBox6 unchanged.
             if (source.Length > 0)
             {
@@ -414,9 +383,7 @@ namespace MyEditor
         {
             using var getFile = new SFFD_DLL.Form1(new DialogOptions { InitialDirectory = textBox6.Text });
             getFile.ShowDialog(this);
-            var result = getFile.GetTextBox1Text();
-
-            string source = result.ToString();
+            string source = getFile.GetTextBox1Text();
             if (source.Length > 0)
             {
                 SetText7(source);
@@ -441,7 +408,7 @@ namespace MyEditor
 
             // A zero width or height means no saved size exists, so a default of 1250 x 1000 is
             // used and the form is centred.
-            if (Settings.Default.F_size.Width == 0 || Settings.Default.F_size.Height == 0) {; this.Size = new System.Drawing.Size(1250, 1000); this.WindowState = FormWindowState.Normal; this.CenterToScreen(); }
+            if (Settings.Default.F_size.Width == 0 || Settings.Default.F_size.Height == 0) { this.Size = new System.Drawing.Size(1250, 1000); this.WindowState = FormWindowState.Normal; this.CenterToScreen(); }
             else
             {
                 this.WindowState = FormWindowState.Normal;
@@ -459,15 +426,7 @@ namespace MyEditor
         private void do_snake()
         {
             Dictation_core.UserControl1 uc = new Dictation_core.UserControl1(this);
-            if (_Current == _Current)
-            {
-                uc.Do_snake(_Current, last_character_nl, Hold_text1, snake);
-            }
-            else
-            {
-                uc.Do_snake(_Current, last_character_nl, Hold_text2, snake);
-
-            }
+            uc.Do_snake(_Current, last_character_nl, Hold_text1, snake);
 
         }
 
@@ -475,28 +434,14 @@ namespace MyEditor
         {
             Mark_undo();
             Dictation_core.UserControl1 uc = new Dictation_core.UserControl1(this);
-            if (_Current == _Current)
-            {
-                uc.Do_camel(_Current, last_character_nl, Hold_text1, false);
-            }
-            else
-            {
-                uc.Do_camel(_Current, last_character_nl, Hold_text2, false);
-            }
+            uc.Do_camel(_Current, last_character_nl, Hold_text1, false);
         }
 
         private void button98_Click(object sender, EventArgs e)
         {
             Mark_undo();
             Dictation_core.UserControl1 uc = new Dictation_core.UserControl1(this);
-            if (_Current == _Current)
-            {
-                uc.Do_camel(_Current, last_character_nl, Hold_text1, true);
-            }
-            else
-            {
-                uc.Do_camel(_Current, last_character_nl, Hold_text2, true);
-            }
+            uc.Do_camel(_Current, last_character_nl, Hold_text1, true);
         }
 
 
@@ -516,18 +461,18 @@ namespace MyEditor
         }
 
 
-        private string Normalize(string MyS)
+        private string Normalize(string text)
         {
             try
             {
                 // Collapse runs of two or more non-newline whitespace characters to one space
                 // while keeping line breaks, e.g. "a  \t b\r\nc" becomes "a b\r\nc".
-                MyS = Regex.Replace(MyS, @"[^\S\r\n]{2,}", " ");
+                text = Regex.Replace(text, @"[^\S\r\n]{2,}", " ");
 
                 // Everything is lowercased first and capitals are re-added only at sentence
                 // starts, paragraph starts and for "i", so "HELLO world. NEW" becomes "Hello
                 // world. New".
-                var lower = MyS.ToLower();
+                var lower = text.ToLower();
                 if (!string.IsNullOrEmpty(lower) && char.IsLower(lower[0]))
                 {
                     char ch = char.ToUpper(lower[0]);
@@ -537,7 +482,7 @@ namespace MyEditor
                 // First pass: handle sentences on the same line
                 var pattern = @"([\.\?!])(\s+)([a-z])";
                 // A match taking over one second throws RegexMatchTimeoutException, which the
-                // catch below absorbs; the method then returns MyS, which already has its
+                // catch below absorbs; the method then returns text, which already has its
                 // whitespace collapsed but keeps its original case.
                 var regex = new Regex(pattern, RegexOptions.Compiled, TimeSpan.FromMilliseconds(1000));
                 textWithTempMarkers = regex.Replace(lower, match =>
@@ -567,7 +512,7 @@ namespace MyEditor
             {
 
             }
-            return MyS;
+            return text;
 
 
         }
@@ -655,49 +600,23 @@ namespace MyEditor
         private void button93_Click(object sender, EventArgs e)
         {
             Mark_undo();
-            if (_Current == _Current)
-            {
-                doHTML_Format(_Current);
-            }
-            else
-            {
-                doHTML_Format(_Current);
-            }
+            doHTML_Format(_Current);
         }
 
         private void button94_Click(object sender, EventArgs e)
         {
             Mark_undo();
-            string function;
-            if (_Current == _Current)
-            {
-                function = _Current.Text.Trim();
-            }
-            else
-            {
-                function = _Current.Text.Trim();
-            }
+            string function = _Current.Text.Trim();
 
             // The whole trimmed editor text becomes the name, e.g. "Foo" gives "private void
             // Foo()", "{", a tab line and "}"; the caret lands just after the tab.
             string fcn = $"private void {function}()" + Environment.NewLine + "{" + Environment.NewLine +"\t"+ Environment.NewLine + "}";
-            if (_Current == _Current)
-            {
-                _Current.Text = fcn;
-                _Current.SelectionStart = fcn.IndexOf("\t")+1;
-                _Current.SelectionLength = 0;
-                _Current.Focus();
-                _Current.ScrollToCaret();
+            _Current.Text = fcn;
+            _Current.SelectionStart = fcn.IndexOf("\t")+1;
+            _Current.SelectionLength = 0;
+            _Current.Focus();
+            _Current.ScrollToCaret();
 
-            }
-            else
-            {
-                _Current.Text = fcn;
-                _Current.SelectionStart = fcn.IndexOf("\t")+1;
-                _Current.SelectionLength = 0;
-                _Current.Focus();
-                _Current.ScrollToCaret();
-            }
 
             // SendWait types into whatever has focus, so the Focus call above must come first; the
             // caret moves up one line and four spaces are typed there.
@@ -708,34 +627,15 @@ namespace MyEditor
         private void button92_Click(object sender, EventArgs e)
         {
             Mark_undo();
-            string function;
-            if (_Current == _Current)
-            {
-                function = _Current.Text.Trim();
-            }
-            else
-            {
-                function = _Current.Text.Trim();
-            }
+            string function = _Current.Text.Trim();
 
             // The caret is placed at the very end, after the indenting tab.
             string fcn = $"def {function}():" + Environment.NewLine + "\t";
-            if (_Current == _Current)
-            {
-                _Current.Text = fcn;
-                _Current.SelectionStart = _Current.Text.Length;
-                _Current.SelectionLength = 0;
-                _Current.Focus();
-                _Current.ScrollToCaret();
-            }
-            else
-            {
-                _Current.Text = fcn;
-                _Current.SelectionStart = _Current.Text.Length;
-                _Current.SelectionLength = 0;
-                _Current.Focus();
-                _Current.ScrollToCaret();
-            }
+            _Current.Text = fcn;
+            _Current.SelectionStart = _Current.Text.Length;
+            _Current.SelectionLength = 0;
+            _Current.Focus();
+            _Current.ScrollToCaret();
         }
 
 
@@ -840,7 +740,7 @@ namespace MyEditor
                 return;
 
             // pick target (locked target has priority)
-            RichTextBox? target = _lockedTarget ?? _Current ?? _Current;
+            RichTextBox? target = _lockedTarget ?? _Current;
 
             // textBox7 gets the file's folder and textBox3 no name, so Save File saves it back there.
             textBox7.Text = Path.GetDirectoryName(_text) ?? "";
@@ -892,7 +792,7 @@ namespace MyEditor
                     tab.FilePath = path;
                     _tabManager.RenameTab(tab.UniqueId, Path.GetFileName(path));
                 }
-                pfn = path;
+                savePath = path;
                 currentFile_Box1 = path;
                 fileNameKnown = true;
                 Text = U4D_title + path;
@@ -924,7 +824,7 @@ namespace MyEditor
             }
 
             // The lock stays set for as long as the non-modal Recent window is open.
-            _lockedTarget = target ?? _Current ?? _Current;
+            _lockedTarget = target ?? _Current;
             _lockCurrentTextBox = true;
 
 
@@ -978,7 +878,7 @@ namespace MyEditor
 
         private void RunSearch(bool startFromCaret)
         {
-            RichTextBox target = _Current ?? _Current;
+            RichTextBox target = _Current;
             string searchTerm = textBox8.Text;
             if (target == null || string.IsNullOrEmpty(searchTerm)) return;
 
@@ -1112,7 +1012,7 @@ namespace MyEditor
             System.Drawing.Font f = _Current.Font;
             float size = mode == 1 ? f.Size + 3f : Math.Max(3f, f.Size - 3f);
             _Current.Font = new System.Drawing.Font(f.FontFamily, size, f.Style);
-            tInfo();
+            ShowFontInfo();
         }
 
         private void DecreaseFontSizeInAllTabs(float pointsToDecrease, float minSize = 3f)

@@ -32,7 +32,7 @@ namespace MyEditor
         private string allText;
         private bool URL_detection;
         // Visual wrap width in columns.
-        private int uwValue;
+        private int wrapColumns;
         private string currentFile_Box1;
         private string currentFile_Box2;
 
@@ -55,18 +55,18 @@ namespace MyEditor
         } // End of Method bold toggle 
 
         /// <summary>
-        /// s selects the style: 1 regular, 2 bold, 3 italic, 4 underline, 5 strikeout. b adds the
-        /// flag when true and removes it when false. Any other s changes nothing.
+        /// style selects the style: 1 regular, 2 bold, 3 italic, 4 underline, 5 strikeout. on adds
+        /// the flag when true and removes it when false. Any other style changes nothing.
         /// </summary>
-        public void New_style(int s, bool b)
+        public void New_style(int style, bool on)
         {
             if (_Current == null) return;
             FontStyle NewStyle;
             System.Drawing.Font old_font = _Current.SelectionFont ?? _Current.Font;
 
-            if (b == true)
+            if (on == true)
             {   // Apply to selection
-                switch (s)
+                switch (style)
                 {
                     case 1:
                         // FontStyle.Regular is zero, so this case rebuilds the font with its
@@ -94,7 +94,7 @@ namespace MyEditor
             }
             else
             {
-                switch (s)
+                switch (style)
                 {
                     case 1:
                         NewStyle = old_font.Style | FontStyle.Regular;
@@ -148,36 +148,22 @@ namespace MyEditor
                     {
                         // The folder, the name and the suffix, as the Save As page's Save joins them;
                         // both boxes must be non-empty.
-                        pfn = Path.Combine(textBox7.Text, textBox3.Text + File_suffix);
+                        savePath = Path.Combine(textBox7.Text, textBox3.Text + File_suffix);
                     }
 
-                    if (_Current == _Current)
+                    // Uses savePath path
+                    if (File_suffix != ".rtf")
                     {
-                        // Uses pfn path
-                        if (File_suffix != ".rtf")
-                        {
-                            await DoSomeSaving(_Current!.Text, pfn);
-                            return;
-                        }
-                        await DoSomeSaving(_Current!.Rtf, pfn);
+                        await DoSomeSaving(_Current!.Text, savePath);
                         return;
                     }
-                    else
-                    {
-                        // Uses sfn path
-                        if (File_suffix != ".rtf")
-                        {
-                            await DoSomeSaving(_Current!.Text, sfn);
-                            return;
-                        }
-                        await DoSomeSaving(_Current!.Rtf, sfn);
-                        return;
-                    }
+                    await DoSomeSaving(_Current!.Rtf, savePath);
+                    return;
                 } // end if chages        
             }
             catch (Exception ex)
             {
-                MM("Error", ex.Message.ToString(), 1);
+                MM("Error", ex.Message, 1);
             }
         } // end of method
 
@@ -250,7 +236,7 @@ namespace MyEditor
                 tab.IsModified = false;
                 _tabManager.RenameTab(tab.UniqueId, Path.GetFileName(path));
             }
-            pfn = path;
+            savePath = path;
             currentFile_Box1 = path;
             fileNameKnown = true;
             Text = U4D_title + path;
@@ -596,7 +582,6 @@ namespace MyEditor
                 // With no selection, every non-blank line from the caret onward is changed, and a
                 // line break is put between its indent and the marker. Yes_bullets calls this only
                 // when there is a selection.
-                string beforeLine = r.Text.Substring(0, originalStart);
                 string currentLine = r.Text.Substring(originalStart);
                 if (!string.IsNullOrWhiteSpace(currentLine))
                 {
@@ -656,17 +641,9 @@ namespace MyEditor
         /// </summary>
         private void Hold_text()
         {
-            if (_Current == _Current)
-            {
-                Hold_text1 = _Current.Rtf;
-                Hold_editor = _Current;
-                allText = _Current.Text;
-            }
-            else
-            {
-                Hold_text2 = _Current.Rtf;
-                allText = _Current.Text;
-            }
+            Hold_text1 = _Current.Rtf;
+            Hold_editor = _Current;
+            allText = _Current.Text;
             restoreToolStripMenuItem!.Visible = true;
         } // end of Hold text
 
@@ -775,7 +752,6 @@ namespace MyEditor
             }
             else
             {
-                string beforeLine = r.Text.Substring(0, originalStart);
                 string currentLine = r.Text.Substring(originalStart);
                 if (!string.IsNullOrWhiteSpace(currentLine))
                 {
@@ -936,7 +912,6 @@ namespace MyEditor
         {
             this.Shown -= Form1_Shown;
             EnableDragDrop();
-            _Current = _Current;
             OnFormLoadComplete();
         } // end of Form load 2024 
 
@@ -944,9 +919,6 @@ namespace MyEditor
         {
             try
             {
-                if (_Current != null)
-                    _Current.AllowDrop = true;
-
                 if (_Current != null)
                     _Current.AllowDrop = true;
 
@@ -971,7 +943,7 @@ namespace MyEditor
                 // only the selection, never the text.
                 BeginInvoke(new Action(() =>
                 {
-                    var target = _Current ?? _Current;
+                    var target = _Current;
                     if (target != null && target.CanFocus)
                     {
                         target.Focus();
@@ -1141,19 +1113,19 @@ namespace MyEditor
             if (Properties.Settings.Default.use_width == true)
             {
                 button60.BackColor = Color.LightGreen;
-                uwValue = Properties.Settings.Default.width;
+                wrapColumns = Properties.Settings.Default.width;
                 // Visual word wrap only editing persisted value not what is written out   
-                SetVisualWrapColumns(_Current!, uwValue);
-                textBox4.Text = uwValue.ToString();
+                SetVisualWrapColumns(_Current!, wrapColumns);
+                textBox4.Text = wrapColumns.ToString();
             }
             VI = Properties.Settings.Default.vi;
             // When vi is on, its width replaces the use_width value and the visual wrap is set
             // again.
             if (VI == true)
             {
-                uwValue = Properties.Settings.Default.vi_width;
-                textBox5.Text = uwValue.ToString();
-                SetVisualWrapColumns(_Current!, uwValue);
+                wrapColumns = Properties.Settings.Default.vi_width;
+                textBox5.Text = wrapColumns.ToString();
+                SetVisualWrapColumns(_Current!, wrapColumns);
             }
 
 

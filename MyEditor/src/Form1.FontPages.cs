@@ -62,7 +62,7 @@ namespace MyEditor {
         private void setDisplayVerify() {
             label2.Font = _Current.Font;
             label3.Font = _Current.Font;
-            tInfo();
+            ShowFontInfo();
         }
         /// <summary>
         /// Shows the button LightGreen for a moment, then gives it its colour back.
@@ -74,8 +74,7 @@ namespace MyEditor {
             b.BackColor = old;
         }
         private void button3_Click(object sender, System.EventArgs e) {
-            int step;
-            if (!int.TryParse(textBox9.Text, out step) || step <= 0) {
+            if (!int.TryParse(textBox9.Text, out int step) || step <= 0) {
                 step = 5;
                 textBox9.Text = "5";
             }
@@ -86,8 +85,7 @@ namespace MyEditor {
             listBox1.SelectedIndex = 0;
         }
         private void button4_Click(object sender, System.EventArgs e) {
-            int step;
-            if (!int.TryParse(textBox9.Text, out step) || step <= 0) {
+            if (!int.TryParse(textBox9.Text, out int step) || step <= 0) {
                 step = 5;
                 textBox9.Text = "5";
             }
@@ -173,11 +171,11 @@ namespace MyEditor {
         private void button9_Click(object sender, System.EventArgs e) {
             textBox1.Focus();
         }
-        private void setLbFontSize(System.Windows.Forms.Label lb, string nm, float size, string c) {
+        private void setLbFontSize(System.Windows.Forms.Label label, string fontName, float size, string c) {
             try {
-                lb.Font = new Font(nm, size);
+                label.Font = new Font(fontName, size);
                 if (!string.IsNullOrWhiteSpace(f1f_color)) {
-                    lb.ForeColor = Color.FromName(f1f_color);
+                    label.ForeColor = Color.FromName(f1f_color);
                 }
             } catch {
             }
@@ -194,8 +192,7 @@ namespace MyEditor {
             }
         }
         private async void button8_Click(object sender, System.EventArgs e) {
-            float size;
-            if (!float.TryParse(textBox1.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out size) || size <= 0.5f || size > 500f) {
+            if (!float.TryParse(textBox1.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out float size) || size <= 0.5f || size > 500f) {
                 MM("Invalid font size", "Please enter a valid number between 0.5 and 500.", 1);
                 return;
             }
@@ -220,7 +217,7 @@ namespace MyEditor {
                     _Current = tab?.RichTextBox;
                     ApplyFontSizeToRichTextBox(_Current, size);
                     f1_Size = size;
-                    tInfo();
+                    ShowFontInfo();
                 } catch (Exception ex) {
                     MM("Error", "Error applying font size: " + ex.Message, 1);
                 }
@@ -408,13 +405,11 @@ namespace MyEditor {
             }
             foreach (TabPage page in tabControl2.TabPages) {
                 foreach (Control control in page.Controls) {
-                    Button button = control as Button;
-                    if (button != null) {
+                    if (control is Button button) {
                         button.ForeColor = Color.Black;
                     } else if (control != null) {
                         foreach (Control child in control.Controls) {
-                            Button childButton = child as Button;
-                            if (childButton != null) {
+                            if (child is Button childButton) {
                                 childButton.ForeColor = Color.Black;
                             }
                         }
@@ -480,7 +475,7 @@ namespace MyEditor {
                     } else {
                         f1f_color = name;
                     }
-                    tInfo();
+                    ShowFontInfo();
                 } catch (Exception ex) {
                     MM("Error", "Error applying color: " + ex.Message, 1);
                 }
@@ -492,8 +487,7 @@ namespace MyEditor {
             }
         }
         private System.Windows.Forms.RichTextBox GetActiveEditor() {
-            RichTextBox active = ActiveControl as RichTextBox;
-            if (active != null) {
+            if (ActiveControl is RichTextBox active) {
                 return active;
             }
             if (_Current != null && !_Current.IsDisposed) {
@@ -562,7 +556,7 @@ namespace MyEditor {
                 rtb.Focus();
             }
         }
-        private void tInfo() {
+        private void ShowFontInfo() {
             toolStripStatusLabel4.Text = $"FN={_Current.Font.Name} FS={_Current.Font.Size} FC={_Current.ForeColor.Name} BC={_Current.BackColor.Name}  ";
             toolStripStatusLabel4.BackColor = Color.White;
             toolStripStatusLabel4.ForeColor = Color.Black;
@@ -584,7 +578,7 @@ namespace MyEditor {
                 } else {
                     f1b_color = name;
                 }
-                tInfo();
+                ShowFontInfo();
             } catch (Exception ex) {
                 MM("Error", "Error applying background color: " + ex.Message, 1);
             }
@@ -596,8 +590,7 @@ namespace MyEditor {
             }
         }
         private void button31_Click_1(object sender, System.EventArgs e) {
-            int step;
-            if (!int.TryParse(textBox10.Text, out step) || step <= 0) {
+            if (!int.TryParse(textBox10.Text, out int step) || step <= 0) {
                 step = 5;
                 textBox10.Text = "5";
             }

@@ -97,7 +97,7 @@ namespace MyEditor
         {
         }
 
-        private void ForderedToolStripMenuItem_Click()
+        private void Add_list_item()
         {
             Which_Dictionary();
             // A start number typed by the user is stored one lower, because the increment below
@@ -163,10 +163,9 @@ namespace MyEditor
                 }
                 else
                 {
-                    string result = "";
                     // Markdown nesting uses four spaces for each level past the first. Level 3,
                     // item 5 gives eight spaces, then "5. ".
-                    result = string.Concat(Enumerable.Repeat(" ", 4 * (List_level - 1)));
+                    string result = string.Concat(Enumerable.Repeat(" ", 4 * (List_level - 1)));
                     result += Start_Number.ToString();
                     if (!Check_list)
                         Processor(result + ". ", "", "");
@@ -249,7 +248,7 @@ namespace MyEditor
                 Processor("```\n", "\n```", "");
         }
 
-        private void Processor3(string code, int Choice, string code2 = "")
+        private void ProcessChoice(string code, int Choice, string code2 = "")
         {
             Which_box();
             if (Current_T == null)
@@ -460,8 +459,7 @@ namespace MyEditor
         {
             if (Current_T == null) return;
 
-            Action<RichTextBox> postInsertAction;
-            string processedCode2 = ProcessSpecialCommands(code2, out postInsertAction);
+            string processedCode2 = ProcessSpecialCommands(code2, out Action<RichTextBox> postInsertAction);
 
             // Choices 8 and 10 never take this shortcut. They always insert their own template,
             // even when code2 is given.
@@ -481,9 +479,7 @@ namespace MyEditor
             string textAfter = Current_T.Text.Substring(position);
             string insertText = GetInsertTextForChoice(code, Choice);
 
-            string processedInsert;
-            Action<RichTextBox> insertAction;
-            processedInsert = ProcessSpecialCommands(insertText, out insertAction);
+            string processedInsert = ProcessSpecialCommands(insertText, out Action<RichTextBox> insertAction);
 
             Current_T.Text = textBefore + processedInsert + textAfter;
             Current_T.SelectionStart = position + processedInsert.Replace(Environment.NewLine, "\n").Length;
@@ -712,7 +708,7 @@ namespace MyEditor
 
         private void button131_Click(object sender, EventArgs e)
         {
-            Processor3("[", 8);
+            ProcessChoice("[", 8);
             Move_down = false;
         }
 
@@ -732,7 +728,7 @@ namespace MyEditor
                 // and closing text.
                 if (last_c != null && last_c.command == "__Special1__")
                 {
-                    ForderedToolStripMenuItem_Click();
+                    Add_list_item();
                     return;
                 }
                 else if (last_c != null && last_c.command == "__Special2__")
@@ -742,7 +738,7 @@ namespace MyEditor
                 }
                 else if (Last_command == "__Special4__")
                 {
-                    ForderedToolStripMenuItem_Click();
+                    Add_list_item();
                     return;
                 }
                 else
@@ -796,7 +792,7 @@ namespace MyEditor
 
         private void button126_Click(object sender, EventArgs e)
         {
-            ForderedToolStripMenuItem_Click();
+            Add_list_item();
         }
 
         private void button135_Click(object sender, EventArgs e)

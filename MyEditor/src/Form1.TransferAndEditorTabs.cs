@@ -462,7 +462,7 @@ namespace MyEditor
                     {
                         // The window is restored first so that a minimized window actually appears
                         // when brought to the foreground.
-                        ShowWindow(proc.MainWindowHandle, 9); // SW_RESTORE
+                        ShowWindow(proc.MainWindowHandle, SW_RESTORE);
                         SetForegroundWindow(proc.MainWindowHandle);
                     }
                 }
@@ -523,8 +523,7 @@ namespace MyEditor
                     {
                         // An empty value name reads the key's default value, which holds the
                         // executable path.
-                        object val = key.GetValue("");
-                        string path = val as string;
+                        string path = key.GetValue("") as string;
                         if (!string.IsNullOrEmpty(path) && File.Exists(path))
                         {
                             return path;
@@ -543,8 +542,7 @@ namespace MyEditor
                 {
                     if (key != null)
                     {
-                        object val = key.GetValue("");
-                        string path = val as string;
+                        string path = key.GetValue("") as string;
                         if (!string.IsNullOrEmpty(path) && File.Exists(path))
                         {
                             return path;
@@ -674,7 +672,7 @@ namespace MyEditor
 
                 if (r == Messages.response.yes)
                 {
-                    string file = tabInfo?.FilePath ?? pfn;
+                    string file = tabInfo?.FilePath ?? savePath;
                     bool saved;
                     if (File_suffix != ".rtf")
                         saved = await DoSomeSaving(rtb.Text, file);
@@ -698,7 +696,7 @@ namespace MyEditor
             }
             currentFile_Box1 = "";
             currentFileEncoding_Box1 = null;
-            pfn = "";
+            savePath = "";
             initialContentsLength1 = 0;
             initial_contents1 = null;
             something_written1 = false;
@@ -722,17 +720,17 @@ namespace MyEditor
 
             _Current = tab.RichTextBox;
             Tab_choice = tabControl1.SelectedIndex + 1;
-            // pfn and File_suffix follow this tab's file, and a Save As name typed for another tab
+            // savePath and File_suffix follow this tab's file, and a Save As name typed for another tab
             // is dropped, so no tab saves into another tab's file.
-            pfn = tab.FilePath ?? "";
-            File_suffix = pfn == "" ? ".txt" : Path.GetExtension(pfn).ToLower();
+            savePath = tab.FilePath ?? "";
+            File_suffix = savePath == "" ? ".txt" : Path.GetExtension(savePath).ToLower();
             textBox3.Text = "";
             if (string.IsNullOrWhiteSpace(tab.FilePath))
                 this.Text = "My Editor  —  " + tab.TabName + "  [unsaved]";
             else
                 this.Text = U4D_title + tab.FilePath;
             toolStripStatusLabel3.Text = tab.TabName;
-            tInfo();
+            ShowFontInfo();
             _Current.Focus();
         }
 
@@ -760,7 +758,7 @@ namespace MyEditor
 
                     if (r == Messages.response.yes)
                     {
-                        string file = tabInfo.FilePath ?? pfn;
+                        string file = tabInfo.FilePath ?? savePath;
                         bool saved;
                         // File_suffix, which follows the selected tab's file, decides whether the
                         // text is saved as plain text or as RTF.
@@ -789,7 +787,7 @@ namespace MyEditor
                 // file.
                 currentFile_Box1 = "";
                 currentFileEncoding_Box1 = null;
-                pfn = "";
+                savePath = "";
                 initialContentsLength1 = 0;
                 initial_contents1 = null;
                 something_written1 = false;
@@ -827,7 +825,7 @@ namespace MyEditor
 
                 if (r == Messages.response.yes)
                 {
-                    string file = tabInfo.FilePath ?? pfn;
+                    string file = tabInfo.FilePath ?? savePath;
                     bool saved;
                     if (File_suffix != ".rtf")
                         saved = await DoSomeSaving(rtb.Text, file);
@@ -855,7 +853,7 @@ namespace MyEditor
             {
                 try
                 {
-                    uwValue = width;
+                    wrapColumns = width;
                     if (_Current != null)
                     {
                         toolStripStatusLabel3.Text = $"Set wrap width: {width}";
@@ -924,17 +922,12 @@ namespace MyEditor
         private void GoToLineTimer_Tick(object sender, EventArgs e)
         {
             _goToLineTimer.Stop();
-            string originalText = textBox13.Text;
             int originalPosition = textBox13.SelectionStart;
-            bool wasModified = false;
             // Thousands separators are stripped, so "1,234" is read as line 1234.
-            (string sanitized, bool modified) check = NumberCheck.Validate(originalText, originalPosition, wasModified);
-            var (sanitized, modified) = check;
-            originalText = sanitized;
-            wasModified = modified;
-            if (wasModified)
+            var (sanitized, modified) = NumberCheck.Validate(textBox13.Text, originalPosition, false);
+            if (modified)
             {
-                textBox13.Text = originalText;
+                textBox13.Text = sanitized;
                 // After sanitizing, the caret goes back to where the user was typing instead of
                 // jumping to the start.
                 textBox13.SelectionStart = originalPosition;
