@@ -20,7 +20,7 @@ namespace MyEditor
         private readonly string installer;
 
         /// <summary>
-        /// True when the last RunThis found a newer version on the server.
+        /// True when the last CheckForUpdate found a newer version on the server.
         /// </summary>
         public static bool UpdateAvailable { get; private set; }
 
@@ -44,7 +44,7 @@ namespace MyEditor
         /// Reads the newest version of the program from the server and compares it with the
         /// running one. A server that can't be reached throws; the caller reports it.
         /// </summary>
-        public static async Task RunThis()
+        public static async Task CheckForUpdate()
         {
             using (HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) })
             {
@@ -57,7 +57,7 @@ namespace MyEditor
         /// Downloads the installer into a folder under the temporary folder and starts it. A
         /// failure is shown to the user.
         /// </summary>
-        public async Task asyncDL()
+        public async Task DownloadAndRunInstaller()
         {
             try
             {

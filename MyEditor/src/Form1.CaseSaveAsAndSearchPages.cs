@@ -749,7 +749,7 @@ namespace MyEditor
             // Try to open the file in the target textbox
             if (File.Exists(_text))
             {
-                sdoOpenFile(_text, target);
+                LoadFileInto(_text, target);
             }
             else
             {
@@ -762,7 +762,7 @@ namespace MyEditor
         /// order mark names (UTF-8 without one). The tab, title, save name and Recent list then
         /// name the file.
         /// </summary>
-        private void sdoOpenFile(string path, RichTextBox target)
+        private void LoadFileInto(string path, RichTextBox target)
         {
             Ignore = true;
             try

@@ -855,13 +855,13 @@ namespace MyEditor
             {
                 // small delay to avoid blocking
                 await Task.Delay(1000);
-                // The config is set on the instance, while RunThis and UpdateAvailable are read
+                // The config is set on the instance, while CheckForUpdate and UpdateAvailable are read
                 // through the type.
                 checkVersion ??= new CheckVersion(this, "myeditor_installation.exe");
                 checkVersion.set_version(Ver);
                 checkVersion.set_prog("myeditor");
 
-                await CheckVersion.RunThis();
+                await CheckVersion.CheckForUpdate();
                 if (CheckVersion.UpdateAvailable)
                 {
                     updateToolStripMenuItem.ForeColor = Color.White;

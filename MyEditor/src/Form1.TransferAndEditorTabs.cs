@@ -577,7 +577,7 @@ namespace MyEditor
         private void updateToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            checkVersion.asyncDL(); 
+            checkVersion.DownloadAndRunInstaller(); 
         }
 
         

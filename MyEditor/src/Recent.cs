@@ -1,4 +1,4 @@
-// For Form1's open and save code (sdoOpenFile, DoSomeSaving): after a file is opened or saved, call
+// For Form1's open and save code (LoadFileInto, DoSomeSaving): after a file is opened or saved, call
 //     Recent.Record(path);
 // The list is kept in Recent.ListFile, one path a line, newest first. Form1's constructor puts it
 // beside the tab file:
