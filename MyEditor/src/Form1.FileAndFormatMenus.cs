@@ -24,9 +24,8 @@ namespace MyEditor
 
     public partial class Form1 : Form
     {
-        // Undo snapshots (RTF) of box 1 and box 2, and the plain text taken with them.
+        // The undo snapshot (RTF), and the plain text taken with it.
         private string Hold_text1;
-        private string Hold_text2;
         // The editor that Hold_text1 was taken from.
         private RichTextBox Hold_editor;
         private string allText;
@@ -540,9 +539,8 @@ namespace MyEditor
             restoreToolStripMenuItem!.BackColor = System.Drawing.Color.Yellow;
             restoreToolStripMenuItem!.ForeColor = System.Drawing.Color.Black;
             bool save_first = !string.IsNullOrEmpty(Hold_text1);
-            bool save_second = !string.IsNullOrEmpty(Hold_text2);
             if (restoreToolStripMenuItem != null)
-                restoreToolStripMenuItem.Visible = (save_first || save_second);
+                restoreToolStripMenuItem.Visible = save_first;
         } // end of mark undo
 
         /// <summary>
